@@ -289,6 +289,29 @@ namespace XAngler
             }
             return null;
         }
+        /// <summary>
+        /// Like Sql2DataTable, with the values passed as parameters @p0, @p1, ...
+        /// </summary>
+        public static DataTable Sql2DataTable(SQLiteConnection conn, string sql, params object[] wartosci)
+        {
+            try
+            {
+                SQLiteCommand cmd = conn.CreateCommand();
+                cmd.CommandText = sql;
+                for (int i = 0; i < wartosci.Length; i++)
+                {
+                    cmd.Parameters.AddWithValue("@p" + i, wartosci[i] ?? DBNull.Value);
+                }
+                DataTable rt = new DataTable();
+                new SQLiteDataAdapter(cmd).Fill(rt);
+                return rt;
+            }
+            catch (Exception ex)
+            {
+                lastError = ex.Message;
+            }
+            return null;
+        }
         public static void InsertData(SQLiteConnection conn)
         {
             try

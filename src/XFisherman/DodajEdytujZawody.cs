@@ -40,7 +40,7 @@ namespace XFisherman
         /// </summary>
         bool CzyPodlicencja()
         {
-            if (XAngler.Konfiguracja.licenseType == 99)
+            if (global::XAngler.Konfiguracja.licenseType == 99)
             {
                 return true;
             }
@@ -55,7 +55,7 @@ namespace XFisherman
                 //tylko te rodzaje zawodów, które są licencjonowane 
                 string rodzaje = "";
                 bool pierwszy = true;
-                foreach (dynamic rodzaj in XAngler.Konfiguracja.Licencja.Disciplines)
+                foreach (dynamic rodzaj in global::XAngler.Konfiguracja.Licencja.Disciplines)
                 {
                     if (pierwszy==false)
                     {
@@ -73,7 +73,7 @@ namespace XFisherman
                 string ograniczenie = "where 1=1 and id in (" + rodzaje + ")";
                 string sql = "select id,name from competition_kinds " + ograniczenie + " order by id;";
 
-                DataTable tbl = XAngler.DB.Sql2DataTable(sqlite_conn, sql);
+                DataTable tbl = global::XAngler.DB.Sql2DataTable(sqlite_conn, sql);
 
                 competitionKIndCB.DataSource = tbl;
                 competitionKIndCB.DisplayMember = "name";
@@ -88,7 +88,7 @@ namespace XFisherman
             {
                 string sql = "select id,name from seasons order by id;";
 
-                DataTable tbl = XAngler.DB.Sql2DataTable(sqlite_conn, sql);
+                DataTable tbl = global::XAngler.DB.Sql2DataTable(sqlite_conn, sql);
 
                 seasonCB.DataSource = tbl;
                 seasonCB.DisplayMember = "name";
@@ -111,7 +111,7 @@ namespace XFisherman
                 // a table that button1_Click can call NewRow on.
                 string sql = "select id,name,start,stop from tours limit 0";
 
-                DataTable tbl = XAngler.DB.Sql2DataTable(sqlite_conn, sql);
+                DataTable tbl = global::XAngler.DB.Sql2DataTable(sqlite_conn, sql);
 
                 turyGrid.DataSource = tbl;
             }
@@ -124,7 +124,7 @@ namespace XFisherman
             {
                 string sql = "select id,name from kind_of_team order by id;";
 
-                DataTable tbl = XAngler.DB.Sql2DataTable(sqlite_conn, sql);
+                DataTable tbl = global::XAngler.DB.Sql2DataTable(sqlite_conn, sql);
 
                 indywidualneCB.DataSource = tbl;
                 indywidualneCB.DisplayMember = "name";
@@ -145,7 +145,7 @@ namespace XFisherman
             {
                 string sql = "select id,name from competition_statuses order by id;";
 
-                DataTable tbl = XAngler.DB.Sql2DataTable(sqlite_conn, sql);
+                DataTable tbl = global::XAngler.DB.Sql2DataTable(sqlite_conn, sql);
 
                 statusyCB.DataSource = tbl;
                 statusyCB.DisplayMember = "name";
@@ -169,13 +169,13 @@ namespace XFisherman
                 rybyLB.DisplayMember = "Text";
                 rybyLB.ValueMember = "Value";
 
-                using (DataTable tbl = XAngler.DB.Sql2DataTable(sqlite_conn, sql))
+                using (DataTable tbl = global::XAngler.DB.Sql2DataTable(sqlite_conn, sql))
                 {
                     foreach (DataRow row in tbl.Rows)
                     {
                         // Items are appended, so a second call would list every fish twice. Ids of
                         // 0 or below are excluded by the query.
-                        rybyLB.Items.Add(new XAngler.MyListBoxItem { Text = row["name"].ToString(), Value = int.Parse(row["id"].ToString()) }, false);
+                        rybyLB.Items.Add(new global::XAngler.MyListBoxItem { Text = row["name"].ToString(), Value = int.Parse(row["id"].ToString()) }, false);
                     }
                 }
 
@@ -199,7 +199,7 @@ namespace XFisherman
                 {
                     for (int i = 0; i < rybyLB.Items.Count; i++)
                     {
-                        if (((XAngler.MyListBoxItem)rybyLB.Items[i]).Value == int.Parse(d.Ryba.ToString()))
+                        if (((global::XAngler.MyListBoxItem)rybyLB.Items[i]).Value == int.Parse(d.Ryba.ToString()))
                         {
                             rybyLB.SetItemChecked(i, true);
                         }
@@ -215,16 +215,16 @@ namespace XFisherman
         /// </summary>
         string zaznaczoneRybyJson()
         {
-            XAngler.ZaznaczoneRyby ryby = new XAngler.ZaznaczoneRyby();
-            List<XAngler.ZaznaczonaRyba> lvsr = new List<XAngler.ZaznaczonaRyba>();
+            global::XAngler.ZaznaczoneRyby ryby = new global::XAngler.ZaznaczoneRyby();
+            List<global::XAngler.ZaznaczonaRyba> lvsr = new List<global::XAngler.ZaznaczonaRyba>();
             try
             {
                 for (int i = 0; i < rybyLB.Items.Count; i++)
                 {
                     if (rybyLB.GetItemChecked(i))
                     {
-                        XAngler.ZaznaczonaRyba ryba = new XAngler.ZaznaczonaRyba();
-                        ryba.Ryba = ((XAngler.MyListBoxItem)rybyLB.Items[i]).Value;
+                        global::XAngler.ZaznaczonaRyba ryba = new global::XAngler.ZaznaczonaRyba();
+                        ryba.Ryba = ((global::XAngler.MyListBoxItem)rybyLB.Items[i]).Value;
                         lvsr.Add(ryba);
                     }
 
@@ -290,7 +290,7 @@ namespace XFisherman
                 // idTB is parsed as an integer before it is joined into the SQL text.
                 string sql = "select kind,minimum_length from competition_fish_dimensions where competition=" + int.Parse(idTB.Text.Trim());
 
-                using (DataTable tbl = XAngler.DB.Sql2DataTable(sqlite_conn, sql))
+                using (DataTable tbl = global::XAngler.DB.Sql2DataTable(sqlite_conn, sql))
                 {
                     if (tbl == null) { return; }
                     if (tbl.Rows.Count < 1) { return; }
@@ -298,7 +298,7 @@ namespace XFisherman
                     foreach (DataRow row in tbl.Rows)
                     {
                         int kind = int.Parse(row["kind"].ToString());
-                        decimal wymiar = XAngler.Utils.s2decimal(row["minimum_length"].ToString());
+                        decimal wymiar = global::XAngler.Utils.s2decimal(row["minimum_length"].ToString());
                         Wymiary.Add(kind, wymiar);
                     }
 
@@ -337,11 +337,11 @@ namespace XFisherman
                                 rozdziel_nr_stanowisk,available_fish,precision,min_subsector,sectors_count,main_referee_telephone,city , okreg,tour_as_competition
                                 from competitions where id=" + int.Parse(idTB.Text.Trim()) + " ";
 
-                    using (DataTable tbl = XAngler.DB.Sql2DataTable(sqlite_conn, sql))
+                    using (DataTable tbl = global::XAngler.DB.Sql2DataTable(sqlite_conn, sql))
                     {
                         if (tbl == null)
                         {
-                            MessageBox.Show(XAngler.DB.lastError);
+                            MessageBox.Show(global::XAngler.DB.lastError);
                             return;
                         }
                         // Returning here exits Load entirely, so the tours query and the
@@ -366,7 +366,7 @@ namespace XFisherman
                         // NumericUpDown throws if a stored value lies outside its range: precision
                         // 1..1000, subsector 1..1000, players per sector at least 2. The outer
                         // catch then shows the message, and the remaining fields stay unset.
-                        precisionNUD.Value = XAngler.Utils.s2decimal(tbl.Rows[0]["precision"].ToString());
+                        precisionNUD.Value = global::XAngler.Utils.s2decimal(tbl.Rows[0]["precision"].ToString());
                         minPodsektorNUD.Value = int.Parse(tbl.Rows[0]["min_subsector"].ToString());
                         mainRefereeTelephonTB.Text = tbl.Rows[0]["main_referee_telephone"].ToString();
                         miejscowoscTB.Text = tbl.Rows[0]["city"].ToString();
@@ -432,7 +432,7 @@ namespace XFisherman
                     sql = "select id,name,cast(start as text) as start,cast(stop as text) as stop from tours " +
                             "where competition= " + int.Parse(idTB.Text.Trim()) + " and deleted=false;";
 
-                    DataTable tbl1 = XAngler.DB.Sql2DataTable(sqlite_conn, sql);
+                    DataTable tbl1 = global::XAngler.DB.Sql2DataTable(sqlite_conn, sql);
 
                     turyGrid.DataSource = tbl1;
 
@@ -464,7 +464,7 @@ namespace XFisherman
             string sql = "select CURRENT_TIMESTAMP";
 
 
-            DataTable tbl = XAngler.DB.Sql2DataTable(sqlite_conn, sql);
+            DataTable tbl = global::XAngler.DB.Sql2DataTable(sqlite_conn, sql);
 
             if (tbl == null) { return ""; }
 
@@ -503,7 +503,7 @@ namespace XFisherman
             {
                 string sql = $"select competition_kind from seasons where id={season}";
 
-                using (DataTable tbl = XAngler.DB.Sql2DataTable(sqlite_conn, sql))
+                using (DataTable tbl = global::XAngler.DB.Sql2DataTable(sqlite_conn, sql))
                 {
                     if (tbl == null) { return 1; }
                     if (tbl.Rows.Count < 1) { return 1; }
@@ -546,7 +546,7 @@ namespace XFisherman
         {
             try
             {
-                XAngler.DodajSezonForm dsf = new XAngler.DodajSezonForm(sqlite_conn, -1, 999);
+                global::XAngler.DodajSezonForm dsf = new global::XAngler.DodajSezonForm(sqlite_conn, -1, 999);
 
                 if (dsf.ShowDialog() == DialogResult.OK)
                 {
@@ -572,11 +572,11 @@ namespace XFisherman
                                         values ('{dsf.nazwaTB.Text.Trim().Replace("'", "''")}',{dsf.yearNUD.Value},{int.Parse(dsf.competitionKIndCB.SelectedValue.ToString())},{season_before},{dsf.hmtNUD.Value})
                                         returning id;";
 
-                        using (DataTable tbl = XAngler.DB.Sql2DataTable(sqlite_conn, sql))
+                        using (DataTable tbl = global::XAngler.DB.Sql2DataTable(sqlite_conn, sql))
                         {
                             if (tbl == null)
                             {
-                                MessageBox.Show(XAngler.DB.lastError);
+                                MessageBox.Show(global::XAngler.DB.lastError);
                             }
 
                             int id = int.Parse(tbl.Rows[0][0].ToString());
@@ -599,7 +599,7 @@ namespace XFisherman
             try
             {
                 int season_id = int.Parse(seasonCB.SelectedValue.ToString());
-                XAngler.DodajSezonForm dsf = new XAngler.DodajSezonForm(sqlite_conn, season_id, 999);
+                global::XAngler.DodajSezonForm dsf = new global::XAngler.DodajSezonForm(sqlite_conn, season_id, 999);
 
                 if (dsf.ShowDialog() == DialogResult.OK)
                 {
@@ -620,11 +620,11 @@ namespace XFisherman
                                    ,hmt={dsf.hmtNUD.Value}
                                    where id={int.Parse(dsf.idTB.Text.Trim())}  returning id;";
 
-                    using (DataTable tbl = XAngler.DB.Sql2DataTable(sqlite_conn, sql))
+                    using (DataTable tbl = global::XAngler.DB.Sql2DataTable(sqlite_conn, sql))
                     {
                         if (tbl == null)
                         {
-                            MessageBox.Show(XAngler.DB.lastError);
+                            MessageBox.Show(global::XAngler.DB.lastError);
                         }
 
                         int id = int.Parse(tbl.Rows[0][0].ToString());
@@ -708,7 +708,7 @@ namespace XFisherman
                 // leaves the group as it was or disables it.
                 string sql = "select fish_calculator from competition_kinds where id=" + int.Parse(competitionKIndCB.SelectedValue.ToString());
 
-                using (DataTable tbl = XAngler.DB.Sql2DataTable(sqlite_conn, sql))
+                using (DataTable tbl = global::XAngler.DB.Sql2DataTable(sqlite_conn, sql))
                 {
                     if (tbl == null) { return; }
                     if (tbl.Rows.Count < 1) { return; }
@@ -772,7 +772,7 @@ namespace XFisherman
                 catch { }
 
 
-                XAngler.WymiaryRyb wr = new XAngler.WymiaryRyb(sqlite_conn, cpmpId, Wymiary);
+                global::XAngler.WymiaryRyb wr = new global::XAngler.WymiaryRyb(sqlite_conn, cpmpId, Wymiary);
                 if (wr.ShowDialog() == DialogResult.OK)
                 {
                     Wymiary = wr.Wymiary;

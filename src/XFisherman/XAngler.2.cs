@@ -36,7 +36,7 @@ namespace XFisherman
             try
             {
                 int iloscTur = 0;
-                int season = getSeason(competition);
+                int season = SeasonOfCompetition(competition);
                 // By default only kind 9 is listed; when the form is in individual mode
                 // (individual == 1) every kind except 9 is listed instead.
                 string dopisek = " and t.kind=9";

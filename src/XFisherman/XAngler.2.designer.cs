@@ -14,7 +14,6 @@ using Syncfusion.WinForms.Input.Enums;
 using Syncfusion.WinForms.Input.Events;
 using Syncfusion.WinForms.Tools;
 using Syncfusion.Windows.Forms;
-using CSScriptLibrary;
 
 namespace XFisherman
 {

@@ -9,7 +9,6 @@ using System.Threading;
 using System.Windows.Forms;
 using Microsoft.VisualBasic;
 using Syncfusion.Windows.Forms.Tools;
-using XFisherman.Properties;
 using XAngler;
 using System.Net.Mail;
 using System.Linq;

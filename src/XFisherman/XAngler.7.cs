@@ -846,6 +846,756 @@ namespace XFisherman
             this.InitializeComponentPart5();
         }
 
+        /// <summary>
+        /// Lays out the anglers tab, the assignment tab and the training-draw tab. The padlock's Tag
+        /// starts at "0" (locked), so assigned-grid edits are refused until it is unlocked. Ends on
+        /// the head of treningGrid; InitializeComponentPart3 continues with its columns.
+        /// </summary>
+        private void InitializeComponentPart2()
+        {
+            Syncfusion.WinForms.DataGrid.GridTextColumn gridTextColumn4 = new Syncfusion.WinForms.DataGrid.GridTextColumn();
+            Syncfusion.WinForms.DataGrid.GridTextColumn gridTextColumn5 = new Syncfusion.WinForms.DataGrid.GridTextColumn();
+            Syncfusion.WinForms.DataGrid.GridTextColumn gridTextColumn6 = new Syncfusion.WinForms.DataGrid.GridTextColumn();
+            Syncfusion.WinForms.DataGrid.GridTextColumn gridTextColumn7 = new Syncfusion.WinForms.DataGrid.GridTextColumn();
+            Syncfusion.WinForms.DataGrid.GridTextColumn gridTextColumn8 = new Syncfusion.WinForms.DataGrid.GridTextColumn();
+            Syncfusion.WinForms.DataGrid.GridTextColumn gridTextColumn9 = new Syncfusion.WinForms.DataGrid.GridTextColumn();
+            Syncfusion.WinForms.DataGrid.GridCheckBoxColumn gridCheckBoxColumn4 = new Syncfusion.WinForms.DataGrid.GridCheckBoxColumn();
+            Syncfusion.WinForms.DataGrid.GridImageColumn gridImageColumn2 = new Syncfusion.WinForms.DataGrid.GridImageColumn();
+            Syncfusion.WinForms.DataGrid.GridTextColumn gridTextColumn10 = new Syncfusion.WinForms.DataGrid.GridTextColumn();
+            Syncfusion.WinForms.DataGrid.GridTextColumn gridTextColumn11 = new Syncfusion.WinForms.DataGrid.GridTextColumn();
+            Syncfusion.WinForms.DataGrid.GridTextColumn gridTextColumn12 = new Syncfusion.WinForms.DataGrid.GridTextColumn();
+            Syncfusion.WinForms.DataGrid.GridTextColumn gridTextColumn13 = new Syncfusion.WinForms.DataGrid.GridTextColumn();
+            Syncfusion.WinForms.DataGrid.GridImageColumn gridImageColumn3 = new Syncfusion.WinForms.DataGrid.GridImageColumn();
+            Syncfusion.WinForms.DataGrid.GridCheckBoxColumn gridCheckBoxColumn5 = new Syncfusion.WinForms.DataGrid.GridCheckBoxColumn();
+            Syncfusion.WinForms.DataGrid.GridTextColumn gridTextColumn14 = new Syncfusion.WinForms.DataGrid.GridTextColumn();
+            Syncfusion.WinForms.DataGrid.GridTextColumn gridTextColumn15 = new Syncfusion.WinForms.DataGrid.GridTextColumn();
+            Syncfusion.WinForms.DataGrid.GridTextColumn gridTextColumn16 = new Syncfusion.WinForms.DataGrid.GridTextColumn();
+            Syncfusion.WinForms.DataGrid.GridTextColumn gridTextColumn17 = new Syncfusion.WinForms.DataGrid.GridTextColumn();
+            Syncfusion.WinForms.DataGrid.GridImageColumn gridImageColumn4 = new Syncfusion.WinForms.DataGrid.GridImageColumn();
+            Syncfusion.WinForms.DataGrid.GridNumericColumn gridNumericColumn1 = new Syncfusion.WinForms.DataGrid.GridNumericColumn();
+            Syncfusion.WinForms.DataGrid.GridTextColumn gridTextColumn18 = new Syncfusion.WinForms.DataGrid.GridTextColumn();
+            Syncfusion.WinForms.DataGrid.GridNumericColumn gridNumericColumn2 = new Syncfusion.WinForms.DataGrid.GridNumericColumn();
+            Syncfusion.WinForms.DataGrid.GridCheckBoxColumn gridCheckBoxColumn6 = new Syncfusion.WinForms.DataGrid.GridCheckBoxColumn();
+            Syncfusion.WinForms.DataGrid.GridNumericColumn gridNumericColumn3 = new Syncfusion.WinForms.DataGrid.GridNumericColumn();
+            Syncfusion.WinForms.DataGrid.GridTextColumn gridTextColumn19 = new Syncfusion.WinForms.DataGrid.GridTextColumn();
+            gridTextColumn4.AllowEditing = false;
+            gridTextColumn4.AllowFiltering = true;
+            gridTextColumn4.AllowGrouping = false;
+            gridTextColumn4.AllowResizing = true;
+            gridTextColumn4.HeaderText = "ID";
+            gridTextColumn4.MappingName = "id";
+            gridTextColumn4.Visible = false;
+            gridTextColumn5.AllowEditing = false;
+            gridTextColumn5.AllowFiltering = true;
+            gridTextColumn5.AllowGrouping = false;
+            gridTextColumn5.AllowResizing = true;
+            gridTextColumn5.AutoSizeColumnsMode = Syncfusion.WinForms.DataGrid.Enums.AutoSizeColumnsMode.AllCells;
+            gridTextColumn5.HeaderText = "Przedrostek";
+            gridTextColumn5.MappingName = "prefix";
+            gridTextColumn6.AllowEditing = false;
+            gridTextColumn6.AllowFiltering = true;
+            gridTextColumn6.AllowGrouping = false;
+            gridTextColumn6.AllowResizing = true;
+            gridTextColumn6.AutoSizeColumnsMode = Syncfusion.WinForms.DataGrid.Enums.AutoSizeColumnsMode.Fill;
+            gridTextColumn6.HeaderText = "Nazwisko";
+            gridTextColumn6.MappingName = "last_name";
+            gridTextColumn7.AllowEditing = false;
+            gridTextColumn7.AllowFiltering = true;
+            gridTextColumn7.AllowGrouping = false;
+            gridTextColumn7.AllowResizing = true;
+            gridTextColumn7.AutoSizeColumnsMode = Syncfusion.WinForms.DataGrid.Enums.AutoSizeColumnsMode.Fill;
+            gridTextColumn7.HeaderText = "Imię";
+            gridTextColumn7.MappingName = "first_name";
+            gridTextColumn8.AllowEditing = false;
+            gridTextColumn8.AllowFiltering = true;
+            gridTextColumn8.AllowGrouping = false;
+            gridTextColumn8.AllowResizing = true;
+            gridTextColumn8.AutoSizeColumnsMode = Syncfusion.WinForms.DataGrid.Enums.AutoSizeColumnsMode.AllCells;
+            gridTextColumn8.HeaderText = "Rodzaj";
+            gridTextColumn8.MappingName = "typ_zawodnika";
+            gridTextColumn9.AllowEditing = false;
+            gridTextColumn9.AllowFiltering = true;
+            gridTextColumn9.AllowGrouping = false;
+            gridTextColumn9.AllowResizing = true;
+            gridTextColumn9.AutoSizeColumnsMode = Syncfusion.WinForms.DataGrid.Enums.AutoSizeColumnsMode.Fill;
+            gridTextColumn9.HeaderText = "Drużyna";
+            gridTextColumn9.MappingName = "team";
+            gridTextColumn9.MinimumWidth = 50D;
+            gridCheckBoxColumn4.AllowEditing = false;
+            gridCheckBoxColumn4.AllowFiltering = true;
+            gridCheckBoxColumn4.AllowGrouping = false;
+            gridCheckBoxColumn4.AllowResizing = true;
+            gridCheckBoxColumn4.AutoSizeColumnsMode = Syncfusion.WinForms.DataGrid.Enums.AutoSizeColumnsMode.AllCells;
+            gridCheckBoxColumn4.FalseValue = ((object)("0"));
+            gridCheckBoxColumn4.HeaderStyle.FilterIconColor = System.Drawing.Color.FromArgb(((int)(((byte)(29)))), ((int)(((byte)(29)))), ((int)(((byte)(29)))));
+            gridCheckBoxColumn4.HeaderText = "Indywidualnie";
+            gridCheckBoxColumn4.MappingName = "individual";
+            gridCheckBoxColumn4.TrueValue = ((object)("1"));
+            gridImageColumn2.AllowEditing = false;
+            gridImageColumn2.AllowGrouping = false;
+            gridImageColumn2.AllowResizing = true;
+            gridImageColumn2.AllowSorting = false;
+            gridImageColumn2.AutoSizeColumnsMode = Syncfusion.WinForms.DataGrid.Enums.AutoSizeColumnsMode.AllCells;
+            gridImageColumn2.HeaderText = "Zdjęcie";
+            gridImageColumn2.ImageLayout = System.Windows.Forms.ImageLayout.Zoom;
+            gridImageColumn2.MappingName = "picture";
+            this.usersGrid.Columns.Add(gridTextColumn4);
+            this.usersGrid.Columns.Add(gridTextColumn5);
+            this.usersGrid.Columns.Add(gridTextColumn6);
+            this.usersGrid.Columns.Add(gridTextColumn7);
+            this.usersGrid.Columns.Add(gridTextColumn8);
+            this.usersGrid.Columns.Add(gridTextColumn9);
+            this.usersGrid.Columns.Add(gridCheckBoxColumn4);
+            this.usersGrid.Columns.Add(gridImageColumn2);
+            this.usersGrid.ContextMenuStrip = this.edytorUzytkownikowCMS;
+            this.usersGrid.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.usersGrid.Location = new System.Drawing.Point(0, 0);
+            this.usersGrid.Name = "usersGrid";
+            this.usersGrid.NavigationMode = Syncfusion.WinForms.DataGrid.Enums.NavigationMode.Row;
+            this.usersGrid.Size = new System.Drawing.Size(1286, 352);
+            this.usersGrid.Style.CellStyle.Font.Size = 11F;
+            this.usersGrid.Style.HeaderStyle.Font.Size = 11F;
+            this.usersGrid.TabIndex = 1;
+            this.usersGrid.Text = "usersGrid";
+            this.usersGrid.QueryRowStyle += new Syncfusion.WinForms.DataGrid.Events.QueryRowStyleEventHandler(this.usersGrid_QueryRowStyle);
+            this.usersGrid.QueryRowHeight += new Syncfusion.WinForms.DataGrid.Events.QueryRowHeightEventHandler(this.usersGrid_QueryRowHeight);
+            // 
+            // edytorUzytkownikowCMS
+            // 
+            this.edytorUzytkownikowCMS.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.dodajWedkarzaTMI,
+            this.edytujWedkarzaTMI,
+            this.usuńToolStripMenuItem,
+            this.przywróćToolStripMenuItem});
+            this.edytorUzytkownikowCMS.MetroColor = System.Drawing.Color.FromArgb(((int)(((byte)(204)))), ((int)(((byte)(236)))), ((int)(((byte)(249)))));
+            this.edytorUzytkownikowCMS.Name = "edytorUzytkownikowCMS";
+            this.edytorUzytkownikowCMS.Size = new System.Drawing.Size(122, 92);
+            this.edytorUzytkownikowCMS.ThemeName = "Default";
+            // 
+            // dodajWedkarzaTMI
+            // 
+            this.dodajWedkarzaTMI.Name = "dodajWedkarzaTMI";
+            this.dodajWedkarzaTMI.Size = new System.Drawing.Size(121, 22);
+            this.dodajWedkarzaTMI.Text = "Dodaj";
+            this.dodajWedkarzaTMI.Click += new System.EventHandler(this.dodajWedkarzaTMI_Click);
+            // 
+            // edytujWedkarzaTMI
+            // 
+            this.edytujWedkarzaTMI.Name = "edytujWedkarzaTMI";
+            this.edytujWedkarzaTMI.Size = new System.Drawing.Size(121, 22);
+            this.edytujWedkarzaTMI.Text = "Edytuj";
+            this.edytujWedkarzaTMI.Click += new System.EventHandler(this.edytujWedkarzaTMI_Click);
+            // 
+            // usuńToolStripMenuItem
+            // 
+            this.usuńToolStripMenuItem.Name = "usuńToolStripMenuItem";
+            this.usuńToolStripMenuItem.Size = new System.Drawing.Size(121, 22);
+            this.usuńToolStripMenuItem.Text = "Usuń";
+            this.usuńToolStripMenuItem.Click += new System.EventHandler(this.usuńToolStripMenuItem_Click);
+            // 
+            // przywróćToolStripMenuItem
+            // 
+            this.przywróćToolStripMenuItem.Name = "przywróćToolStripMenuItem";
+            this.przywróćToolStripMenuItem.Size = new System.Drawing.Size(121, 22);
+            this.przywróćToolStripMenuItem.Text = "Przywróć";
+            this.przywróćToolStripMenuItem.Click += new System.EventHandler(this.przywróćToolStripMenuItem_Click);
+            // 
+            // panel5
+            // 
+            this.panel5.BackColor = System.Drawing.Color.Azure;
+            this.panel5.Controls.Add(this.pokazUsunietychCB);
+            this.panel5.Controls.Add(this.dodajWedkatrzaBtn);
+            this.panel5.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.panel5.Location = new System.Drawing.Point(0, 352);
+            this.panel5.Name = "panel5";
+            this.panel5.Size = new System.Drawing.Size(1286, 35);
+            this.panel5.TabIndex = 0;
+            // 
+            // pokazUsunietychCB
+            // 
+            this.pokazUsunietychCB.AutoSize = true;
+            this.pokazUsunietychCB.Location = new System.Drawing.Point(153, 7);
+            this.pokazUsunietychCB.Name = "pokazUsunietychCB";
+            this.pokazUsunietychCB.Size = new System.Drawing.Size(141, 22);
+            this.pokazUsunietychCB.TabIndex = 2;
+            this.pokazUsunietychCB.Text = "Pokaż usuniętych";
+            this.pokazUsunietychCB.UseVisualStyleBackColor = true;
+            this.pokazUsunietychCB.CheckedChanged += new System.EventHandler(this.pokazUsunietychCB_CheckedChanged);
+            // 
+            // dodajWedkatrzaBtn
+            // 
+            this.dodajWedkatrzaBtn.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+            this.dodajWedkatrzaBtn.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.dodajWedkatrzaBtn.Location = new System.Drawing.Point(5, 5);
+            this.dodajWedkatrzaBtn.Name = "dodajWedkatrzaBtn";
+            this.dodajWedkatrzaBtn.Size = new System.Drawing.Size(135, 26);
+            this.dodajWedkatrzaBtn.TabIndex = 1;
+            this.dodajWedkatrzaBtn.Text = "Dodaj wędkarza";
+            this.toolTip1.SetToolTip(this.dodajWedkatrzaBtn, "Dodaj nowego zawodnika");
+            this.dodajWedkatrzaBtn.UseVisualStyleBackColor = false;
+            this.dodajWedkatrzaBtn.Click += new System.EventHandler(this.dodajWedkatrzaBtn_Click);
+            // 
+            // przypisywanieDruzynTP
+            // 
+            this.przypisywanieDruzynTP.Controls.Add(this.splitContainer2);
+            this.przypisywanieDruzynTP.Controls.Add(this.panel2);
+            this.przypisywanieDruzynTP.Image = null;
+            this.przypisywanieDruzynTP.ImageSize = new System.Drawing.Size(16, 16);
+            this.przypisywanieDruzynTP.Location = new System.Drawing.Point(1, 33);
+            this.przypisywanieDruzynTP.Name = "przypisywanieDruzynTP";
+            this.przypisywanieDruzynTP.Padding = new System.Windows.Forms.Padding(3);
+            this.przypisywanieDruzynTP.ShowCloseButton = true;
+            this.przypisywanieDruzynTP.Size = new System.Drawing.Size(1286, 387);
+            this.przypisywanieDruzynTP.TabIndex = 2;
+            this.przypisywanieDruzynTP.Text = "Przypisywanie zawodników";
+            this.przypisywanieDruzynTP.ThemesEnabled = false;
+            // 
+            // splitContainer2
+            // 
+            this.splitContainer2.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.splitContainer2.Location = new System.Drawing.Point(3, 42);
+            this.splitContainer2.Name = "splitContainer2";
+            // 
+            // splitContainer2.Panel1
+            // 
+            this.splitContainer2.Panel1.Controls.Add(this.wszystkieDruzynyGrid);
+            this.splitContainer2.Panel1.Controls.Add(this.panel4);
+            this.splitContainer2.Panel1.Controls.Add(this.klodkiPB);
+            // 
+            // splitContainer2.Panel2
+            // 
+            this.splitContainer2.Panel2.Controls.Add(this.przypisaneDruzynyGrid);
+            this.splitContainer2.Panel2.Controls.Add(this.panel3);
+            this.splitContainer2.Size = new System.Drawing.Size(1280, 342);
+            this.splitContainer2.SplitterDistance = 638;
+            this.splitContainer2.TabIndex = 1;
+            // 
+            // wszystkieDruzynyGrid
+            // 
+            this.wszystkieDruzynyGrid.AccessibleName = "wszystkieDruzynyGrid";
+            this.wszystkieDruzynyGrid.AllowFiltering = true;
+            this.wszystkieDruzynyGrid.AllowGrouping = false;
+            this.wszystkieDruzynyGrid.AllowResizingColumns = true;
+            this.wszystkieDruzynyGrid.AllowSelectionOnMouseDown = true;
+            this.wszystkieDruzynyGrid.AutoGenerateColumns = false;
+            this.wszystkieDruzynyGrid.BackColor = System.Drawing.Color.AliceBlue;
+            gridTextColumn10.AllowEditing = false;
+            gridTextColumn10.AllowFiltering = true;
+            gridTextColumn10.AllowGrouping = false;
+            gridTextColumn10.AllowResizing = true;
+            gridTextColumn10.HeaderText = "ID";
+            gridTextColumn10.MappingName = "id";
+            gridTextColumn10.Visible = false;
+            gridTextColumn11.AllowEditing = false;
+            gridTextColumn11.AllowFiltering = true;
+            gridTextColumn11.AllowGrouping = false;
+            gridTextColumn11.AllowResizing = true;
+            gridTextColumn11.AutoSizeColumnsMode = Syncfusion.WinForms.DataGrid.Enums.AutoSizeColumnsMode.Fill;
+            gridTextColumn11.HeaderText = "Nazwisko i imię";
+            gridTextColumn11.MappingName = "name";
+            gridTextColumn11.MinimumWidth = 120D;
+            gridTextColumn12.AllowEditing = false;
+            gridTextColumn12.AllowFiltering = true;
+            gridTextColumn12.AllowGrouping = false;
+            gridTextColumn12.AllowResizing = true;
+            gridTextColumn12.AutoSizeColumnsMode = Syncfusion.WinForms.DataGrid.Enums.AutoSizeColumnsMode.Fill;
+            gridTextColumn12.HeaderText = "Klub/Drużyna";
+            gridTextColumn12.MappingName = "team";
+            gridTextColumn12.MinimumWidth = 50D;
+            gridTextColumn13.AllowEditing = false;
+            gridTextColumn13.AllowFiltering = true;
+            gridTextColumn13.AllowGrouping = false;
+            gridTextColumn13.AllowResizing = true;
+            gridTextColumn13.AutoSizeColumnsMode = Syncfusion.WinForms.DataGrid.Enums.AutoSizeColumnsMode.AllCells;
+            gridTextColumn13.HeaderText = "Rodzaj";
+            gridTextColumn13.MappingName = "typ_zawodnika";
+            gridImageColumn3.AllowEditing = false;
+            gridImageColumn3.AllowGrouping = false;
+            gridImageColumn3.AllowResizing = true;
+            gridImageColumn3.AllowSorting = false;
+            gridImageColumn3.AutoSizeColumnsMode = Syncfusion.WinForms.DataGrid.Enums.AutoSizeColumnsMode.AllCells;
+            gridImageColumn3.HeaderText = "Zdjęcie";
+            gridImageColumn3.ImageLayout = System.Windows.Forms.ImageLayout.Zoom;
+            gridImageColumn3.MappingName = "picture";
+            gridCheckBoxColumn5.AllowEditing = false;
+            gridCheckBoxColumn5.AllowFiltering = true;
+            gridCheckBoxColumn5.AllowGrouping = false;
+            gridCheckBoxColumn5.AllowHeaderTextWrapping = true;
+            gridCheckBoxColumn5.AllowResizing = true;
+            gridCheckBoxColumn5.AutoSizeColumnsMode = Syncfusion.WinForms.DataGrid.Enums.AutoSizeColumnsMode.AllCells;
+            gridCheckBoxColumn5.FalseValue = ((object)("0"));
+            gridCheckBoxColumn5.HeaderText = "Indywidualnie";
+            gridCheckBoxColumn5.MappingName = "individual";
+            gridCheckBoxColumn5.TrueValue = ((object)("1"));
+            this.wszystkieDruzynyGrid.Columns.Add(gridTextColumn10);
+            this.wszystkieDruzynyGrid.Columns.Add(gridTextColumn11);
+            this.wszystkieDruzynyGrid.Columns.Add(gridTextColumn12);
+            this.wszystkieDruzynyGrid.Columns.Add(gridTextColumn13);
+            this.wszystkieDruzynyGrid.Columns.Add(gridImageColumn3);
+            this.wszystkieDruzynyGrid.Columns.Add(gridCheckBoxColumn5);
+            this.wszystkieDruzynyGrid.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.wszystkieDruzynyGrid.Location = new System.Drawing.Point(0, 0);
+            this.wszystkieDruzynyGrid.Name = "wszystkieDruzynyGrid";
+            this.wszystkieDruzynyGrid.NavigationMode = Syncfusion.WinForms.DataGrid.Enums.NavigationMode.Row;
+            this.wszystkieDruzynyGrid.SelectionMode = Syncfusion.WinForms.DataGrid.Enums.GridSelectionMode.Extended;
+            this.wszystkieDruzynyGrid.Size = new System.Drawing.Size(590, 270);
+            this.wszystkieDruzynyGrid.Style.CellStyle.Font.Size = 11F;
+            this.wszystkieDruzynyGrid.Style.HeaderStyle.Font.Size = 11F;
+            this.wszystkieDruzynyGrid.TabIndex = 0;
+            this.wszystkieDruzynyGrid.Text = "wszystkieDruzynyGrid";
+            this.wszystkieDruzynyGrid.QueryRowStyle += new Syncfusion.WinForms.DataGrid.Events.QueryRowStyleEventHandler(this.wszystkieDruzynyGrid_QueryRowStyle);
+            // 
+            // panel4
+            // 
+            this.panel4.BackColor = System.Drawing.Color.Azure;
+            this.panel4.Controls.Add(this.tylkoUczestniczyCB);
+            this.panel4.Controls.Add(this.przypiszBtn);
+            this.panel4.Controls.Add(this.label1);
+            this.panel4.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.panel4.Location = new System.Drawing.Point(0, 270);
+            this.panel4.Name = "panel4";
+            this.panel4.Size = new System.Drawing.Size(590, 72);
+            this.panel4.TabIndex = 1;
+            // 
+            // tylkoUczestniczyCB
+            // 
+            this.tylkoUczestniczyCB.AutoSize = true;
+            this.tylkoUczestniczyCB.Location = new System.Drawing.Point(9, 40);
+            this.tylkoUczestniczyCB.Name = "tylkoUczestniczyCB";
+            this.tylkoUczestniczyCB.Size = new System.Drawing.Size(158, 22);
+            this.tylkoUczestniczyCB.TabIndex = 1;
+            this.tylkoUczestniczyCB.Text = "Tylko uczestniczący";
+            this.toolTip1.SetToolTip(this.tylkoUczestniczyCB, "Pokaż tylko zawodników startujących w zawodach tego sezonu");
+            this.tylkoUczestniczyCB.UseVisualStyleBackColor = true;
+            this.tylkoUczestniczyCB.CheckedChanged += new System.EventHandler(this.tylkoUczestniczyCB_CheckedChanged);
+            // 
+            // przypiszBtn
+            // 
+            this.przypiszBtn.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.przypiszBtn.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+            this.przypiszBtn.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.przypiszBtn.Location = new System.Drawing.Point(462, 36);
+            this.przypiszBtn.Name = "przypiszBtn";
+            this.przypiszBtn.Size = new System.Drawing.Size(120, 30);
+            this.przypiszBtn.TabIndex = 0;
+            this.przypiszBtn.Text = "Przypisz >>";
+            this.toolTip1.SetToolTip(this.przypiszBtn, "Przypisz zaznaczonych zawodników do wybranej tury");
+            this.przypiszBtn.UseVisualStyleBackColor = false;
+            this.przypiszBtn.Click += new System.EventHandler(this.przypiszBtn_Click);
+            // 
+            // label1
+            // 
+            this.label1.AutoSize = true;
+            this.label1.Location = new System.Drawing.Point(6, 9);
+            this.label1.Name = "label1";
+            this.label1.Size = new System.Drawing.Size(181, 18);
+            this.label1.TabIndex = 2;
+            this.label1.Text = "Zawodnicy do przypisania";
+            // 
+            // klodkiPB
+            // 
+            this.klodkiPB.BackgroundImage = global::XAngler.Properties.Resources.Hopstarter_Soft_Scraps_Lock_Lock_48;
+            this.klodkiPB.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
+            this.klodkiPB.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.klodkiPB.Dock = System.Windows.Forms.DockStyle.Right;
+            this.klodkiPB.Location = new System.Drawing.Point(590, 0);
+            this.klodkiPB.Name = "klodkiPB";
+            this.klodkiPB.Size = new System.Drawing.Size(48, 342);
+            this.klodkiPB.TabIndex = 2;
+            this.klodkiPB.TabStop = false;
+            this.klodkiPB.Tag = "0";
+            this.toolTip1.SetToolTip(this.klodkiPB, "Kliknij dwa razy, aby zablokować lub odblokować edycję");
+            this.klodkiPB.Click += new System.EventHandler(this.klodkiPB_Click);
+            this.klodkiPB.DoubleClick += new System.EventHandler(this.klodkiPB_DoubleClick);
+            // 
+            // przypisaneDruzynyGrid
+            // 
+            this.przypisaneDruzynyGrid.AccessibleName = "przypisaneDruzynyGrid";
+            this.przypisaneDruzynyGrid.AllowEditing = true;
+            this.przypisaneDruzynyGrid.AllowFiltering = true;
+            this.przypisaneDruzynyGrid.AllowGrouping = false;
+            this.przypisaneDruzynyGrid.AllowResizingColumns = true;
+            this.przypisaneDruzynyGrid.AllowSelectionOnMouseDown = true;
+            this.przypisaneDruzynyGrid.AutoGenerateColumns = false;
+            this.przypisaneDruzynyGrid.BackColor = System.Drawing.Color.AliceBlue;
+            gridTextColumn14.AllowEditing = false;
+            gridTextColumn14.AllowFiltering = true;
+            gridTextColumn14.AllowGrouping = false;
+            gridTextColumn14.AllowResizing = true;
+            gridTextColumn14.HeaderText = "ID";
+            gridTextColumn14.MappingName = "id";
+            gridTextColumn14.Visible = false;
+            gridTextColumn15.AllowEditing = false;
+            gridTextColumn15.AllowFiltering = true;
+            gridTextColumn15.AllowGrouping = false;
+            gridTextColumn15.AllowResizing = true;
+            gridTextColumn15.AutoSizeColumnsMode = Syncfusion.WinForms.DataGrid.Enums.AutoSizeColumnsMode.Fill;
+            gridTextColumn15.HeaderText = "Nazwisko i imię";
+            gridTextColumn15.MappingName = "name";
+            gridTextColumn15.MinimumWidth = 120D;
+            gridTextColumn16.AllowEditing = false;
+            gridTextColumn16.AllowFiltering = true;
+            gridTextColumn16.AllowGrouping = false;
+            gridTextColumn16.AllowResizing = true;
+            gridTextColumn16.AutoSizeColumnsMode = Syncfusion.WinForms.DataGrid.Enums.AutoSizeColumnsMode.AllCells;
+            gridTextColumn16.HeaderText = "Rodzaj";
+            gridTextColumn16.MappingName = "typ_zawodnika";
+            gridTextColumn17.AllowEditing = false;
+            gridTextColumn17.AllowFiltering = true;
+            gridTextColumn17.AllowGrouping = false;
+            gridTextColumn17.AllowResizing = true;
+            gridTextColumn17.AutoSizeColumnsMode = Syncfusion.WinForms.DataGrid.Enums.AutoSizeColumnsMode.Fill;
+            gridTextColumn17.HeaderText = "Klub/Drużyna";
+            gridTextColumn17.MappingName = "team";
+            gridTextColumn17.MinimumWidth = 50D;
+            gridImageColumn4.AllowEditing = false;
+            gridImageColumn4.AllowGrouping = false;
+            gridImageColumn4.AllowResizing = true;
+            gridImageColumn4.AllowSorting = false;
+            gridImageColumn4.AutoSizeColumnsMode = Syncfusion.WinForms.DataGrid.Enums.AutoSizeColumnsMode.AllCells;
+            gridImageColumn4.HeaderText = "Zdjęcie";
+            gridImageColumn4.ImageLayout = System.Windows.Forms.ImageLayout.Zoom;
+            gridImageColumn4.MappingName = "picture";
+            gridNumericColumn1.AllowFiltering = true;
+            gridNumericColumn1.AllowHeaderTextWrapping = true;
+            gridNumericColumn1.AllowResizing = true;
+            gridNumericColumn1.AutoSizeColumnsMode = Syncfusion.WinForms.DataGrid.Enums.AutoSizeColumnsMode.AllCells;
+            gridNumericColumn1.CellStyle.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+            gridNumericColumn1.Format = "0";
+            gridNumericColumn1.HeaderStyle.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+            gridNumericColumn1.HeaderText = "Nr startowy";
+            gridNumericColumn1.MappingName = "start_number";
+            gridNumericColumn1.MaximumWidth = 80D;
+            gridTextColumn18.AllowFiltering = true;
+            gridTextColumn18.AllowGrouping = false;
+            gridTextColumn18.AllowHeaderTextWrapping = true;
+            gridTextColumn18.AllowResizing = true;
+            gridTextColumn18.AutoSizeColumnsMode = Syncfusion.WinForms.DataGrid.Enums.AutoSizeColumnsMode.AllCells;
+            gridTextColumn18.HeaderStyle.BackColor = System.Drawing.SystemColors.MenuHighlight;
+            gridTextColumn18.HeaderText = "Sektor";
+            gridTextColumn18.MappingName = "sector";
+            gridTextColumn18.MaximumWidth = 70D;
+            gridTextColumn18.MinimumWidth = 20D;
+            gridNumericColumn2.AllowFiltering = true;
+            gridNumericColumn2.AllowHeaderTextWrapping = true;
+            gridNumericColumn2.AllowResizing = true;
+            gridNumericColumn2.AutoSizeColumnsMode = Syncfusion.WinForms.DataGrid.Enums.AutoSizeColumnsMode.AllCells;
+            gridNumericColumn2.Format = "0";
+            gridNumericColumn2.HeaderStyle.BackColor = System.Drawing.Color.Turquoise;
+            gridNumericColumn2.HeaderText = "Stanowisko";
+            gridNumericColumn2.MappingName = "stanowisko";
+            gridNumericColumn2.MaximumWidth = 100D;
+            gridNumericColumn2.MinimumWidth = 20D;
+            gridCheckBoxColumn6.AllowFiltering = true;
+            gridCheckBoxColumn6.AllowGrouping = false;
+            gridCheckBoxColumn6.AllowHeaderTextWrapping = true;
+            gridCheckBoxColumn6.AllowResizing = true;
+            gridCheckBoxColumn6.AutoSizeColumnsMode = Syncfusion.WinForms.DataGrid.Enums.AutoSizeColumnsMode.AllCells;
+            gridCheckBoxColumn6.FalseValue = ((object)("0"));
+            gridCheckBoxColumn6.HeaderText = "Indywidualnie";
+            gridCheckBoxColumn6.MappingName = "individual";
+            gridCheckBoxColumn6.MinimumWidth = 10D;
+            gridCheckBoxColumn6.TrueValue = ((object)("1"));
+            gridNumericColumn3.AllowEditing = false;
+            gridNumericColumn3.AllowFiltering = true;
+            gridNumericColumn3.AllowHeaderTextWrapping = true;
+            gridNumericColumn3.AllowResizing = true;
+            gridNumericColumn3.AutoSizeColumnsMode = Syncfusion.WinForms.DataGrid.Enums.AutoSizeColumnsMode.AllCells;
+            gridNumericColumn3.Format = "0";
+            gridNumericColumn3.HeaderText = "Ranking bieżący";
+            gridNumericColumn3.MappingName = "ranking";
+            gridNumericColumn3.MaximumWidth = 80D;
+            gridTextColumn19.AllowEditing = false;
+            gridTextColumn19.AllowFiltering = true;
+            gridTextColumn19.AllowGrouping = false;
+            gridTextColumn19.AllowHeaderTextWrapping = true;
+            gridTextColumn19.AllowResizing = true;
+            gridTextColumn19.AutoSizeColumnsMode = Syncfusion.WinForms.DataGrid.Enums.AutoSizeColumnsMode.AllCells;
+            gridTextColumn19.HeaderText = "Kolejność wyjść";
+            gridTextColumn19.MappingName = "kolejnosc_wyjsc";
+            gridTextColumn19.MaximumWidth = 100D;
+            this.przypisaneDruzynyGrid.Columns.Add(gridTextColumn14);
+            this.przypisaneDruzynyGrid.Columns.Add(gridTextColumn15);
+            this.przypisaneDruzynyGrid.Columns.Add(gridTextColumn16);
+            this.przypisaneDruzynyGrid.Columns.Add(gridTextColumn17);
+            this.przypisaneDruzynyGrid.Columns.Add(gridImageColumn4);
+            this.przypisaneDruzynyGrid.Columns.Add(gridNumericColumn1);
+            this.przypisaneDruzynyGrid.Columns.Add(gridTextColumn18);
+            this.przypisaneDruzynyGrid.Columns.Add(gridNumericColumn2);
+            this.przypisaneDruzynyGrid.Columns.Add(gridCheckBoxColumn6);
+            this.przypisaneDruzynyGrid.Columns.Add(gridNumericColumn3);
+            this.przypisaneDruzynyGrid.Columns.Add(gridTextColumn19);
+            this.przypisaneDruzynyGrid.ContextMenuStrip = this.przypisaneDruzynyCMS;
+            this.przypisaneDruzynyGrid.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.przypisaneDruzynyGrid.Location = new System.Drawing.Point(0, 0);
+            this.przypisaneDruzynyGrid.Name = "przypisaneDruzynyGrid";
+            this.przypisaneDruzynyGrid.SelectionMode = Syncfusion.WinForms.DataGrid.Enums.GridSelectionMode.Extended;
+            this.przypisaneDruzynyGrid.Size = new System.Drawing.Size(638, 270);
+            this.przypisaneDruzynyGrid.Style.CellStyle.Font.Size = 11F;
+            this.przypisaneDruzynyGrid.Style.HeaderStyle.Font.Size = 11F;
+            this.przypisaneDruzynyGrid.TabIndex = 0;
+            this.przypisaneDruzynyGrid.Text = "przypisaneDruzynyGrid";
+            this.przypisaneDruzynyGrid.QueryRowStyle += new Syncfusion.WinForms.DataGrid.Events.QueryRowStyleEventHandler(this.przypisaneDruzynyGrid_QueryRowStyle);
+            this.przypisaneDruzynyGrid.QueryRowHeight += new Syncfusion.WinForms.DataGrid.Events.QueryRowHeightEventHandler(this.przypisaneDruzynyGrid_QueryRowHeight);
+            this.przypisaneDruzynyGrid.QueryProgressBarCellStyle += this.przypisaneDruzynyGrid_QueryProgressBarCellStyle;
+            this.przypisaneDruzynyGrid.CellCheckBoxClick += new Syncfusion.WinForms.DataGrid.Events.CellCheckBoxClickEventHandler(this.przypisaneDruzynyGrid_CellCheckBoxClick);
+            this.przypisaneDruzynyGrid.CurrentCellBeginEdit += this.przypisaneDruzynyGrid_CurrentCellBeginEdit;
+            this.przypisaneDruzynyGrid.KeyDown += new System.Windows.Forms.KeyEventHandler(this.przypisaneDruzynyGrid_KeyDown);
+            this.przypisaneDruzynyGrid.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.przypisaneDruzynyGrid_KeyPress);
+            // 
+            // przypisaneDruzynyCMS
+            // 
+            this.przypisaneDruzynyCMS.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.odblokujEdycjęToolStripMenuItem});
+            this.przypisaneDruzynyCMS.MetroColor = System.Drawing.Color.FromArgb(((int)(((byte)(204)))), ((int)(((byte)(236)))), ((int)(((byte)(249)))));
+            this.przypisaneDruzynyCMS.Name = "przypisaneDruzynyCMS";
+            this.przypisaneDruzynyCMS.Size = new System.Drawing.Size(165, 26);
+            this.przypisaneDruzynyCMS.ThemeName = "Default";
+            // 
+            // odblokujEdycjęToolStripMenuItem
+            // 
+            this.odblokujEdycjęToolStripMenuItem.CheckOnClick = true;
+            this.odblokujEdycjęToolStripMenuItem.Name = "odblokujEdycjęToolStripMenuItem";
+            this.odblokujEdycjęToolStripMenuItem.Size = new System.Drawing.Size(164, 22);
+            this.odblokujEdycjęToolStripMenuItem.Text = "Odblokuj edycję";
+            this.odblokujEdycjęToolStripMenuItem.CheckedChanged += new System.EventHandler(this.odblokujEdycjęToolStripMenuItem_CheckedChanged);
+            // 
+            // panel3
+            // 
+            this.panel3.BackColor = System.Drawing.Color.Azure;
+            this.panel3.Controls.Add(this.resetBtn);
+            this.panel3.Controls.Add(this.losujStanowiskoBtn);
+            this.panel3.Controls.Add(this.losujBtn);
+            this.panel3.Controls.Add(this.losujNrStartoweBtn);
+            this.panel3.Controls.Add(this.usunBtn);
+            this.panel3.Controls.Add(this.label2);
+            this.panel3.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.panel3.Location = new System.Drawing.Point(0, 270);
+            this.panel3.Name = "panel3";
+            this.panel3.Size = new System.Drawing.Size(638, 72);
+            this.panel3.TabIndex = 1;
+            // 
+            // resetBtn
+            // 
+            this.resetBtn.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.resetBtn.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(128)))));
+            this.resetBtn.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.resetBtn.Location = new System.Drawing.Point(560, 36);
+            this.resetBtn.Name = "resetBtn";
+            this.resetBtn.Size = new System.Drawing.Size(72, 30);
+            this.resetBtn.TabIndex = 4;
+            this.resetBtn.Text = "Reset";
+            this.toolTip1.SetToolTip(this.resetBtn, "Wyczyść wylosowane sektory, stanowiska i numery startowe tury");
+            this.resetBtn.UseVisualStyleBackColor = false;
+            this.resetBtn.Click += new System.EventHandler(this.resetBtn_Click);
+            // 
+            // losujStanowiskoBtn
+            // 
+            this.losujStanowiskoBtn.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
+            this.losujStanowiskoBtn.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.losujStanowiskoBtn.Location = new System.Drawing.Point(238, 36);
+            this.losujStanowiskoBtn.Name = "losujStanowiskoBtn";
+            this.losujStanowiskoBtn.Size = new System.Drawing.Size(130, 30);
+            this.losujStanowiskoBtn.TabIndex = 2;
+            this.losujStanowiskoBtn.Text = "Losuj stanowiska";
+            this.losujStanowiskoBtn.UseVisualStyleBackColor = false;
+            // 
+            // losujBtn
+            // 
+            this.losujBtn.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
+            this.losujBtn.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.losujBtn.Location = new System.Drawing.Point(112, 36);
+            this.losujBtn.Name = "losujBtn";
+            this.losujBtn.Size = new System.Drawing.Size(120, 30);
+            this.losujBtn.TabIndex = 1;
+            this.losujBtn.Text = "Losuj sektory";
+            this.toolTip1.SetToolTip(this.losujBtn, "Rozlosuj zawodników na sektory");
+            this.losujBtn.UseVisualStyleBackColor = false;
+            this.losujBtn.Click += new System.EventHandler(this.losujBtn_Click);
+            // 
+            // losujNrStartoweBtn
+            // 
+            this.losujNrStartoweBtn.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
+            this.losujNrStartoweBtn.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.losujNrStartoweBtn.Location = new System.Drawing.Point(374, 36);
+            this.losujNrStartoweBtn.Name = "losujNrStartoweBtn";
+            this.losujNrStartoweBtn.Size = new System.Drawing.Size(180, 30);
+            this.losujNrStartoweBtn.TabIndex = 3;
+            this.losujNrStartoweBtn.Text = "Losuj numery startowe";
+            this.losujNrStartoweBtn.UseVisualStyleBackColor = false;
+            this.losujNrStartoweBtn.Click += new System.EventHandler(this.losujNrStartoweBtn_Click);
+            // 
+            // usunBtn
+            // 
+            this.usunBtn.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(192)))), ((int)(((byte)(192)))));
+            this.usunBtn.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.usunBtn.Location = new System.Drawing.Point(6, 36);
+            this.usunBtn.Name = "usunBtn";
+            this.usunBtn.Size = new System.Drawing.Size(100, 30);
+            this.usunBtn.TabIndex = 0;
+            this.usunBtn.Text = "<< Usuń";
+            this.toolTip1.SetToolTip(this.usunBtn, "Usuń zaznaczonych zawodników z wybranej tury");
+            this.usunBtn.UseVisualStyleBackColor = false;
+            this.usunBtn.Click += new System.EventHandler(this.usunBtn_Click);
+            // 
+            // label2
+            // 
+            this.label2.AutoSize = true;
+            this.label2.Location = new System.Drawing.Point(6, 9);
+            this.label2.Name = "label2";
+            this.label2.Size = new System.Drawing.Size(149, 18);
+            this.label2.TabIndex = 5;
+            this.label2.Text = "Zawodnicy przypisani";
+            // 
+            // panel2
+            // 
+            this.panel2.BackColor = System.Drawing.Color.Azure;
+            this.panel2.Controls.Add(this.label3);
+            this.panel2.Controls.Add(this.przypisanieTuryCB);
+            this.panel2.Dock = System.Windows.Forms.DockStyle.Top;
+            this.panel2.Location = new System.Drawing.Point(3, 3);
+            this.panel2.Name = "panel2";
+            this.panel2.Size = new System.Drawing.Size(1280, 39);
+            this.panel2.TabIndex = 0;
+            // 
+            // label3
+            // 
+            this.label3.AutoSize = true;
+            this.label3.Location = new System.Drawing.Point(6, 10);
+            this.label3.Name = "label3";
+            this.label3.Size = new System.Drawing.Size(42, 18);
+            this.label3.TabIndex = 1;
+            this.label3.Text = "Tura:";
+            // 
+            // przypisanieTuryCB
+            // 
+            this.przypisanieTuryCB.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.przypisanieTuryCB.FormattingEnabled = true;
+            this.przypisanieTuryCB.Location = new System.Drawing.Point(54, 6);
+            this.przypisanieTuryCB.Name = "przypisanieTuryCB";
+            this.przypisanieTuryCB.Size = new System.Drawing.Size(277, 26);
+            this.przypisanieTuryCB.TabIndex = 0;
+            this.toolTip1.SetToolTip(this.przypisanieTuryCB, "Wybierz turę");
+            this.przypisanieTuryCB.SelectedValueChanged += new System.EventHandler(this.przypisanieTuryCB_SelectedValueChanged);
+            // 
+            // losowanieTreninguTP
+            // 
+            this.losowanieTreninguTP.Controls.Add(this.splitContainer6);
+            this.losowanieTreninguTP.Image = null;
+            this.losowanieTreninguTP.ImageSize = new System.Drawing.Size(16, 16);
+            this.losowanieTreninguTP.Location = new System.Drawing.Point(1, 33);
+            this.losowanieTreninguTP.Name = "losowanieTreninguTP";
+            this.losowanieTreninguTP.Padding = new System.Windows.Forms.Padding(3);
+            this.losowanieTreninguTP.ShowCloseButton = true;
+            this.losowanieTreninguTP.Size = new System.Drawing.Size(1286, 387);
+            this.losowanieTreninguTP.TabIndex = 3;
+            this.losowanieTreninguTP.Text = "Losowanie treningu";
+            this.losowanieTreninguTP.ThemesEnabled = false;
+            // 
+            // splitContainer6
+            // 
+            this.splitContainer6.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.splitContainer6.Location = new System.Drawing.Point(3, 3);
+            this.splitContainer6.Name = "splitContainer6";
+            // 
+            // splitContainer6.Panel1
+            // 
+            this.splitContainer6.Panel1.BackColor = System.Drawing.Color.Azure;
+            this.splitContainer6.Panel1.Controls.Add(this.usunTreningBtn);
+            this.splitContainer6.Panel1.Controls.Add(this.odswiezTreningBtn);
+            this.splitContainer6.Panel1.Controls.Add(this.rozlosujBtn);
+            // 
+            // splitContainer6.Panel2
+            // 
+            this.splitContainer6.Panel2.Controls.Add(this.treningTC);
+            this.splitContainer6.Size = new System.Drawing.Size(1280, 381);
+            this.splitContainer6.SplitterDistance = 281;
+            this.splitContainer6.TabIndex = 0;
+            // 
+            // usunTreningBtn
+            // 
+            this.usunTreningBtn.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(192)))), ((int)(((byte)(192)))));
+            this.usunTreningBtn.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.usunTreningBtn.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.usunTreningBtn.Location = new System.Drawing.Point(0, 233);
+            this.usunTreningBtn.Name = "usunTreningBtn";
+            this.usunTreningBtn.Size = new System.Drawing.Size(281, 74);
+            this.usunTreningBtn.TabIndex = 2;
+            this.usunTreningBtn.Text = "Usuń";
+            this.toolTip1.SetToolTip(this.usunTreningBtn, "Usuń losowanie wybranego treningu");
+            this.usunTreningBtn.UseVisualStyleBackColor = false;
+            this.usunTreningBtn.Click += new System.EventHandler(this.usunTreningBtn_Click);
+            // 
+            // odswiezTreningBtn
+            // 
+            this.odswiezTreningBtn.BackColor = System.Drawing.Color.Yellow;
+            this.odswiezTreningBtn.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.odswiezTreningBtn.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.odswiezTreningBtn.Location = new System.Drawing.Point(0, 307);
+            this.odswiezTreningBtn.Name = "odswiezTreningBtn";
+            this.odswiezTreningBtn.Size = new System.Drawing.Size(281, 74);
+            this.odswiezTreningBtn.TabIndex = 1;
+            this.odswiezTreningBtn.Text = "Odśwież";
+            this.odswiezTreningBtn.UseVisualStyleBackColor = false;
+            this.odswiezTreningBtn.Click += new System.EventHandler(this.odswiezTreningBtn_Click);
+            // 
+            // rozlosujBtn
+            // 
+            this.rozlosujBtn.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+            this.rozlosujBtn.Dock = System.Windows.Forms.DockStyle.Top;
+            this.rozlosujBtn.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.rozlosujBtn.Location = new System.Drawing.Point(0, 0);
+            this.rozlosujBtn.Name = "rozlosujBtn";
+            this.rozlosujBtn.Size = new System.Drawing.Size(281, 74);
+            this.rozlosujBtn.TabIndex = 0;
+            this.rozlosujBtn.Text = "Rozlosuj";
+            this.toolTip1.SetToolTip(this.rozlosujBtn, "Rozlosuj wybrany trening");
+            this.rozlosujBtn.UseVisualStyleBackColor = false;
+            this.rozlosujBtn.Click += new System.EventHandler(this.rozlosujBtn_Click);
+            // 
+            // treningTC
+            // 
+            this.treningTC.ActiveTabFont = new System.Drawing.Font("Microsoft Sans Serif", 11F, System.Drawing.FontStyle.Bold);
+            this.treningTC.BeforeTouchSize = new System.Drawing.Size(995, 381);
+            this.treningTC.Controls.Add(this.trening1Tab);
+            this.treningTC.Controls.Add(this.trening2Tab);
+            this.treningTC.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.treningTC.FocusOnTabClick = false;
+            this.treningTC.Location = new System.Drawing.Point(0, 0);
+            this.treningTC.Name = "treningTC";
+            this.treningTC.Size = new System.Drawing.Size(995, 381);
+            this.treningTC.TabIndex = 0;
+            this.treningTC.TabStyle = typeof(Syncfusion.Windows.Forms.Tools.OneNoteStyleRenderer);
+            this.treningTC.TextAlignment = System.Drawing.StringAlignment.Near;
+            this.treningTC.ThemeName = "OneNoteStyleRenderer";
+            this.treningTC.ThemeStyle.PrimitiveButtonStyle.DisabledNextPageImage = null;
+            this.toolTip1.SetToolTip(this.treningTC, "Wyniki losowania treningu");
+            // 
+            // trening1Tab
+            // 
+            this.trening1Tab.BackColor = System.Drawing.Color.Azure;
+            this.trening1Tab.Controls.Add(this.treningGrid);
+            this.trening1Tab.Image = null;
+            this.trening1Tab.ImageSize = new System.Drawing.Size(16, 16);
+            this.trening1Tab.Location = new System.Drawing.Point(1, 0);
+            this.trening1Tab.Name = "trening1Tab";
+            this.trening1Tab.Padding = new System.Windows.Forms.Padding(3);
+            this.trening1Tab.ShowCloseButton = true;
+            this.trening1Tab.Size = new System.Drawing.Size(992, 379);
+            this.trening1Tab.TabIndex = 0;
+            this.trening1Tab.Text = "Trening 1";
+            this.trening1Tab.ThemesEnabled = false;
+            // 
+            // treningGrid
+            // 
+            this.treningGrid.AccessibleName = "treningGrid";
+            this.treningGrid.AllowFiltering = true;
+            this.treningGrid.AllowGrouping = false;
+            this.treningGrid.AllowResizingColumns = true;
+            this.treningGrid.AutoGenerateColumns = false;
+            this.treningGrid.BackColor = System.Drawing.Color.AliceBlue;
+        }
+
         #endregion InitializeComponent
     }
 }

@@ -19,8 +19,6 @@ using Newtonsoft.Json;
 using Syncfusion.Licensing;
 using Syncfusion.Windows.Forms;
 using Syncfusion.Windows.Forms.Tools;
-using CSScriptLibrary;
-using Syncfusion.Pdf.Parsing;
 using DragEventArgs = System.Windows.Forms.DragEventArgs;
 using MessageBox = System.Windows.Forms.MessageBox;
 using TaskStatus = System.Threading.Tasks.TaskStatus;

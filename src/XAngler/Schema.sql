@@ -1,0 +1,100 @@
+-- XAngler database schema: run once, in one go, on a new file (DB.CreateTable), followed by
+-- DB.InsertData, which adds competition_kinds id 1 'Feeder' and seasons id 1 'FEEDER 2023';
+-- the seed rows below therefore leave those two ids alone.
+-- Types as System.Data.SQLite maps them: INTEGER -> long, REAL -> double, NUMERIC -> decimal,
+-- TEXT -> string, BLOB -> byte[], BOOLEAN -> bool. Flags the code writes as true/false are
+-- BOOLEAN; flags it writes as 0/1 and reads back with int.Parse(x.ToString()) are INTEGER.
+
+-- Dictionaries
+CREATE TABLE IF NOT EXISTS competition_kinds(id INTEGER PRIMARY KEY, name TEXT, fish_calculator INTEGER DEFAULT 0);
+CREATE TABLE IF NOT EXISTS kind_of_team(id INTEGER PRIMARY KEY, name TEXT);
+CREATE TABLE IF NOT EXISTS competition_statuses(id INTEGER PRIMARY KEY, name TEXT);
+CREATE TABLE IF NOT EXISTS user_kind(id INTEGER PRIMARY KEY, name TEXT, kod TEXT);
+CREATE TABLE IF NOT EXISTS user_states(id INTEGER PRIMARY KEY, user_state TEXT);
+CREATE TABLE IF NOT EXISTS fish(id INTEGER PRIMARY KEY, name_pl TEXT, photo TEXT); -- photo: base64 image
+
+-- Seasons, competitions, tours (season -1 = deleted competition; start/stop as 'yyyy-MM-dd HH:mm:ss' text)
+CREATE TABLE IF NOT EXISTS seasons(id INTEGER PRIMARY KEY, name TEXT, year INTEGER, competition_kind INTEGER,
+  season_before INTEGER, hmt INTEGER);
+CREATE TABLE IF NOT EXISTS competitions(id INTEGER PRIMARY KEY, name TEXT, season INTEGER, competition_kind INTEGER,
+  individual INTEGER, status INTEGER DEFAULT 0, users_per_sector INTEGER, main_referee TEXT, technical_referee TEXT,
+  main_referee_telephone TEXT, rozdziel_nr_stanowisk INTEGER, tour_as_competition INTEGER,
+  available_fish TEXT, precision NUMERIC DEFAULT 1, min_subsector INTEGER DEFAULT 1, sectors_count INTEGER,
+  city TEXT, okreg TEXT, notes TEXT, deleted BOOLEAN DEFAULT 0);
+CREATE TABLE IF NOT EXISTS tours(id INTEGER PRIMARY KEY, competition INTEGER, name TEXT, start TEXT, stop TEXT,
+  deleted BOOLEAN DEFAULT 0);
+CREATE TABLE IF NOT EXISTS competition_fish_dimensions(competition INTEGER, kind INTEGER, minimum_length REAL,
+  UNIQUE(competition, kind));
+CREATE TABLE IF NOT EXISTS competition_sector_kinds(competition INTEGER, sector TEXT, kind INTEGER, places INTEGER,
+  first_place_number INTEGER, last_place_number INTEGER, first_place_privilige INTEGER,
+  last_place_privilige INTEGER, referee TEXT, phone_number TEXT, UNIQUE(competition, sector));
+
+-- Anglers and teams (users.picture / teams.picture hold a pictures.id; kind 9 = team of three
+-- with team_mate_1/2 pointing at users of kind 0)
+CREATE TABLE IF NOT EXISTS pictures(id INTEGER PRIMARY KEY, picture BLOB);
+CREATE TABLE IF NOT EXISTS users(id INTEGER PRIMARY KEY, prefix TEXT, last_name TEXT, first_name TEXT, picture INTEGER,
+  kind INTEGER, individual INTEGER, team_mate_1 INTEGER, team_mate_2 INTEGER, deleted BOOLEAN DEFAULT 0);
+CREATE TABLE IF NOT EXISTS teams(id INTEGER PRIMARY KEY, name TEXT, picture INTEGER, individual BOOLEAN DEFAULT 0,
+  deleted BOOLEAN DEFAULT 0);
+-- One team per angler: a new membership replaces the old one (plain INSERT and INSERT OR REPLACE alike).
+CREATE TABLE IF NOT EXISTS users_teams(team_id INTEGER, user_id INTEGER UNIQUE ON CONFLICT REPLACE);
+CREATE TABLE IF NOT EXISTS discipline_user_ranking(discipline_kind INTEGER, user INTEGER, current_ranking INTEGER,
+  UNIQUE(discipline_kind, user));
+
+-- Draw and results of a tour (ranking_points stays NULL until scored: the standings SQL relies on it)
+CREATE TABLE IF NOT EXISTS tour_user(tour INTEGER, user INTEGER, individual INTEGER, start_number INTEGER, sector TEXT,
+  stanowisko INTEGER, place INTEGER, ranking_points REAL, user_state INTEGER DEFAULT 0, deleted BOOLEAN DEFAULT 0,
+  midsector INTEGER, start_ranking INTEGER, UNIQUE(tour, user));
+CREATE TABLE IF NOT EXISTS points(tour INTEGER, user INTEGER, points REAL, bonus_points REAL, penalty_points REAL,
+  best_fish REAL, UNIQUE(tour, user));
+CREATE TABLE IF NOT EXISTS turki(tour INTEGER, sector TEXT, number INTEGER, user INTEGER, fish_points REAL,
+  ranking_points REAL, start_order INTEGER, UNIQUE(tour, sector, number, user));
+CREATE TABLE IF NOT EXISTS caught_fish(id INTEGER PRIMARY KEY, tour INTEGER, user INTEGER, kind INTEGER, length REAL,
+  points REAL, adding_time DATETIME DEFAULT (datetime('now', 'localtime')), picture BLOB);
+CREATE TABLE IF NOT EXISTS competition_training(competition INTEGER, training_nr INTEGER, user INTEGER, sector TEXT,
+  stand INTEGER, UNIQUE(competition, training_nr, user));
+
+-- Standings (competition_team_points is filled by INSERT ... SELECT without a column list: keep the order)
+CREATE TABLE IF NOT EXISTS tour_team_points(tour INTEGER, team INTEGER, ranking_points REAL, points REAL, place INTEGER,
+  UNIQUE(tour, team));
+CREATE TABLE IF NOT EXISTS competition_points(competition INTEGER, user INTEGER, ranking_points REAL, individual INTEGER,
+  mpoints REAL, points REAL, best_fish REAL, place INTEGER, team INTEGER, ranking TEXT, UNIQUE(competition, user));
+CREATE TABLE IF NOT EXISTS competition_team_points(competition INTEGER, team INTEGER, ranking_points REAL, points REAL,
+  mpoints REAL, place INTEGER, ranking TEXT, UNIQUE(competition, team));
+CREATE TABLE IF NOT EXISTS season_points(season INTEGER, user INTEGER, points REAL, ranking_points REAL, mpoints REAL,
+  worst_ranking_points REAL, worst_points REAL, worst_mpoints REAL, UNIQUE(season, user));
+CREATE TABLE IF NOT EXISTS tury_odrzucone_ind(season INTEGER, tour INTEGER, user INTEGER);
+CREATE TABLE IF NOT EXISTS tury_odrzucone_druzynowo(season INTEGER, team INTEGER, tour INTEGER);
+CREATE TABLE IF NOT EXISTS zawody_odrzucone_ind(user INTEGER, competition INTEGER, season INTEGER);
+CREATE TABLE IF NOT EXISTS zawody_odrzucone_druzynowo(season INTEGER, competition INTEGER, team INTEGER);
+
+-- Draw and scoring scripts (C# source; kind: sectors, start_numbers, sector_points, training)
+CREATE TABLE IF NOT EXISTS scripts(id INTEGER PRIMARY KEY, discipline INTEGER, kind TEXT, code TEXT, UNIQUE(discipline, kind));
+
+-- Printouts and macros (a macro is an ordered list of reports)
+CREATE TABLE IF NOT EXISTS reports(id INTEGER PRIMARY KEY, name TEXT, sequence INTEGER, sql TEXT, sql2 TEXT, sql3 TEXT,
+  sql4 TEXT, sql5 TEXT, sql6 TEXT, sql7 TEXT, sql8 TEXT, sql9 TEXT, project TEXT);
+CREATE TABLE IF NOT EXISTS makra(id INTEGER PRIMARY KEY, name TEXT);
+CREATE TABLE IF NOT EXISTS makra_definition(id INTEGER PRIMARY KEY, makro INTEGER, sequence INTEGER, report INTEGER,
+  tour_sequence INTEGER, sector TEXT, kind TEXT);
+
+-- Seed rows. Disciplines: id 1 'Feeder' comes from DB.InsertData. The code treats 2, 10 and 11
+-- like 1 in the sector draw, scores 5 by fish length (100 + 30 per started cm), and gives 7 heats
+-- (turki) with a start order. fish_calculator > 0 enables the available-fish list and the calculator.
+INSERT OR IGNORE INTO competition_kinds(id, name, fish_calculator) VALUES
+  (2, 'Spławikowe', 0), (3, 'Spinningowe', 1), (4, 'Karpiowe', 0), (5, 'Muchowe', 1), (6, 'Podlodowe', 0),
+  (7, 'Spinning pstrągowy (Trout Area)', 0), (8, 'Spinningowe z łodzi', 1), (9, 'Morskie', 1),
+  (10, 'Method feeder', 0), (11, 'Spławikowe - wędka bolońska', 0);
+-- competitions.individual: 1 = individual (every kind but 9 is assigned), otherwise teams of three (kind 9).
+INSERT OR IGNORE INTO kind_of_team(id, name) VALUES (0, 'Drużynowe'), (1, 'Indywidualne');
+-- status > 1 closes a competition; the Excel import lists status < 2.
+INSERT OR IGNORE INTO competition_statuses(id, name) VALUES (0, 'Planowane'), (1, 'W trakcie'), (2, 'Zakończone');
+-- kind 9 'T' = team of three (Excel import); 99 is the all-categories sector kind offered for discipline 5.
+INSERT OR IGNORE INTO user_kind(id, name, kod) VALUES (1, 'Seniorzy', 'S'), (2, 'Kobiety', 'K'), (3, 'Juniorzy', 'J'),
+  (4, 'Młodzicy', 'M'), (5, 'Weterani', 'W'), (6, 'Niepełnosprawni', 'N'), (9, 'Team', 'T'),
+  (99, 'Open (wszystkie kategorie)', 'O');
+-- 0 is the default of tour_user.user_state; 1 and 2 score as last place + 1 in the sector.
+INSERT OR IGNORE INTO user_states(id, user_state) VALUES (0, 'Obecny'), (1, 'Nieobecny'), (2, 'Dyskwalifikacja');
+INSERT OR IGNORE INTO fish(id, name_pl, photo) VALUES (1, 'Płoć', NULL), (2, 'Leszcz', NULL), (3, 'Karp', NULL),
+  (4, 'Lin', NULL), (5, 'Karaś srebrzysty', NULL), (6, 'Szczupak', NULL), (7, 'Okoń', NULL), (8, 'Sandacz', NULL),
+  (9, 'Pstrąg potokowy', NULL), (10, 'Pstrąg tęczowy', NULL), (11, 'Lipień', NULL), (12, 'Kleń', NULL);

@@ -1,0 +1,411 @@
+using System;
+using System.Data;
+using System.Data.SQLite;
+using System.IO;
+using System.IO.Compression;
+using System.Reflection;
+using System.Windows.Forms;
+using Syncfusion.WinForms.DataGrid;
+using XAngler;
+
+namespace XFisherman
+{
+    public partial class XAngler : Form
+    {
+        private int status;
+        private int individual;
+        private decimal dokladnoscPktWagowych;
+        private DateTime _lastTipAt;
+        private RowAutoFitOptions autoFitOptions;
+        private progressForm splash;
+        private progressForm splashWydruku;
+
+        public XAngler()
+        {
+            InitializeComponent();
+            autoFitOptions = new RowAutoFitOptions();
+        }
+
+        private void XFisherman_Load(object sender, EventArgs e)
+        {
+        }
+
+        string Wersja()
+        {
+            return Assembly.GetExecutingAssembly().GetName().Version.ToString();
+        }
+
+        void zablokujOdblokujEdycje(bool odblokuj)
+        {
+            odblokujEdycjęToolStripMenuItem.Checked = odblokuj;
+            odblokujEdycjęToolStripMenuItem_CheckedChanged(null, null);
+        }
+
+        void startProgramu()
+        {
+            try
+            {
+                Konfiguracja.wczytajCfg();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("Nie można odczytać ustawień: " + ex.Message);
+            }
+            adresEmailTB.Text = Konfiguracja.email;
+            otworzBaze(Konfiguracja.plikBazy);
+            sprawdzLicencjeTimer.Start();
+        }
+
+        /// <summary>
+        /// Opens the database file from the DataBase folder, creating its tables on a new file,
+        /// and loads the lists that do not depend on the chosen competition.
+        /// </summary>
+        void otworzBaze(string plik)
+        {
+            if (sqlite_conn != null)
+            {
+                sqlite_conn.Close();
+            }
+            sqlite_conn = DB.CreateConnection(plik);
+            if (DB.czyUtworzona())
+            {
+                using (StreamReader sr = new StreamReader(Assembly.GetExecutingAssembly().GetManifestResourceStream("XAngler.Schema.sql")))
+                {
+                    DB.CreateTable(sqlite_conn, sr.ReadToEnd());
+                }
+                DB.InsertData(sqlite_conn);
+            }
+            nazwaBazyDanychST.Text = plik;
+            wydrukiSFDG.DataSource = DB.Sql2DataTable(sqlite_conn, "select id, name, sequence from reports order by sequence");
+            makraGrid.DataSource = DB.Sql2DataTable(sqlite_conn, "select id, name from makra order by name");
+            DataTable stany = DB.Sql2DataTable(sqlite_conn, "select id, user_state from user_states order by id");
+            ((GridComboBoxColumn)punktyDGV.Columns["user_state"]).DataSource = stany;
+            ((GridComboBoxColumn)wynikiIndywidualnieGrid.Columns["user_state"]).DataSource = stany;
+            zaladujZawody(-1);
+        }
+
+        void sprawdzWersje(bool pytaj)
+        {
+            string komunikat;
+            DataTable dt = Konektor.runAjaxQuery("select max(version) as version from versions", out komunikat);
+            if (!pytaj)
+            {
+                return;
+            }
+            if (dt == null || dt.Rows.Count < 1)
+            {
+                MessageBox.Show("Nie można sprawdzić wersji na serwerze. " + komunikat, "Aktualizacja", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
+            else if (new Version(dt.Rows[0]["version"].ToString()) > new Version(Wersja()))
+            {
+                MessageBox.Show("Dostępna jest nowa wersja programu: " + dt.Rows[0]["version"], "Aktualizacja", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+            else
+            {
+                MessageBox.Show("Masz aktualną wersję programu.", "Aktualizacja", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+        }
+
+        void zaladujZawody(int selectId)
+        {
+            string sql = "select id, name from competitions " + (pokazUsuniete ? "" : "where deleted=false ") + "order by id";
+            DataTable dt = DB.Sql2DataTable(sqlite_conn, sql);
+            zawodyCB.DataSource = null;
+            zawodyCB.DisplayMember = "name";
+            zawodyCB.ValueMember = "id";
+            zawodyCB.DataSource = dt;
+            if (selectId >= 0)
+            {
+                zawodyCB.SelectedValue = (long)selectId;
+            }
+            zawodyCB_SelectedValueChanged(null, null);
+        }
+
+        private void zawodyCB_SelectedIndexChanged(object sender, EventArgs e)
+        {
+        }
+
+        /// <summary>
+        /// Takes the chosen competition's settings and fills every tab that depends on it.
+        /// </summary>
+        private void zawodyCB_SelectedValueChanged(object sender, EventArgs e)
+        {
+            int competition;
+            if (zawodyCB.SelectedValue == null || !int.TryParse(zawodyCB.SelectedValue.ToString(), out competition))
+            {
+                return;
+            }
+            DataTable dt = DB.Sql2DataTable(sqlite_conn, "select c.competition_kind, c.season, c.status, c.individual, c.precision, s.name as season_name from competitions c left join seasons s on s.id=c.season where c.id=@p0", competition);
+            if (dt == null || dt.Rows.Count < 1)
+            {
+                return;
+            }
+            DataRow z = dt.Rows[0];
+            discipline = z.IsNull("competition_kind") ? 0 : Convert.ToInt32(z["competition_kind"]);
+            season = z.IsNull("season") ? 0 : Convert.ToInt32(z["season"]);
+            status = z.IsNull("status") ? 0 : Convert.ToInt32(z["status"]);
+            individual = z.IsNull("individual") ? 0 : Convert.ToInt32(z["individual"]);
+            dokladnoscPktWagowych = z.IsNull("precision") ? 1 : Convert.ToDecimal(z["precision"]);
+            sezonLabel.Text = z["season_name"].ToString();
+            DataTable tury = DB.Sql2DataTable(sqlite_conn, "select id, name, start, stop from tours where competition=@p0 and deleted=false order by id", competition);
+            turyDGV.DataSource = tury;
+            DataTable listaTur = new DataTable();
+            listaTur.Columns.Add("id", typeof(long));
+            listaTur.Columns.Add("name");
+            listaTur.Rows.Add(0L, "Wszystkie tury");
+            foreach (DataRow r in tury.Rows)
+            {
+                listaTur.Rows.Add(r["id"], r["name"]);
+            }
+            foreach (ComboBox cb in new[] { przypisanieTuryCB, turyWydrukiCB, turyWynikiCB })
+            {
+                cb.DataSource = null;
+                cb.DisplayMember = "name";
+                cb.ValueMember = "id";
+                cb.DataSource = listaTur.Copy();
+            }
+            iloscZawNaSektorTSB.Text = iloscZawNaSektor(competition).ToString();
+            odswiezKoperte(competition);
+            odswiezBtn_Click(null, null);
+        }
+
+        private void odswiezBtn_Click(object sender, EventArgs e)
+        {
+            zaladujDruzyny(-1);
+            zaladujWedkarzy(-1);
+            przypisanieTuryCB_SelectedValueChanged(null, null);
+            turyDGV_SelectionChanged(null, null);
+        }
+
+        void zaladujDruzyny(int selectId)
+        {
+            string sql = @"select t.id, t.name, (select group_concat(u.last_name||' '||u.first_name, ', ') from users_teams ut join users u on u.id=ut.user_id where ut.team_id=t.id) as members,
+p.picture, t.individual, t.deleted from teams t left join pictures p on p.id=t.picture " + (pokazUsunieteCB.Checked ? "" : "where t.deleted=false ") + "order by t.name";
+            zaladujSiatke(druzynyGrid, DB.Sql2DataTable(sqlite_conn, sql), selectId);
+        }
+
+        void zaladujWedkarzy(int selectId)
+        {
+            string sql = @"select u.id, u.prefix, u.last_name, u.first_name, uk.name as typ_zawodnika, tt.name as team, u.individual, p.picture, u.deleted
+from users u left join user_kind uk on uk.id=u.kind left join pictures p on p.id=u.picture
+left join users_teams ut on ut.user_id=u.id left join teams tt on tt.id=ut.team_id " + (pokazUsunietychCB.Checked ? "" : "where u.deleted=false ") + "order by u.last_name, u.first_name";
+            zaladujSiatke(usersGrid, DB.Sql2DataTable(sqlite_conn, sql), selectId);
+        }
+
+        void zaladujSiatke(SfDataGrid grid, DataTable dt, int selectId)
+        {
+            grid.DataSource = dt;
+            if (dt == null)
+            {
+                return;
+            }
+            foreach (DataRowView drv in dt.DefaultView)
+            {
+                if (drv["id"].ToString() == selectId.ToString())
+                {
+                    grid.SelectedItem = drv;
+                }
+            }
+        }
+
+        void odswiezKoperte(int competition)
+        {
+            WiadomoscBtn.BackgroundImage = getNotatka(competition).Trim() == ""
+                ? global::XAngler.Properties.Resources.Microsoft_Fluentui_Emoji_Flat_Envelope_Flat_128
+                : global::XAngler.Properties.Resources.Microsoft_Fluentui_Emoji_Flat_Envelope_With_Arrow_Flat_128;
+        }
+
+        int SaveImage(byte[] jpeg, int id)
+        {
+            using (SQLiteCommand cmd = new SQLiteCommand("insert into pictures(picture) values (@picture); select last_insert_rowid();", sqlite_conn))
+            {
+                cmd.Parameters.AddWithValue("@picture", jpeg);
+                return Convert.ToInt32(cmd.ExecuteScalar());
+            }
+        }
+
+        bool CzyPodlicencja()
+        {
+            return Konfiguracja.licenseType == 99;
+        }
+
+        string Kod(int discipline, string kind)
+        {
+            using (SQLiteCommand cmd = new SQLiteCommand("select code from scripts where discipline=@discipline and kind=@kind", sqlite_conn))
+            {
+                cmd.Parameters.AddWithValue("@discipline", discipline);
+                cmd.Parameters.AddWithValue("@kind", kind);
+                return cmd.ExecuteScalar() as string;
+            }
+        }
+
+        void PokazSplash(string tekst)
+        {
+            splash = new progressForm(tekst);
+            splash.Show(this);
+            splash.Refresh();
+        }
+
+        void UkryjSplash()
+        {
+            if (splash != null)
+            {
+                splash.Close();
+                splash = null;
+            }
+        }
+
+        void PokazSplashWydruku(string tekst)
+        {
+            splashWydruku = new progressForm(tekst);
+            splashWydruku.Show(this);
+            splashWydruku.Refresh();
+            splashWydrukuWidoczny = true;
+        }
+
+        void UkryjSplashWydruku()
+        {
+            if (splashWydruku != null)
+            {
+                splashWydruku.Close();
+                splashWydruku = null;
+            }
+            splashWydrukuWidoczny = false;
+        }
+
+        bool czyUruchamiacKalkulator(int competition)
+        {
+            using (DataTable dt = DB.Sql2DataTable(sqlite_conn, "select k.fish_calculator from competitions c join competition_kinds k on k.id=c.competition_kind where c.id=@p0", competition))
+            {
+                return dt != null && dt.Rows.Count > 0 && dt.Rows[0][0] != DBNull.Value && Convert.ToInt32(dt.Rows[0][0]) > 0;
+            }
+        }
+
+        MemoryStream ZlaczPdf(MemoryStream first, MemoryStream next)
+        {
+            return new MemoryStream(UglyToad.PdfPig.Writer.PdfMerger.Merge(new[] { first.ToArray(), next.ToArray() }));
+        }
+
+        /// <summary>
+        /// A gzip of a fresh copy of the open database (DB.Backup2), for sending to the server.
+        /// </summary>
+        byte[] kompresja()
+        {
+            string plik;
+            if (!DB.Backup2(sqlite_conn, out plik))
+            {
+                return null;
+            }
+            using (MemoryStream ms = new MemoryStream())
+            {
+                using (GZipStream gz = new GZipStream(ms, CompressionMode.Compress))
+                {
+                    byte[] dane = File.ReadAllBytes(plik);
+                    gz.Write(dane, 0, dane.Length);
+                }
+                return ms.ToArray();
+            }
+        }
+
+        private void menuStrip1_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
+        {
+        }
+
+        private void toolStripStatusLabel1_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void wynikiIndywidualnieGrid_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void logiToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            MessageBox.Show(string.IsNullOrEmpty(Logi.log) ? "Brak wpisów w logu." : Logi.log, "Logi");
+        }
+
+        private void importujDruzynyZExcelaToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ImportFromExcel f = new ImportFromExcel(sqlite_conn);
+            f.ShowDialog();
+            if (f.zmiany)
+            {
+                odswiezBtn.PerformClick();
+            }
+        }
+
+        private void usuńToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                int id = int.Parse(((DataRowView)this.usersGrid.SelectedItem)["id"].ToString());
+                DB.Sql2DataTable(this.sqlite_conn, "UPDATE users set deleted=true where id=@p0", id);
+                this.odswiezBtn.PerformClick();
+            }
+            catch
+            {
+            }
+        }
+
+        private void zmieńAktualnyPlikBazyToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            WybierzBaze wb = new WybierzBaze(false, "");
+            DialogResult wynik = wb.ShowDialog();
+            if ((wynik != DialogResult.Yes && wynik != DialogResult.Retry) || string.IsNullOrEmpty(wb.FileName))
+            {
+                return;
+            }
+            if (wb.zdalny)
+            {
+                File.Copy(wb.kopiaBazy, Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "DataBase", wb.FileName), true);
+            }
+            otworzBaze(wb.FileName);
+            Konfiguracja.plikBazy = wb.FileName;
+            Konfiguracja.zapiszCfg();
+        }
+
+        private void wyślijDaneNaSerwerToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void odswieZIndywidualneBtn_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void odswiezDruzynoweBtn_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void turyWynikiCB_SelectedValueChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void openInBrowserBtn_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void eksportNaSerwerBtn_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void noweZawodyBtn_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void edytujBtn_Click(object sender, EventArgs e)
+        {
+        }
+
+        void pobierzTrening(int nr)
+        {
+        }
+
+        void uaktualnijRankingDruzynowyDlaTury(int tour)
+        {
+        }
+
+        void sprawdzLicencjeNaSerwerze()
+        {
+        }
+    }
+}

@@ -1,0 +1,112 @@
+// Stand-in for FastReport's Report: keeps data and parameters and lays them out as plain text rows.
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using FastReport.Data;
+using FastReport.Export;
+using FastReport.Preview;
+using FastReport.Utils;
+
+namespace FastReport
+{
+    public enum PageRange
+    {
+        All
+    }
+
+    public class Report
+    {
+        private readonly List<DataSourceBase> dataSources = new List<DataSourceBase>();
+        private readonly List<KeyValuePair<string, object>> parameters = new List<KeyValuePair<string, object>>();
+
+        public string ScriptText { get; set; } = "";
+
+        internal PreparedPages PreparedPages { get; private set; }
+
+        // Nothing of the .frx layout is interpreted, so nothing of it is kept.
+        public void LoadFromString(string text)
+        {
+        }
+
+        // Each table of the set becomes a data source named after the table, disabled until enabled.
+        public void RegisterData(DataSet data)
+        {
+            foreach (DataTable table in data.Tables)
+            {
+                dataSources.RemoveAll(s => string.Equals(s.Name, table.TableName, StringComparison.OrdinalIgnoreCase));
+                dataSources.Add(new DataSourceBase(table.TableName, table));
+            }
+        }
+
+        // Returns null when no source has that name.
+        public DataSourceBase GetDataSource(string name)
+        {
+            return dataSources.Find(s => string.Equals(s.Name, name, StringComparison.OrdinalIgnoreCase));
+        }
+
+        public void SetParameterValue(string name, object value)
+        {
+            int index = parameters.FindIndex(p => string.Equals(p.Key, name, StringComparison.OrdinalIgnoreCase));
+            KeyValuePair<string, object> parameter = new KeyValuePair<string, object>(name, value);
+            if (index >= 0)
+            {
+                parameters[index] = parameter;
+            }
+            else
+            {
+                parameters.Add(parameter);
+            }
+        }
+
+        // The title is made of the text and date parameters in the order they were set (numeric ones
+        // are ids and are left out); then each enabled table follows as a header row and its rows.
+        public void Prepare()
+        {
+            PreparedPages pages = new PreparedPages();
+            List<string> title = new List<string>();
+            foreach (KeyValuePair<string, object> parameter in parameters)
+            {
+                if (parameter.Value is string || parameter.Value is DateTime)
+                {
+                    string text = Converter.ToString(parameter.Value);
+                    if (text.Trim() != "")
+                    {
+                        title.Add(text);
+                    }
+                }
+            }
+            if (title.Count > 0)
+            {
+                pages.Title = string.Join(" – ", title);
+            }
+            foreach (DataSourceBase source in dataSources)
+            {
+                if (!source.Enabled)
+                {
+                    continue;
+                }
+                PreparedTable table = new PreparedTable();
+                foreach (DataColumn column in source.Table.Columns)
+                {
+                    table.Header.Add(column.ColumnName);
+                }
+                foreach (DataRow row in source.Table.Rows)
+                {
+                    table.Rows.Add(row.ItemArray);
+                }
+                pages.Tables.Add(table);
+            }
+            PreparedPages = pages;
+        }
+
+        public void Export(ExportBase export, Stream stream)
+        {
+            if (PreparedPages == null)
+            {
+                throw new InvalidOperationException("The report has not been prepared.");
+            }
+            export.Export(PreparedPages, stream);
+        }
+    }
+}
