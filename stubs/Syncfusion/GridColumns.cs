@@ -368,6 +368,15 @@ namespace Syncfusion.WinForms.DataGrid
                 Size size = base.GetPreferredSize(graphics, cellStyle, rowIndex, constraintSize);
                 return new Size(Math.Min(size.Width, 64), Math.Min(size.Height, 64));
             }
+
+            protected override void Paint(Graphics graphics, Rectangle clipBounds, Rectangle cellBounds, int rowIndex, DataGridViewElementStates cellState, object value, object formattedValue, string errorText, DataGridViewCellStyle cellStyle, DataGridViewAdvancedBorderStyle advancedBorderStyle, DataGridViewPaintParts paintParts)
+            {
+                if (value == null || value == DBNull.Value)
+                {
+                    paintParts &= ~DataGridViewPaintParts.ContentForeground;
+                }
+                base.Paint(graphics, clipBounds, cellBounds, rowIndex, cellState, value, formattedValue, errorText, cellStyle, advancedBorderStyle, paintParts);
+            }
         }
     }
 

@@ -56,6 +56,9 @@ namespace Syncfusion.Windows.Forms.Tools
 
     public class StatusStripLabel : ToolStripStatusLabel
     {
+        // Kept apart from the item's own AutoSize: Mono's StatusStrip puts a fixed zero-width
+        // item on a row of its own and grows the strip by it.
+        public new bool AutoSize { get; set; }
     }
 }
 

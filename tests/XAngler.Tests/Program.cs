@@ -1,0 +1,66 @@
+using System;
+using System.Data;
+using System.Data.SQLite;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using XAngler;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace XAngler.Tests
+{
+    /// <summary>
+    /// Starts the main window as the program does (XAngler_Shown) on a database file of the test's
+    /// own, with the server address pointing at a closed port of this machine.
+    /// </summary>
+    public static class Program
+    {
+        public static string Katalog => Path.GetDirectoryName(typeof(Konfiguracja).Assembly.Location);
+
+        public static string PlikBazy(string nazwa) => Path.Combine(Katalog, "DataBase", nazwa);
+
+        public static XFisherman.XAngler Start(string plikBazy, bool nowy = true)
+        {
+            if (nowy && File.Exists(PlikBazy(plikBazy)))
+            {
+                SQLiteConnection.ClearAllPools();
+                File.Delete(PlikBazy(plikBazy));
+            }
+            Konfiguracja.plikBazy = plikBazy;
+            Konfiguracja.adresSerwera = "http://127.0.0.1:9/";
+            Konfiguracja.zapiszCfg();
+            XFisherman.XAngler form = new XFisherman.XAngler();
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        public static object Wywolaj(object obiekt, string metoda, params object[] argumenty)
+        {
+            try
+            {
+                return obiekt.GetType().GetMethod(metoda, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(obiekt, argumenty);
+            }
+            catch (TargetInvocationException ex)
+            {
+                throw ex.InnerException;
+            }
+        }
+
+        public static T Pole<T>(object obiekt, string nazwa)
+        {
+            return (T)obiekt.GetType().GetField(nazwa, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(obiekt);
+        }
+
+        public static SQLiteConnection Polaczenie(XFisherman.XAngler form) => Pole<SQLiteConnection>(form, "sqlite_conn");
+
+        public static DataTable Sql(XFisherman.XAngler form, string sql) => DB.Sql2DataTable(Polaczenie(form), sql);
+
+        public static void Wykonaj(XFisherman.XAngler form, string sql)
+        {
+            Assert.True(DB.ExecuteNonQuery(Polaczenie(form), sql) >= 0, DB.lastError);
+        }
+    }
+}
