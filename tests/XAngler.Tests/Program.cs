@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Data.SQLite;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using XAngler;
@@ -35,6 +36,25 @@ namespace XAngler.Tests
             form.Show();
             Application.DoEvents();
             return form;
+        }
+
+        /// <summary>
+        /// Runs akcja on the first open form that matches, once the modal loop that shows it idles.
+        /// </summary>
+        public static void GdyOtwarty<T>(Action<T> akcja, Func<T, bool> ktory = null) where T : Form
+        {
+            EventHandler obsluga = null;
+            obsluga = (s, e) =>
+            {
+                T f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible && (ktory == null || ktory(x)));
+                if (f == null)
+                {
+                    return;
+                }
+                Application.Idle -= obsluga;
+                akcja(f);
+            };
+            Application.Idle += obsluga;
         }
 
         public static object Wywolaj(object obiekt, string metoda, params object[] argumenty)
