@@ -67,7 +67,7 @@ SELECT id,name FROM seasons order by id desc";
                         if (dt.Rows.Count > 0) {
                             try {
                                 int sezonBiezacy = System.Convert.ToInt32(dt.Rows[0]["season_before"]);
-                                sezonBiezacyCB.SelectedValue = sezonBiezacy;
+                                sezonBiezacyCB.SelectedValue = (long)sezonBiezacy;
                             } catch {
                                 sezonBiezacyCB.SelectedValue = -1;
                             }

@@ -96,7 +96,7 @@ namespace XFisherman
 
                 if (zazn >= 0)
                 {
-                    seasonCB.SelectedValue = zazn;
+                    seasonCB.SelectedValue = (long)zazn;
                 }
 
             }
@@ -132,7 +132,7 @@ namespace XFisherman
 
                 if (zazn >= 0)
                 {
-                    indywidualneCB.SelectedValue = zazn;
+                    indywidualneCB.SelectedValue = (long)zazn;
                 }
 
             }
@@ -153,7 +153,7 @@ namespace XFisherman
 
                 if (zazn >= 0)
                 {
-                    statusyCB.SelectedValue = zazn;
+                    statusyCB.SelectedValue = (long)zazn;
                 }
 
             }
@@ -526,7 +526,7 @@ namespace XFisherman
                 // lookup fails.
                 int rodzZaw = rodzajZawodow(season);
 
-                competitionKIndCB.SelectedValue = rodzZaw;
+                competitionKIndCB.SelectedValue = (long)rodzZaw;
 
                 if (seasonCB.SelectedValue == null)
                 {

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Data.SQLite;
 using System.IO;
@@ -390,10 +391,80 @@ left join users_teams ut on ut.user_id=u.id left join teams tt on tt.id=ut.team_
 
         private void noweZawodyBtn_Click(object sender, EventArgs e)
         {
+            edytujZawody(-1);
         }
 
         private void edytujBtn_Click(object sender, EventArgs e)
         {
+            int competition;
+            if (zawodyCB.SelectedValue != null && int.TryParse(zawodyCB.SelectedValue.ToString(), out competition))
+            {
+                edytujZawody(competition);
+            }
+        }
+
+        /// <summary>
+        /// Opens the competition dialog (empty for -1) and on OK writes the competition, its tours
+        /// (those removed from the grid marked deleted) and its fish minimum lengths.
+        /// </summary>
+        void edytujZawody(int competition)
+        {
+            DodajEdytujZawody dez = new DodajEdytujZawody(sqlite_conn);
+            if (competition >= 0)
+            {
+                dez.idTB.Text = competition.ToString();
+            }
+            if (dez.ShowDialog() != DialogResult.OK)
+            {
+                return;
+            }
+            string sql = competition < 0
+                ? @"insert into competitions(name, season, competition_kind, individual, status, users_per_sector, main_referee, technical_referee, main_referee_telephone,
+rozdziel_nr_stanowisk, tour_as_competition, available_fish, precision, min_subsector, sectors_count, city, okreg)
+values (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, @p10, @p11, @p12, @p13, @p14, @p15, @p16); select last_insert_rowid();"
+                : @"update competitions set name=@p0, season=@p1, competition_kind=@p2, individual=@p3, status=@p4, users_per_sector=@p5, main_referee=@p6, technical_referee=@p7,
+main_referee_telephone=@p8, rozdziel_nr_stanowisk=@p9, tour_as_competition=@p10, available_fish=@p11, precision=@p12, min_subsector=@p13, sectors_count=@p14,
+city=@p15, okreg=@p16 where id=@p17; select @p17;";
+            DataTable dt = DB.Sql2DataTable(sqlite_conn, sql, dez.nameTB.Text.Trim(), dez.seasonCB.SelectedValue, dez.competitionKIndCB.SelectedValue,
+                dez.indywidualneCB.SelectedValue, dez.statusyCB.SelectedValue, (int)dez.iloscZawodnikowNaSektorNUD.Value, dez.sedziaGlownyTB.Text.Trim(),
+                dez.sedziaSekretarzTB.Text.Trim(), dez.mainRefereeTelephonTB.Text.Trim(), dez.rozdzielStanowiskaCB.Checked ? 1 : 0, dez.losujTylkoWTurzeCB.Checked ? 1 : 0,
+                dez.json, dez.precisionNUD.Value, (int)dez.minPodsektorNUD.Value, (int)dez.iloscSektorowNUD.Value, dez.miejscowoscTB.Text.Trim(), dez.okregTB.Text.Trim(), competition);
+            if (dt == null)
+            {
+                MessageBox.Show(DB.lastError, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            competition = Convert.ToInt32(dt.Rows[0][0]);
+            List<long> tury = new List<long>();
+            foreach (DataRow r in ((DataTable)dez.turyGrid.DataSource).Rows)
+            {
+                if (r.RowState == DataRowState.Deleted)
+                {
+                    continue;
+                }
+                if (r.IsNull("id"))
+                {
+                    r["id"] = DB.Sql2DataTable(sqlite_conn, "insert into tours(competition, name, start, stop) values (@p0, @p1, @p2, @p3); select last_insert_rowid();", competition, r["name"], r["start"], r["stop"]).Rows[0][0];
+                }
+                else
+                {
+                    DB.Sql2DataTable(sqlite_conn, "update tours set name=@p1, start=@p2, stop=@p3 where id=@p0", r["id"], r["name"], r["start"], r["stop"]);
+                }
+                tury.Add(Convert.ToInt64(r["id"]));
+            }
+            foreach (DataRow t in DB.Sql2DataTable(sqlite_conn, "select id from tours where competition=@p0 and deleted=false", competition).Rows)
+            {
+                if (!tury.Contains((long)t["id"]))
+                {
+                    DB.Sql2DataTable(sqlite_conn, "update tours set deleted=true where id=@p0", t["id"]);
+                }
+            }
+            DB.Sql2DataTable(sqlite_conn, "delete from competition_fish_dimensions where competition=@p0", competition);
+            foreach (KeyValuePair<int, decimal> w in dez.Wymiary)
+            {
+                DB.Sql2DataTable(sqlite_conn, "insert into competition_fish_dimensions(competition, kind, minimum_length) values (@p0, @p1, @p2)", competition, w.Key, w.Value);
+            }
+            zaladujZawody(competition);
         }
 
         void pobierzTrening(int nr)

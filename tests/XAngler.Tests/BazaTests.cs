@@ -36,7 +36,7 @@ namespace XAngler.Tests
             Assert.True(File.Exists(Program.PlikBazy("proba2.db")));
             Assert.Equal("proba2.db", Konfiguracja.plikBazy);
             Assert.Equal("proba2.db", Program.Pole<ToolStripStatusLabel>(form, "nazwaBazyDanychST").Text);
-            Assert.Equal(0, Program.Pole<ComboBox>(form, "zawodyCB").Items.Count);
+            Assert.Empty(Program.Pole<ComboBox>(form, "zawodyCB").Items);
             Assert.Equal("Feeder", Program.Sql(form, "select name from competition_kinds where id=1").Rows[0][0]);
 
             Program.GdyOtwarty<WybierzBaze>(wb =>
