@@ -98,3 +98,171 @@ INSERT OR IGNORE INTO user_states(id, user_state) VALUES (0, 'Obecny'), (1, 'Nie
 INSERT OR IGNORE INTO fish(id, name_pl, photo) VALUES (1, 'Płoć', NULL), (2, 'Leszcz', NULL), (3, 'Karp', NULL),
   (4, 'Lin', NULL), (5, 'Karaś srebrzysty', NULL), (6, 'Szczupak', NULL), (7, 'Okoń', NULL), (8, 'Sandacz', NULL),
   (9, 'Pstrąg potokowy', NULL), (10, 'Pstrąg tęczowy', NULL), (11, 'Lipień', NULL), (12, 'Kleń', NULL);
+
+-- Draw and scoring scripts, for every discipline (0); Kod takes a discipline's own row first.
+INSERT OR IGNORE INTO scripts(discipline, kind, code) VALUES (0, 'sectors', 'using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SQLite;
+using XAngler;
+
+// Sector draw of a tour: xTura places club members first, never two of a club in one sector and,
+// where the discipline asks it, not in a sector an angler fished in an earlier tour; then pegs.
+public class Skrypt
+{
+    public static string Uruchom(SQLiteConnection conn, int competition, int tour, int? training)
+    {
+        if (tour == 0)
+        {
+            return "Wybierz turę, dla której losować sektory.";
+        }
+        DataTable sektory = DB.Sql2DataTable(conn, "select sector, kind, places, first_place_number from competition_sector_kinds where competition=@p0 order by sector", competition);
+        DataTable zawodnicy = DB.Sql2DataTable(conn, "select tu.user, tu.individual, u.kind, ut.team_id from tour_user tu join users u on u.id=tu.user left join users_teams ut on ut.user_id=tu.user where tu.tour=@p0", tour);
+        if (sektory.Rows.Count == 0)
+        {
+            return "Nie skonfigurowano sektorów dla zawodów.";
+        }
+        if (zawodnicy.Rows.Count == 0)
+        {
+            return "Brak zawodników przypisanych do tury.";
+        }
+        int dyscyplina = Convert.ToInt32(DB.Sql2DataTable(conn, "select competition_kind from competitions where id=@p0", competition).Rows[0][0]);
+        xTura tura = new xTura(tour, true, dyscyplina, false);
+        Dictionary<string, int> pierwszeStanowisko = new Dictionary<string, int>();
+        List<int> rodzaje = new List<int>();
+        foreach (DataRow s in sektory.Rows)
+        {
+            tura.DodajSektor(s["sector"].ToString(), tura.ListaSektorow.Count + 1, Convert.ToInt32(s["kind"]), Convert.ToInt32(s["places"]));
+            pierwszeStanowisko[s["sector"].ToString()] = s.IsNull("first_place_number") ? 1 : Math.Max(1, Convert.ToInt32(s["first_place_number"]));
+            rodzaje.Add(Convert.ToInt32(s["kind"]));
+        }
+        foreach (DataRow z in zawodnicy.Rows)
+        {
+            int rodzaj = Convert.ToInt32(z["kind"]);
+            tura.DodajUsera(new xUser
+            {
+                Id = Convert.ToInt32(z["user"]),
+                Team = z.IsNull("team_id") ? 0 : Convert.ToInt32(z["team_id"]),
+                Rodzaj = rodzaje.Contains(rodzaj) ? rodzaj : 0,
+                CzyStartujeDruzynowo = !z.IsNull("team_id") && Convert.ToInt32(z["individual"]) == 0
+            });
+        }
+        if (tura.liczbaMiejscWSektorach() < tura.liczbaZawodnikow())
+        {
+            return "Za mało miejsc w sektorach: " + tura.liczbaMiejscWSektorach() + " na " + tura.liczbaZawodnikow() + " zawodników.";
+        }
+        List<xTura> poprzednie = new List<xTura>();
+        foreach (DataRow t in DB.Sql2DataTable(conn, "select id from tours where competition=@p0 and deleted=false and id<@p1", competition, tour).Rows)
+        {
+            xTura poprzednia = new xTura(Convert.ToInt32(t["id"]), false);
+            foreach (DataRow z in DB.Sql2DataTable(conn, "select user, sector from tour_user where tour=@p0", t["id"]).Rows)
+            {
+                poprzednia.DodajUsera(new xUser { Id = Convert.ToInt32(z["user"]), Sektor = z.IsNull("sector") ? null : new xSektor(z["sector"].ToString(), 0, 0, 0) });
+            }
+            poprzednie.Add(poprzednia);
+        }
+        if (!tura.przyporzadkujUserowDoSektorow(poprzednie))
+        {
+            return "Nie udało się rozlosować sektorów.";
+        }
+        tura.wylosujNumeryStanowisk(poprzednie);
+        foreach (xUser u in tura.ListaUserow)
+        {
+            DB.Sql2DataTable(conn, "update tour_user set sector=@p0, stanowisko=@p1 where tour=@p2 and user=@p3", u.Sektor.Nazwa, pierwszeStanowisko[u.Sektor.Nazwa] + u.Stanowisko - 1, tour, u.Id);
+        }
+        return "ok";
+    }
+}');
+INSERT OR IGNORE INTO scripts(discipline, kind, code) VALUES (0, 'start_numbers', 'using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SQLite;
+using System.Linq;
+using XAngler;
+
+// Start numbers 1..n in random order for the anglers of a tour (tour 0: of every tour, one
+// number an angler).
+public class Skrypt
+{
+    public static string Uruchom(SQLiteConnection conn, int competition, int tour, int? training)
+    {
+        string tury = "select id from tours where competition=@p0 and deleted=false and (@p1=0 or id=@p1)";
+        DataTable zawodnicy = DB.Sql2DataTable(conn, "select distinct user from tour_user where tour in (" + tury + ")", competition, tour);
+        if (zawodnicy.Rows.Count == 0)
+        {
+            return "Brak zawodników przypisanych do tury.";
+        }
+        Random los = new Random();
+        List<int> numery = Enumerable.Range(1, zawodnicy.Rows.Count).OrderBy(n => los.Next()).ToList();
+        for (int i = 0; i < numery.Count; i++)
+        {
+            DB.Sql2DataTable(conn, "update tour_user set start_number=@p2 where user=@p3 and tour in (" + tury + ")", competition, tour, numery[i], zawodnicy.Rows[i]["user"]);
+        }
+        return "ok";
+    }
+}');
+INSERT OR IGNORE INTO scripts(discipline, kind, code) VALUES (0, 'training', 'using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SQLite;
+using XAngler;
+
+// Training draw: every angler of the competition gets a sector and a peg; training 2 avoids
+// the sector of training 1.
+public class Skrypt
+{
+    public static string Uruchom(SQLiteConnection conn, int competition, int tour, int? training)
+    {
+        int nr = training ?? 1;
+        DataTable sektory = DB.Sql2DataTable(conn, "select sector, kind, places, first_place_number from competition_sector_kinds where competition=@p0 order by sector", competition);
+        DataTable zawodnicy = DB.Sql2DataTable(conn, "select distinct u.id, u.kind from tour_user tu join users u on u.id=tu.user where tu.tour in (select id from tours where competition=@p0 and deleted=false)", competition);
+        if (sektory.Rows.Count == 0)
+        {
+            return "Nie skonfigurowano sektorów dla zawodów.";
+        }
+        if (zawodnicy.Rows.Count == 0)
+        {
+            return "Brak zawodników przypisanych do zawodów.";
+        }
+        int dyscyplina = Convert.ToInt32(DB.Sql2DataTable(conn, "select competition_kind from competitions where id=@p0", competition).Rows[0][0]);
+        xTura tura = new xTura(0, false, dyscyplina, true);
+        Dictionary<string, int> pierwszeStanowisko = new Dictionary<string, int>();
+        List<int> rodzaje = new List<int>();
+        foreach (DataRow s in sektory.Rows)
+        {
+            tura.DodajSektor(s["sector"].ToString(), tura.ListaSektorow.Count + 1, Convert.ToInt32(s["kind"]), Convert.ToInt32(s["places"]));
+            pierwszeStanowisko[s["sector"].ToString()] = s.IsNull("first_place_number") ? 1 : Math.Max(1, Convert.ToInt32(s["first_place_number"]));
+            rodzaje.Add(Convert.ToInt32(s["kind"]));
+        }
+        foreach (DataRow z in zawodnicy.Rows)
+        {
+            int rodzaj = Convert.ToInt32(z["kind"]);
+            tura.DodajUsera(new xUser { Id = Convert.ToInt32(z["id"]), Rodzaj = rodzaje.Contains(rodzaj) ? rodzaj : 0 });
+        }
+        if (tura.liczbaMiejscWSektorach() < tura.liczbaZawodnikow())
+        {
+            return "Za mało miejsc w sektorach: " + tura.liczbaMiejscWSektorach() + " na " + tura.liczbaZawodnikow() + " zawodników.";
+        }
+        List<xTura> poprzednie = new List<xTura>();
+        if (nr == 2)
+        {
+            xTura pierwszy = new xTura(0, false);
+            foreach (DataRow z in DB.Sql2DataTable(conn, "select user, sector from competition_training where competition=@p0 and training_nr=1", competition).Rows)
+            {
+                pierwszy.DodajUsera(new xUser { Id = Convert.ToInt32(z["user"]), Sektor = new xSektor(z["sector"].ToString(), 0, 0, 0) });
+            }
+            poprzednie.Add(pierwszy);
+        }
+        if (!tura.przyporzadkujUserowDoSektorow(poprzednie))
+        {
+            return "Nie udało się rozlosować treningu.";
+        }
+        tura.wylosujNumeryStanowisk(poprzednie);
+        DB.Sql2DataTable(conn, "delete from competition_training where competition=@p0 and training_nr=@p1", competition, nr);
+        foreach (xUser u in tura.ListaUserow)
+        {
+            DB.Sql2DataTable(conn, "insert into competition_training(competition, training_nr, user, sector, stand) values (@p0, @p1, @p2, @p3, @p4)", competition, nr, u.Id, u.Sektor.Nazwa, pierwszeStanowisko[u.Sektor.Nazwa] + u.Stanowisko - 1);
+        }
+        return "ok";
+    }
+}');

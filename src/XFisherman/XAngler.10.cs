@@ -7,6 +7,7 @@ using System.IO.Compression;
 using System.Reflection;
 using System.Windows.Forms;
 using Syncfusion.WinForms.DataGrid;
+using Syncfusion.WinForms.DataGrid.Events;
 using XAngler;
 
 namespace XFisherman
@@ -232,7 +233,7 @@ left join users_teams ut on ut.user_id=u.id left join teams tt on tt.id=ut.team_
 
         string Kod(int discipline, string kind)
         {
-            using (SQLiteCommand cmd = new SQLiteCommand("select code from scripts where discipline=@discipline and kind=@kind", sqlite_conn))
+            using (SQLiteCommand cmd = new SQLiteCommand("select code from scripts where discipline in (@discipline, 0) and kind=@kind order by discipline desc", sqlite_conn))
             {
                 cmd.Parameters.AddWithValue("@discipline", discipline);
                 cmd.Parameters.AddWithValue("@kind", kind);
@@ -469,6 +470,30 @@ city=@p15, okreg=@p16 where id=@p17; select @p17;";
 
         void pobierzTrening(int nr)
         {
+            int competition;
+            if (zawodyCB.SelectedValue == null || !int.TryParse(zawodyCB.SelectedValue.ToString(), out competition))
+            {
+                return;
+            }
+            (nr == 1 ? treningGrid : treningGrid2).DataSource = DB.Sql2DataTable(sqlite_conn, @"select ct.sector, ct.stand, u.last_name||' '||u.first_name as name, t.name as team, uk.name as typ, uk.kod
+from competition_training ct join users u on u.id=ct.user left join users_teams ut on ut.user_id=u.id left join teams t on t.id=ut.team_id left join user_kind uk on uk.id=u.kind
+where ct.competition=@p0 and ct.training_nr=@p1 order by ct.sector, ct.stand", competition, nr);
+        }
+
+        /// <summary>
+        /// Stores an edited start number, sector or peg of an assigned angler in the chosen tour
+        /// (tour 0: in every tour of the competition).
+        /// </summary>
+        private void przypisaneDruzynyGrid_CurrentCellEndEdit(object sender, CurrentCellEndEditEventArgs e)
+        {
+            string kolumna = e.DataColumn.GridColumn.MappingName;
+            if (kolumna != "start_number" && kolumna != "sector" && kolumna != "stanowisko")
+            {
+                return;
+            }
+            DataRowView dr = (DataRowView)e.DataRow.RowData;
+            DB.Sql2DataTable(sqlite_conn, "update tour_user set " + kolumna + "=@p0 where user=@p1 and tour in (select id from tours where competition=@p2 and (@p3=0 or id=@p3))",
+                dr[kolumna], dr["id"], zawodyCB.SelectedValue, przypisanieTuryCB.SelectedValue);
         }
 
         void uaktualnijRankingDruzynowyDlaTury(int tour)

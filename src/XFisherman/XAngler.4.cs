@@ -37,7 +37,7 @@ namespace XFisherman
                 
                     if (e.Column.MappingName == "individual")
                     {
-                        int ri = druzynyGrid.CurrentCell.RowIndex;
+                        int ri = przypisaneDruzynyGrid.CurrentCell.RowIndex;
                         int u_k = int.Parse(((DataRowView)przypisaneDruzynyGrid.CurrentItem)["id"].ToString());
                         int v = 0;
                         if (e.NewValue == CheckState.Checked)

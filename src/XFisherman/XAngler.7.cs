@@ -1340,6 +1340,7 @@ namespace XFisherman
             this.przypisaneDruzynyGrid.QueryProgressBarCellStyle += this.przypisaneDruzynyGrid_QueryProgressBarCellStyle;
             this.przypisaneDruzynyGrid.CellCheckBoxClick += new Syncfusion.WinForms.DataGrid.Events.CellCheckBoxClickEventHandler(this.przypisaneDruzynyGrid_CellCheckBoxClick);
             this.przypisaneDruzynyGrid.CurrentCellBeginEdit += this.przypisaneDruzynyGrid_CurrentCellBeginEdit;
+            this.przypisaneDruzynyGrid.CurrentCellEndEdit += new Syncfusion.WinForms.DataGrid.Events.CurrentCellEndEditEventHandler(this.przypisaneDruzynyGrid_CurrentCellEndEdit);
             this.przypisaneDruzynyGrid.KeyDown += new System.Windows.Forms.KeyEventHandler(this.przypisaneDruzynyGrid_KeyDown);
             this.przypisaneDruzynyGrid.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.przypisaneDruzynyGrid_KeyPress);
             // 
