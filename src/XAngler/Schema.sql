@@ -266,3 +266,21 @@ public class Skrypt
         return "ok";
     }
 }');
+INSERT OR IGNORE INTO scripts(discipline, kind, code) VALUES (0, 'sector_points', 'using System.Data.SQLite;
+using System.Linq;
+using System.Windows.Forms;
+
+// Sector ranking points and places of a tour, by the scoring rules of the main window.
+public class Skrypt
+{
+    public static string Uruchom(SQLiteConnection conn, int competition, int tour, int? training)
+    {
+        XFisherman.XAngler okno = Application.OpenForms.OfType<XFisherman.XAngler>().FirstOrDefault();
+        if (okno == null)
+        {
+            return "Brak okna programu.";
+        }
+        okno.PoliczPktyRankingowe(tour);
+        return "ok";
+    }
+}');

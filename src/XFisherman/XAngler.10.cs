@@ -370,16 +370,55 @@ left join users_teams ut on ut.user_id=u.id left join teams tt on tt.id=ut.team_
         {
         }
 
+        /// <summary>
+        /// Individual results of the tour chosen on the Wyniki tab (its sector places), or of the
+        /// whole competition (tour 0) from competition_points.
+        /// </summary>
         private void odswieZIndywidualneBtn_Click(object sender, EventArgs e)
         {
+            if (zawodyCB.SelectedValue == null || turyWynikiCB.SelectedValue == null)
+            {
+                return;
+            }
+            string sql = Convert.ToInt32(turyWynikiCB.SelectedValue) > 0
+                ? @"select tu.start_number, u.last_name||' '||u.first_name as name, coalesce(p.points, 0) as points, coalesce(p.penalty_points, 0) as penalty_points,
+coalesce(p.bonus_points, 0) as bonus_points, tu.ranking_points, tu.user_state, t.name as team, tu.place as klas
+from tour_user tu join users u on u.id=tu.user left join points p on p.tour=tu.tour and p.user=tu.user
+left join users_teams ut on ut.user_id=tu.user left join teams t on t.id=ut.team_id where tu.tour=@p1 order by tu.sector, tu.place"
+                : @"select (select min(tu.start_number) from tour_user tu join tours tr on tr.id=tu.tour where tr.competition=cp.competition and tu.user=cp.user) as start_number,
+u.last_name||' '||u.first_name as name, cp.points, (select sum(p.penalty_points) from points p join tours tr on tr.id=p.tour where tr.competition=cp.competition and p.user=cp.user) as penalty_points,
+(select sum(p.bonus_points) from points p join tours tr on tr.id=p.tour where tr.competition=cp.competition and p.user=cp.user) as bonus_points,
+cp.ranking_points, null as user_state, t.name as team, cp.ranking as klas
+from competition_points cp join users u on u.id=cp.user left join teams t on t.id=cp.team where cp.competition=@p0 order by cp.place";
+            wynikiIndywidualnieGrid.DataSource = DB.Sql2DataTable(sqlite_conn, sql, zawodyCB.SelectedValue, turyWynikiCB.SelectedValue);
         }
 
+        /// <summary>
+        /// Team results of the chosen tour (tour_team_points) or of the whole competition
+        /// (competition_team_points), with the anglers who scored for each club.
+        /// </summary>
         private void odswiezDruzynoweBtn_Click(object sender, EventArgs e)
         {
+            if (zawodyCB.SelectedValue == null || turyWynikiCB.SelectedValue == null)
+            {
+                return;
+            }
+            string tury = Convert.ToInt32(turyWynikiCB.SelectedValue) > 0 ? "tu.tour=@p1" : "tu.tour in (select id from tours where competition=@p0)";
+            string sql = @"select tm.name, x.points, (select sum(p.penalty_points) from tour_user tu join users_teams ut on ut.user_id=tu.user join points p on p.tour=tu.tour and p.user=tu.user
+where " + tury + @" and ut.team_id=x.team and coalesce(tu.individual, 0)=0) as penalty_points, x.ranking_points,
+(select group_concat(distinct u.last_name||' '||u.first_name) from tour_user tu join users_teams ut on ut.user_id=tu.user join users u on u.id=tu.user
+where " + tury + @" and ut.team_id=x.team and coalesce(tu.individual, 0)=0) as zawodnicy, x.klas from "
+                + (Convert.ToInt32(turyWynikiCB.SelectedValue) > 0
+                    ? "(select team, points, ranking_points, place, place as klas from tour_team_points where tour=@p1)"
+                    : "(select team, points, ranking_points, place, ranking as klas from competition_team_points where competition=@p0)")
+                + " x join teams tm on tm.id=x.team order by x.place";
+            wynikiDruzynowoGrid.DataSource = DB.Sql2DataTable(sqlite_conn, sql, zawodyCB.SelectedValue, turyWynikiCB.SelectedValue);
         }
 
         private void turyWynikiCB_SelectedValueChanged(object sender, EventArgs e)
         {
+            odswieZIndywidualneBtn_Click(sender, e);
+            odswiezDruzynoweBtn_Click(sender, e);
         }
 
         private void openInBrowserBtn_Click(object sender, EventArgs e)
@@ -496,8 +535,18 @@ where ct.competition=@p0 and ct.training_nr=@p1 order by ct.sector, ct.stand", c
                 dr[kolumna], dr["id"], zawodyCB.SelectedValue, przypisanieTuryCB.SelectedValue);
         }
 
+        /// <summary>
+        /// The tour's club standings: the ranking points and catch of the anglers who scored for
+        /// their club, summed; fewer ranking points, then more catch, place higher.
+        /// </summary>
         void uaktualnijRankingDruzynowyDlaTury(int tour)
         {
+            DB.Sql2DataTable(sqlite_conn, @"delete from tour_team_points where tour=@p0;
+insert into tour_team_points(tour, team, ranking_points, points, place)
+select x.tour, x.team, x.ranking_points, x.points, rank() over (order by x.ranking_points asc, x.points desc) from
+(select tu.tour, ut.team_id as team, sum(tu.ranking_points) as ranking_points, sum(coalesce(p.points, 0)) as points
+from tour_user tu join users_teams ut on ut.user_id=tu.user left join points p on p.tour=tu.tour and p.user=tu.user
+where tu.tour=@p0 and coalesce(tu.individual, 0)=0 group by tu.tour, ut.team_id) x", tour);
         }
 
         void sprawdzLicencjeNaSerwerze()

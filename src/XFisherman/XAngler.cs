@@ -547,7 +547,7 @@ order by points desc
 		/// competition ranking. Any exception ends the whole chain silently, and statements already
 		/// executed stay applied.
 		/// </summary>
-		private void PoliczPktyRankingowe(int tura)
+		public void PoliczPktyRankingowe(int tura)
 		{
 			try
 			{

@@ -24,6 +24,10 @@ namespace XAngler.Tests
 
         public static XFisherman.XAngler Start(string plikBazy, bool nowy = true)
         {
+            foreach (XFisherman.XAngler stary in Application.OpenForms.OfType<XFisherman.XAngler>().ToList())
+            {
+                stary.Close();
+            }
             if (nowy && File.Exists(PlikBazy(plikBazy)))
             {
                 SQLiteConnection.ClearAllPools();
@@ -55,6 +59,21 @@ namespace XAngler.Tests
                 akcja(f);
             };
             Application.Idle += obsluga;
+        }
+
+        /// <summary>
+        /// Types a value into a cell of an SfDataGrid's row, as a user would, and ends the edit.
+        /// </summary>
+        public static void Wpisz(Syncfusion.WinForms.DataGrid.SfDataGrid grid, int wiersz, string kolumna, string wartosc)
+        {
+            DataGridView siatka = grid.Controls.OfType<DataGridView>().First();
+            siatka.CurrentCell = siatka[siatka.Columns.Cast<DataGridViewColumn>().First(c => c.DataPropertyName == kolumna).Index, wiersz];
+            if (!siatka.BeginEdit(false))
+            {
+                return;
+            }
+            siatka.EditingControl.Text = wartosc;
+            siatka.EndEdit();
         }
 
         public static object Wywolaj(object obiekt, string metoda, params object[] argumenty)

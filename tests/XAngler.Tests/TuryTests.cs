@@ -59,17 +59,11 @@ insert into users_teams(team_id, user_id) values (1, 1), (1, 2), (2, 3), (2, 4),
             Program.Wykonaj(form, "insert into tour_user(tour, user, individual) values (1, 1, 0)");
             Program.Pole<ComboBox>(form, "przypisanieTuryCB").SelectedValue = 1L;
             SfDataGrid przypisani = Program.Pole<SfDataGrid>(form, "przypisaneDruzynyGrid");
-            DataGridView siatka = przypisani.Controls.OfType<DataGridView>().First();
-            int kolumna = siatka.Columns.Cast<DataGridViewColumn>().First(c => c.DataPropertyName == "sector").Index;
-
-            siatka.CurrentCell = siatka[kolumna, 0];
-            Assert.False(siatka.BeginEdit(false));
+            Program.Wpisz(przypisani, 0, "sector", "C");
+            Assert.Equal(DBNull.Value, Program.Sql(form, "select sector from tour_user where user=1").Rows[0][0]);
 
             Program.Pole<PictureBox>(form, "klodkiPB").Tag = "1";
-            siatka.CurrentCell = siatka[kolumna, 0];
-            Assert.True(siatka.BeginEdit(false));
-            siatka.EditingControl.Text = "C";
-            siatka.EndEdit();
+            Program.Wpisz(przypisani, 0, "sector", "C");
             Assert.Equal("C", Program.Sql(form, "select sector from tour_user where user=1").Rows[0][0]);
             form.Close();
         }
