@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SQLite;
 using System.IO;
-using System.IO.Compression;
 using System.Reflection;
 using System.Windows.Forms;
 using Syncfusion.WinForms.DataGrid;
@@ -84,28 +83,6 @@ namespace XFisherman
             ((GridComboBoxColumn)punktyDGV.Columns["user_state"]).DataSource = stany;
             ((GridComboBoxColumn)wynikiIndywidualnieGrid.Columns["user_state"]).DataSource = stany;
             zaladujZawody(-1);
-        }
-
-        void sprawdzWersje(bool pytaj)
-        {
-            string komunikat;
-            DataTable dt = Konektor.runAjaxQuery("select max(version) as version from versions", out komunikat);
-            if (!pytaj)
-            {
-                return;
-            }
-            if (dt == null || dt.Rows.Count < 1)
-            {
-                MessageBox.Show("Nie można sprawdzić wersji na serwerze. " + komunikat, "Aktualizacja", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-            }
-            else if (new Version(dt.Rows[0]["version"].ToString()) > new Version(Wersja()))
-            {
-                MessageBox.Show("Dostępna jest nowa wersja programu: " + dt.Rows[0]["version"], "Aktualizacja", MessageBoxButtons.OK, MessageBoxIcon.Information);
-            }
-            else
-            {
-                MessageBox.Show("Masz aktualną wersję programu.", "Aktualizacja", MessageBoxButtons.OK, MessageBoxIcon.Information);
-            }
         }
 
         void zaladujZawody(int selectId)
@@ -288,27 +265,6 @@ left join users_teams ut on ut.user_id=u.id left join teams tt on tt.id=ut.team_
             return new MemoryStream(UglyToad.PdfPig.Writer.PdfMerger.Merge(new[] { first.ToArray(), next.ToArray() }));
         }
 
-        /// <summary>
-        /// A gzip of a fresh copy of the open database (DB.Backup2), for sending to the server.
-        /// </summary>
-        byte[] kompresja()
-        {
-            string plik;
-            if (!DB.Backup2(sqlite_conn, out plik))
-            {
-                return null;
-            }
-            using (MemoryStream ms = new MemoryStream())
-            {
-                using (GZipStream gz = new GZipStream(ms, CompressionMode.Compress))
-                {
-                    byte[] dane = File.ReadAllBytes(plik);
-                    gz.Write(dane, 0, dane.Length);
-                }
-                return ms.ToArray();
-            }
-        }
-
         private void menuStrip1_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {
         }
@@ -366,10 +322,6 @@ left join users_teams ut on ut.user_id=u.id left join teams tt on tt.id=ut.team_
             Konfiguracja.zapiszCfg();
         }
 
-        private void wyślijDaneNaSerwerToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-        }
-
         /// <summary>
         /// Individual results of the tour chosen on the Wyniki tab (its sector places), or of the
         /// whole competition (tour 0) from competition_points.
@@ -419,14 +371,6 @@ where " + tury + @" and ut.team_id=x.team and coalesce(tu.individual, 0)=0) as z
         {
             odswieZIndywidualneBtn_Click(sender, e);
             odswiezDruzynoweBtn_Click(sender, e);
-        }
-
-        private void openInBrowserBtn_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void eksportNaSerwerBtn_Click(object sender, EventArgs e)
-        {
         }
 
         private void noweZawodyBtn_Click(object sender, EventArgs e)
@@ -549,8 +493,5 @@ from tour_user tu join users_teams ut on ut.user_id=tu.user left join points p o
 where tu.tour=@p0 and coalesce(tu.individual, 0)=0 group by tu.tour, ut.team_id) x", tour);
         }
 
-        void sprawdzLicencjeNaSerwerze()
-        {
-        }
     }
 }
