@@ -54,6 +54,7 @@ namespace XFisherman
             }
             adresEmailTB.Text = Konfiguracja.email;
             otworzBaze(Konfiguracja.plikBazy);
+            sprawdzLicencjeNaSerwerze();
             sprawdzLicencjeTimer.Start();
         }
 

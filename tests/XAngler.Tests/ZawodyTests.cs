@@ -12,8 +12,9 @@ namespace XAngler.Tests
     {
         static XFisherman.XAngler StartZLicencja(string plik)
         {
+            XFisherman.XAngler form = Program.Start(plik);
             Konfiguracja.Licencja = JObject.Parse("{ 'Disciplines': [ { 'Discipline': '1' } ] }");
-            return Program.Start(plik);
+            return form;
         }
 
         [Fact]
