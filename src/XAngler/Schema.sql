@@ -25,6 +25,8 @@ CREATE TABLE IF NOT EXISTS tours(id INTEGER PRIMARY KEY, competition INTEGER, na
   deleted BOOLEAN DEFAULT 0);
 CREATE TABLE IF NOT EXISTS competition_fish_dimensions(competition INTEGER, kind INTEGER, minimum_length REAL,
   UNIQUE(competition, kind));
+-- Sub-classification of a competition: the angler kinds classified on their own (printouts read it)
+CREATE TABLE IF NOT EXISTS competition_subclassifications(competition INTEGER, kind INTEGER, UNIQUE(competition, kind));
 CREATE TABLE IF NOT EXISTS competition_sector_kinds(competition INTEGER, sector TEXT, kind INTEGER, places INTEGER,
   first_place_number INTEGER, last_place_number INTEGER, first_place_privilige INTEGER,
   last_place_privilige INTEGER, referee TEXT, phone_number TEXT, UNIQUE(competition, sector));
