@@ -76,6 +76,23 @@ namespace XAngler.Tests
             siatka.EndEdit();
         }
 
+        /// <summary>
+        /// Closes every message box that opens until the returned handler is taken off
+        /// Application.Idle.
+        /// </summary>
+        public static EventHandler ZamykajKomunikaty()
+        {
+            EventHandler obsluga = (s, e) =>
+            {
+                foreach (Form m in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.GetType().Name == "MessageBoxForm").ToList())
+                {
+                    m.Close();
+                }
+            };
+            Application.Idle += obsluga;
+            return obsluga;
+        }
+
         public static object Wywolaj(object obiekt, string metoda, params object[] argumenty)
         {
             try

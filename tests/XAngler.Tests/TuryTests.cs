@@ -69,6 +69,33 @@ insert into users_teams(team_id, user_id) values (1, 1), (1, 2), (2, 3), (2, 4),
         }
 
         [Fact]
+        public void TheSectorConfigurationGivesTheSectorsOfAKindTheirPlaces()
+        {
+            XFisherman.XAngler form = Zawody("konfiguracja.db");
+            Program.Wykonaj(form, "delete from competition_sector_kinds; update competitions set sectors_count=2; insert into tour_user(tour, user, individual) select 1, id, 0 from users");
+            EventHandler komunikaty = Program.ZamykajKomunikaty();
+            Program.GdyOtwarty<PrzyporzadkujSektoryForm>(p =>
+            {
+                foreach (DataRow r in ((DataTable)Program.Pole<SfDataGrid>(p, "rodzajeDGV").DataSource).Rows)
+                {
+                    r["kind"] = 1L;
+                }
+                Program.Wywolaj(p, "zapiszBtn_Click", null, EventArgs.Empty);
+                Program.Wywolaj(p, "obliczBtn_Click", null, EventArgs.Empty);
+                Program.Wywolaj(p, "zapiszBtn_Click", null, EventArgs.Empty);
+                p.Close();
+            });
+            Program.Wywolaj(form, "przypiszSektoryBtn_Click", null, EventArgs.Empty);
+            Application.Idle -= komunikaty;
+
+            DataTable sektory = Program.Sql(form, "select sector, kind, places, first_place_number, last_place_number from competition_sector_kinds order by sector");
+            Assert.Equal(new[] { "A", "B" }, sektory.Rows.Cast<DataRow>().Select(r => (string)r["sector"]));
+            Assert.All(sektory.Rows.Cast<DataRow>(), r => Assert.Equal(3L, r["places"]));
+            Assert.Equal(1L, sektory.Rows[1]["kind"]);
+            form.Close();
+        }
+
+        [Fact]
         public void TheDrawKeepsClubMatesApartAndGivesDistinctPegs()
         {
             xTura tura = new xTura(1, true, 1, false);
