@@ -69,10 +69,10 @@ SELECT id,name FROM seasons order by id desc";
                                 int sezonBiezacy = System.Convert.ToInt32(dt.Rows[0]["season_before"]);
                                 sezonBiezacyCB.SelectedValue = (long)sezonBiezacy;
                             } catch {
-                                sezonBiezacyCB.SelectedValue = -1;
+                                sezonBiezacyCB.SelectedValue = -1L;
                             }
                         } else {
-                            sezonBiezacyCB.SelectedValue = -1;
+                            sezonBiezacyCB.SelectedValue = -1L;
                         }
                     }
                 } catch {
