@@ -123,7 +123,7 @@ namespace XAngler
         }
         private void startDownload(string path,int id,string hash)
         {
-            string url = string.Format("http://downloads.example/xangler/download.php?id={0}&hash={1}", id,hash);
+            string url = Konfiguracja.adresSerwera + string.Format("download.php?id={0}&hash={1}", id,hash);
             var thread = new Thread(() => {
                 try
                 {
