@@ -286,3 +286,37 @@ public class Skrypt
         return "ok";
     }
 }');
+
+-- Printouts. The queries run without parameters; a column named as a report parameter (COMPETITION,
+-- TOUR, SECTOR) is the band filter that limits the rows to the chosen competition, tour and sector
+-- (0 or empty: all) and is not printed. The project text is a placeholder: the stand-in reads none of it.
+INSERT OR IGNORE INTO reports(id, name, sequence, sql, project) VALUES (1, 'Lista startowa', 1,
+'select t.competition as COMPETITION, tu.tour as TOUR, t.name as Tura, tu.sector as Sektor, tu.stanowisko as Stanowisko,
+tu.start_number as "Nr startowy", u.last_name||'' ''||u.first_name as Zawodnik, tm.name as Klub
+from tour_user tu join tours t on t.id=tu.tour join users u on u.id=tu.user
+left join users_teams ut on ut.user_id=tu.user left join teams tm on tm.id=ut.team_id
+where tu.deleted=false and t.deleted=false order by t.start, t.id, tu.sector, tu.stanowisko, tu.start_number',
+'<Report ReportInfo.Name="Lista startowa"><ReportPage><DataBand DataSource="Dane"/></ReportPage></Report>');
+INSERT OR IGNORE INTO reports(id, name, sequence, sql, project) VALUES (2, 'Wyniki tury w sektorach', 2,
+'select t.competition as COMPETITION, tu.tour as TOUR, tu.sector as SECTOR, t.name as Tura, tu.sector as Sektor,
+tu.place as Miejsce, tu.stanowisko as Stanowisko, u.last_name||'' ''||u.first_name as Zawodnik, tm.name as Klub,
+coalesce(p.points, 0) as Punkty, tu.ranking_points as "Pkt sektorowe", us.user_state as Stan
+from tour_user tu join tours t on t.id=tu.tour join users u on u.id=tu.user
+left join points p on p.tour=tu.tour and p.user=tu.user left join user_states us on us.id=tu.user_state
+left join users_teams ut on ut.user_id=tu.user left join teams tm on tm.id=ut.team_id
+where tu.deleted=false and t.deleted=false order by t.start, t.id, tu.sector, tu.place, tu.stanowisko',
+'<Report ReportInfo.Name="Wyniki tury w sektorach"><ReportPage><DataBand DataSource="Dane"/></ReportPage></Report>');
+INSERT OR IGNORE INTO reports(id, name, sequence, sql, project) VALUES (3, 'Klasyfikacja indywidualna', 3,
+'select cp.competition as COMPETITION, coalesce(cp.ranking, cp.place) as Miejsce, u.last_name||'' ''||u.first_name as Zawodnik,
+tm.name as Klub, cp.ranking_points as "Suma pkt sektorowych", cp.points as Punkty
+from competition_points cp join users u on u.id=cp.user left join teams tm on tm.id=cp.team
+order by cp.competition, cp.place',
+'<Report ReportInfo.Name="Klasyfikacja indywidualna"><ReportPage><DataBand DataSource="Dane"/></ReportPage></Report>');
+INSERT OR IGNORE INTO reports(id, name, sequence, sql, project) VALUES (4, 'Klasyfikacja drużynowa', 4,
+'select ctp.competition as COMPETITION, coalesce(ctp.ranking, ctp.place) as Miejsce, tm.name as Klub,
+(select group_concat(distinct u.last_name||'' ''||u.first_name) from tour_user tu join tours t on t.id=tu.tour
+join users_teams ut on ut.user_id=tu.user join users u on u.id=tu.user
+where t.competition=ctp.competition and ut.team_id=ctp.team and coalesce(tu.individual, 0)=0) as Zawodnicy,
+ctp.ranking_points as "Suma pkt sektorowych", ctp.points as Punkty
+from competition_team_points ctp join teams tm on tm.id=ctp.team order by ctp.competition, ctp.place',
+'<Report ReportInfo.Name="Klasyfikacja drużynowa"><ReportPage><DataBand DataSource="Dane"/></ReportPage></Report>');

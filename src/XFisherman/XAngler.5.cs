@@ -337,7 +337,8 @@ namespace XFisherman
                             {
                                 // Each report in a macro uses the category from the combo box. The
                                 // sector comes from the macro row.
-                                MemoryStream stt = this.generujWydruk(report_id, comp, tour_id_, sector_, kat, turyWydrukiCB.Text, kategorieCB.Text, zawodyCB.Text);
+                                string turaTekst_ = tour_id_ == tura ? turyWydrukiCB.Text : DB.Sql2DataTable(sqlite_conn, "select coalesce(max(name), '') from tours where id=@p0", tour_id_).Rows[0][0].ToString();
+                                MemoryStream stt = this.generujWydruk(report_id, comp, tour_id_, sector_, kat, turaTekst_, kategorieCB.Text, zawodyCB.Text);
                                 if (stt != null)
                                 {
                                     // The first PDF becomes the result, and each later one is
@@ -859,6 +860,7 @@ and ut.team_id is null", tura);
                 id = int.Parse(((DataRowView)this.makraGrid.SelectedItem)["id"].ToString());
                 MakraForm f = new MakraForm(this.sqlite_conn, id, this.discipline);
                 f.ShowDialog();
+                makraGrid.DataSource = DB.Sql2DataTable(sqlite_conn, "select id, name from makra order by name");
 
             }
             catch
@@ -880,6 +882,7 @@ and ut.team_id is null", tura);
             {
                 MakraForm f = new MakraForm(this.sqlite_conn, id, this.discipline);
                 f.ShowDialog();
+                makraGrid.DataSource = DB.Sql2DataTable(sqlite_conn, "select id, name from makra order by name");
 
             }
             catch

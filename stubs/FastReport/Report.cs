@@ -1,8 +1,12 @@
 // Stand-in for FastReport's Report: keeps data and parameters and lays them out as plain text rows.
+// Nothing of the project text is interpreted. A column named exactly as a parameter (COMPETITION, TOUR,
+// SECTOR...) stands for a band filter: only the rows equal to the parameter's value are printed (0 or
+// empty prints them all, as tour 0 is "all tours") and the column itself is not printed.
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
+using System.Linq;
 using FastReport.Data;
 using FastReport.Export;
 using FastReport.Preview;
@@ -86,14 +90,29 @@ namespace FastReport
                 {
                     continue;
                 }
-                PreparedTable table = new PreparedTable();
+                List<DataColumn> columns = new List<DataColumn>();
+                List<KeyValuePair<DataColumn, string>> filters = new List<KeyValuePair<DataColumn, string>>();
                 foreach (DataColumn column in source.Table.Columns)
                 {
-                    table.Header.Add(column.ColumnName);
+                    int index = parameters.FindIndex(p => p.Key == column.ColumnName);
+                    string value = index < 0 ? null : Converter.ToString(parameters[index].Value);
+                    if (index < 0)
+                    {
+                        columns.Add(column);
+                    }
+                    else if (value != "" && value != "0")
+                    {
+                        filters.Add(new KeyValuePair<DataColumn, string>(column, value));
+                    }
                 }
+                PreparedTable table = new PreparedTable();
+                table.Header.AddRange(columns.Select(c => c.ColumnName));
                 foreach (DataRow row in source.Table.Rows)
                 {
-                    table.Rows.Add(row.ItemArray);
+                    if (filters.All(f => Converter.ToString(row[f.Key]) == f.Value))
+                    {
+                        table.Rows.Add(columns.Select(c => row[c]).ToArray());
+                    }
                 }
                 pages.Tables.Add(table);
             }
