@@ -20,21 +20,6 @@ namespace XAngler
             InitializeComponent();
         }
 
-        static void ustawWartosc(ComboBox cb, object wartosc)
-        {
-            DataTable dt = cb.DataSource as DataTable;
-            if (dt == null) return;
-            string s = wartosc == null ? "" : wartosc.ToString();
-            for (int i = 0; i < dt.Rows.Count; i++)
-            {
-                if (dt.Rows[i]["id"].ToString() == s)
-                {
-                    cb.SelectedIndex = i;
-                    return;
-                }
-            }
-        }
-
         static decimal wZakresie(NumericUpDown nud, decimal wartosc)
         {
             return Math.Max(nud.Minimum, Math.Min(nud.Maximum, wartosc));
@@ -86,8 +71,8 @@ namespace XAngler
                         hmtNUD.Maximum = Math.Max(hmtNUD.Maximum, hmt);
                         hmtNUD.Value = wZakresie(hmtNUD, hmt);
                     }
-                    ustawWartosc(competitionKIndCB, r["competition_kind"]);
-                    ustawWartosc(poprzedniSezonCB, r["season_before"]);
+                    Utils.ustawWartosc(competitionKIndCB, r["competition_kind"]);
+                    Utils.ustawWartosc(poprzedniSezonCB, r["season_before"]);
                 }
             }
             catch (Exception ex)

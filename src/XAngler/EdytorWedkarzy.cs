@@ -23,21 +23,6 @@ namespace XAngler
             InitializeComponent();
         }
 
-        static void ustawWartosc(ComboBox cb, object wartosc)
-        {
-            DataTable dt = cb.DataSource as DataTable;
-            if (dt == null) return;
-            string s = wartosc == null ? "" : wartosc.ToString();
-            for (int i = 0; i < dt.Rows.Count; i++)
-            {
-                if (dt.Rows[i]["id"].ToString() == s)
-                {
-                    cb.SelectedIndex = i;
-                    return;
-                }
-            }
-        }
-
         static int? wartoscId(ComboBox cb)
         {
             int id;
@@ -94,7 +79,7 @@ namespace XAngler
                             imieTB.Text = r["first_name"].ToString();
                             string indywidualnie = r["individual"].ToString();
                             indywidualnieCB.Checked = indywidualnie == "1" || indywidualnie.Equals("true", StringComparison.OrdinalIgnoreCase);
-                            ustawWartosc(userKindCB, r["kind"]);
+                            Utils.ustawWartosc(userKindCB, r["kind"]);
                             partner1 = r["team_mate_1"];
                             partner2 = r["team_mate_2"];
                             byte[] zdjecie = r["picture"] as byte[];
@@ -112,8 +97,8 @@ namespace XAngler
                 partner2CB.DisplayMember = "name";
                 partner2CB.ValueMember = "id";
                 partner2CB.DataSource = listaPartnerow(partner1, partner2);
-                ustawWartosc(partner1CB, partner1);
-                ustawWartosc(partner2CB, partner2);
+                Utils.ustawWartosc(partner1CB, partner1);
+                Utils.ustawWartosc(partner2CB, partner2);
             }
             catch (Exception ex)
             {

@@ -1,15 +1,18 @@
 using System;
+using System.Data;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.Globalization;
 using System.IO;
 using System.IO.Compression;
+using System.Windows.Forms;
 
 namespace XAngler
 {
     /// <summary>
     /// Conversions shared by the forms: numbers typed with a comma or a dot, rounding to the
-    /// competition's precision, pictures to and from bytes, and gunzip of downloaded files.
+    /// competition's precision, pictures to and from bytes, gunzip of downloaded files, and the
+    /// choice of a combo box's row by its id whatever the id's type.
     /// </summary>
     public static class Utils
     {
@@ -57,6 +60,21 @@ namespace XAngler
             {
                 gz.CopyTo(ms);
                 return ms.ToArray();
+            }
+        }
+
+        public static void ustawWartosc(ComboBox cb, object wartosc)
+        {
+            DataTable dt = cb.DataSource as DataTable;
+            if (dt == null) return;
+            string s = wartosc == null ? "" : wartosc.ToString();
+            for (int i = 0; i < dt.Rows.Count; i++)
+            {
+                if (dt.Rows[i]["id"].ToString() == s)
+                {
+                    cb.SelectedIndex = i;
+                    return;
+                }
             }
         }
     }
