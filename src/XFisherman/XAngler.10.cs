@@ -356,12 +356,13 @@ from competition_points cp join users u on u.id=cp.user left join teams t on t.i
             {
                 return;
             }
-            string tury = Convert.ToInt32(turyWynikiCB.SelectedValue) > 0 ? "tu.tour=@p1" : "tu.tour in (select id from tours where competition=@p0)";
+            bool jednaTura = Convert.ToInt32(turyWynikiCB.SelectedValue) > 0;
+            string tury = jednaTura ? "tu.tour=@p1" : "tu.tour in (select id from tours where competition=@p0)";
             string sql = @"select tm.name, x.points, (select sum(p.penalty_points) from tour_user tu join users_teams ut on ut.user_id=tu.user join points p on p.tour=tu.tour and p.user=tu.user
 where " + tury + @" and ut.team_id=x.team and coalesce(tu.individual, 0)=0) as penalty_points, x.ranking_points,
 (select group_concat(distinct u.last_name||' '||u.first_name) from tour_user tu join users_teams ut on ut.user_id=tu.user join users u on u.id=tu.user
 where " + tury + @" and ut.team_id=x.team and coalesce(tu.individual, 0)=0) as zawodnicy, x.klas from "
-                + (Convert.ToInt32(turyWynikiCB.SelectedValue) > 0
+                + (jednaTura
                     ? "(select team, points, ranking_points, place, place as klas from tour_team_points where tour=@p1)"
                     : "(select team, points, ranking_points, place, ranking as klas from competition_team_points where competition=@p0)")
                 + " x join teams tm on tm.id=x.team order by x.place";
