@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Data;
 using System.Data.SQLite;
 using System.Windows.Forms;
@@ -14,6 +15,7 @@ namespace XAngler
         {
             sqlite_conn = conn;
             InitializeComponent();
+            poprzedniSezonColumn.CellTemplate = new SezonCell();
             poprzedniSezonColumn.DataSource = DB.Sql2DataTable(sqlite_conn, "select -1 as id, 'Brak' as name union all select id, name from seasons order by id");
             poprzedniSezonColumn.ValueMember = "id";
             poprzedniSezonColumn.DisplayMember = "name";
@@ -27,6 +29,42 @@ namespace XAngler
             {
                 long poprzedni = Convert.ToInt64(r["season_before"]);
                 DB.Sql2DataTable(sqlite_conn, "update seasons set season_before=@p0 where id=@p1", poprzedni < 0 ? null : (object)poprzedni, r["id"]);
+            }
+        }
+
+        // Mono's combo cell shows and stores the list's text as it is; this one shows the season's name
+        // for its id, stores the id of the season picked and opens its list on the current season.
+        private class SezonCell : DataGridViewComboBoxCell
+        {
+            protected override object GetFormattedValue(object value, int rowIndex, ref DataGridViewCellStyle cellStyle, TypeConverter valueTypeConverter, TypeConverter formattedValueTypeConverter, DataGridViewDataErrorContexts context)
+            {
+                foreach (DataRow sezon in ((DataTable)DataSource).Rows)
+                {
+                    if (sezon["id"].Equals(value))
+                    {
+                        return sezon["name"].ToString();
+                    }
+                }
+                return "";
+            }
+
+            public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
+            {
+                foreach (DataRow sezon in ((DataTable)DataSource).Rows)
+                {
+                    if (sezon["name"].Equals(formattedValue))
+                    {
+                        return sezon["id"];
+                    }
+                }
+                return Value;
+            }
+
+            public override void InitializeEditingControl(int rowIndex, object initialFormattedValue, DataGridViewCellStyle dataGridViewCellStyle)
+            {
+                base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
+                ComboBox lista = (ComboBox)DataGridView.EditingControl;
+                lista.SelectedIndex = lista.FindStringExact((string)initialFormattedValue);
             }
         }
     }

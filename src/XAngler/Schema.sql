@@ -100,6 +100,8 @@ INSERT OR IGNORE INTO user_states(id, user_state) VALUES (0, 'Obecny'), (1, 'Nie
 INSERT OR IGNORE INTO fish(id, name_pl, photo) VALUES (1, 'Płoć', NULL), (2, 'Leszcz', NULL), (3, 'Karp', NULL),
   (4, 'Lin', NULL), (5, 'Karaś srebrzysty', NULL), (6, 'Szczupak', NULL), (7, 'Okoń', NULL), (8, 'Sandacz', NULL),
   (9, 'Pstrąg potokowy', NULL), (10, 'Pstrąg tęczowy', NULL), (11, 'Lipień', NULL), (12, 'Kleń', NULL);
+-- The fish calculator lists each species with its picture; a blank one stands in.
+UPDATE fish SET photo = 'iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAIAAACQd1PeAAAADElEQVR42mP4//8/AAX+Av4zEpUUAAAAAElFTkSuQmCC' WHERE photo IS NULL;
 
 -- Draw and scoring scripts, for every discipline (0); Kod takes a discipline's own row first.
 INSERT OR IGNORE INTO scripts(discipline, kind, code) VALUES (0, 'sectors', 'using System;

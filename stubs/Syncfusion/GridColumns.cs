@@ -1,6 +1,7 @@
 // Stand-in for Syncfusion's SfDataGrid columns (GridTextColumn, GridCheckBoxColumn, ...), built on WinForms' DataGridView columns.
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Data;
@@ -272,7 +273,7 @@ namespace Syncfusion.WinForms.DataGrid
 
         internal override DataGridViewColumn CreateColumn()
         {
-            var column = new DataGridViewComboBoxColumn { FlatStyle = FlatStyle.Flat };
+            var column = new DataGridViewComboBoxColumn { FlatStyle = FlatStyle.Flat, CellTemplate = new ComboCell() };
             if (dataSource != null)
             {
                 column.DataSource = dataSource;
@@ -285,35 +286,48 @@ namespace Syncfusion.WinForms.DataGrid
         // The shown text is looked up here, so a value missing from the list shows as itself.
         internal override void FormatCell(SfDataGrid grid, DataGridViewCellFormattingEventArgs e)
         {
-            e.Value = Lookup(e.Value);
+            e.Value = e.Value == null || e.Value is DBNull ? ""
+                : Items().Where(item => item.Key != null && Convert.ToString(item.Key) == Convert.ToString(e.Value)).Select(item => item.Value).DefaultIfEmpty(Convert.ToString(e.Value)).First();
             e.FormattingApplied = true;
         }
 
-        private string Lookup(object value)
+        // The list's items as their values and shown texts.
+        private IEnumerable<KeyValuePair<object, string>> Items()
         {
-            if (value == null || value is DBNull)
-            {
-                return "";
-            }
             IList items = dataSource is IListSource source ? source.GetList() : dataSource as IList;
-            if (items != null && !string.IsNullOrEmpty(valueMember))
+            if (items == null || string.IsNullOrEmpty(valueMember))
             {
-                PropertyDescriptorCollection properties = ListBindingHelper.GetListItemProperties(items);
-                PropertyDescriptor valueProperty = properties.Find(valueMember, true);
-                PropertyDescriptor displayProperty = string.IsNullOrEmpty(displayMember) ? null : properties.Find(displayMember, true);
-                if (valueProperty != null)
-                {
-                    foreach (object item in items)
-                    {
-                        object itemValue = valueProperty.GetValue(item);
-                        if (itemValue != null && Convert.ToString(itemValue) == Convert.ToString(value))
-                        {
-                            return Convert.ToString(displayProperty != null ? displayProperty.GetValue(item) : item);
-                        }
-                    }
-                }
+                yield break;
             }
-            return Convert.ToString(value);
+            PropertyDescriptorCollection properties = ListBindingHelper.GetListItemProperties(items);
+            PropertyDescriptor valueProperty = properties.Find(valueMember, true);
+            PropertyDescriptor displayProperty = string.IsNullOrEmpty(displayMember) ? null : properties.Find(displayMember, true);
+            if (valueProperty == null)
+            {
+                yield break;
+            }
+            foreach (object item in items)
+            {
+                yield return new KeyValuePair<object, string>(valueProperty.GetValue(item), Convert.ToString(displayProperty != null ? displayProperty.GetValue(item) : item));
+            }
+        }
+
+        // Mono's combo cell stores the picked text itself and opens its list on the first item; this cell
+        // stores the picked item's value (a text naming no item keeps the value) and opens on the current item.
+        private class ComboCell : DataGridViewComboBoxCell
+        {
+            public override void InitializeEditingControl(int rowIndex, object initialFormattedValue, DataGridViewCellStyle dataGridViewCellStyle)
+            {
+                base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
+                var combo = (ComboBox)DataGridView.EditingControl;
+                combo.SelectedIndex = combo.FindStringExact(Convert.ToString(initialFormattedValue));
+            }
+
+            public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
+            {
+                var column = (GridComboBoxColumn)OwningColumn.Tag;
+                return column.Items().Where(item => item.Value == Convert.ToString(formattedValue)).Select(item => item.Key).DefaultIfEmpty(Value).First();
+            }
         }
     }
 

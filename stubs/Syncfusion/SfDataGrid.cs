@@ -296,7 +296,9 @@ namespace Syncfusion.WinForms.DataGrid
             programmatic++;
             try
             {
-                DataView dataView = dataSource is DataTable table ? new DataView(table) : dataSource as DataView;
+                // A DataSet shows its first table.
+                DataTable table = dataSource as DataTable ?? (dataSource as DataSet)?.Tables.Cast<DataTable>().FirstOrDefault();
+                DataView dataView = table != null ? new DataView(table) : dataSource as DataView;
                 IList list = (IList)dataView ?? dataSource as IList ?? (dataSource as IListSource)?.GetList();
                 if (boundList is IBindingList oldList)
                 {

@@ -103,5 +103,35 @@ insert into tour_user(tour, user, individual, sector, stanowisko) select t.id, u
             Assert.Equal(2L, Program.Sql(form, "select count(*) from caught_fish where user=1").Rows[0][0]);
             form.Close();
         }
+
+        [Fact]
+        public void ASpeciesPickedInTheCalculatorsNewRowIsSavedWithTheFish()
+        {
+            XFisherman.XAngler form = Zawody("gatunek.db", 3);
+            Program.Wykonaj(form, @"update competitions set available_fish='{""Ryby"":[{""Ryba"":1},{""Ryba"":6}]}'");
+            WybierzTure(form, 1);
+            Program.GdyOtwarty<KalkulatorRyb>(k =>
+            {
+                DataGridView siatka = Program.Pole<SfDataGrid>(k, "kalkulatorDGV").Controls.OfType<DataGridView>().First();
+                int gatunek = siatka.Columns.Cast<DataGridViewColumn>().First(c => c.DataPropertyName == "kind").Index;
+                siatka.CurrentCell = siatka[gatunek, siatka.NewRowIndex];
+                DataGridViewRow wiersz = siatka.Rows.Cast<DataGridViewRow>().Last(r => r.DataBoundItem is DataRowView w && w.IsNew);
+                siatka.CurrentCell = wiersz.Cells[gatunek];
+                siatka.BeginEdit(false);
+                ComboBox lista = (ComboBox)siatka.EditingControl;
+                lista.SelectedIndex = lista.FindStringExact("Szczupak");
+                Program.Wpisz(Program.Pole<SfDataGrid>(k, "kalkulatorDGV"), wiersz.Index, "length", "52");
+                Assert.Equal("Szczupak", wiersz.Cells[gatunek].FormattedValue);
+                siatka.CurrentCell = siatka[gatunek, siatka.NewRowIndex];
+                k.Close();
+            });
+            DataGridView punkty = Program.Pole<SfDataGrid>(form, "punktyDGV").Controls.OfType<DataGridView>().First();
+            typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(punkty, new object[] { new DataGridViewCellEventArgs(punkty.Columns.Cast<DataGridViewColumn>().First(c => c.DataPropertyName == "name").Index, 0) });
+
+            Assert.Equal(6L, Program.Sql(form, "select kind from caught_fish where user=1").Rows[0][0]);
+            Assert.Equal(52.0, Program.Sql(form, "select points from points where tour=1 and user=1").Rows[0][0]);
+            form.Close();
+        }
     }
 }
