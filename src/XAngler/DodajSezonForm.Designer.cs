@@ -157,7 +157,6 @@ namespace XAngler
             // 
             // okBtn
             // 
-            this.okBtn.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.okBtn.Location = new System.Drawing.Point(226, 205);
             this.okBtn.Name = "okBtn";
             this.okBtn.Size = new System.Drawing.Size(95, 31);

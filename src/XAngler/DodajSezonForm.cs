@@ -93,6 +93,10 @@ namespace XAngler
                 MessageBox.Show("Wybierz rodzaj zawodów!");
                 DialogResult = DialogResult.None;
             }
+            else
+            {
+                DialogResult = DialogResult.OK;
+            }
         }
     }
 }

@@ -185,9 +185,12 @@ namespace XAngler
             if (nazwaDruzynyTB.Text.Trim() == "")
             {
                 MessageBox.Show("Nazwa drużyny nie może być pusta!");
-                // okBtn carries DialogResult.OK; resetting it to None keeps the dialog open when
-                // the name is empty or all whitespace.
+                // The dialog stays open when the name is empty or all whitespace.
                 DialogResult = DialogResult.None;
+            }
+            else
+            {
+                DialogResult = DialogResult.OK;
             }
         }
 
@@ -331,7 +334,6 @@ namespace XAngler
             // 
             this.okBtn.Anchor = ((AnchorStyles)((AnchorStyles.Top | AnchorStyles.Right)));
             this.okBtn.BackColor = Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
-            this.okBtn.DialogResult = DialogResult.OK;
             this.okBtn.FlatStyle = FlatStyle.Flat;
             this.okBtn.Location = new Point(306, 210);
             this.okBtn.Name = "okBtn";

@@ -172,6 +172,7 @@ namespace XAngler
                 {
                     MessageBox.Show("Partnerzy w drużynie muszą być różni!");
                     DialogResult = DialogResult.None;
+                    return;
                 }
             }
             else
@@ -179,6 +180,7 @@ namespace XAngler
                 tm1 = null;
                 tm2 = null;
             }
+            DialogResult = DialogResult.OK;
         }
     }
 }

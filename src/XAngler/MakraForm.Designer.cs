@@ -147,7 +147,6 @@ namespace XAngler
             // okBtn
             // 
             this.okBtn.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.okBtn.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.okBtn.Location = new System.Drawing.Point(476, 9);
             this.okBtn.Name = "okBtn";
             this.okBtn.Size = new System.Drawing.Size(95, 31);

@@ -69,6 +69,7 @@ namespace XAngler
                 DB.Sql2DataTable(conn, "insert into makra_definition(makro, sequence, report, tour_sequence, sector, kind) select @p0, @p1, id, @p3, @p4, @p5 from reports where name=@p2 limit 1",
                     makroId, ++kolejnosc, r["wydruk"], r["tour_sequence"], r["sector"], r["kind"]);
             }
+            DialogResult = DialogResult.OK;
         }
     }
 }

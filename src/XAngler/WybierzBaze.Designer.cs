@@ -56,7 +56,6 @@ namespace XAngler
             // nowaBtn
             // 
             this.nowaBtn.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
-            this.nowaBtn.DialogResult = System.Windows.Forms.DialogResult.Retry;
             this.nowaBtn.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.nowaBtn.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
             this.nowaBtn.Location = new System.Drawing.Point(12, 19);

@@ -91,6 +91,7 @@ namespace XAngler
                 FileName = plik2;
                 Nowy = true;
                 zamykac = true;
+                DialogResult = DialogResult.Retry;
             }
             else
             {

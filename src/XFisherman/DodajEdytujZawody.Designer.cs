@@ -166,7 +166,6 @@ namespace XFisherman
             // 
             this.okBtn.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.okBtn.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
-            this.okBtn.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.okBtn.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.okBtn.Location = new System.Drawing.Point(684, 7);
             this.okBtn.Name = "okBtn";

@@ -15,9 +15,8 @@ namespace XFisherman
         SQLiteConnection sqlite_conn;
         public string json;
         /// <summary>
-        /// OK has DialogResult.OK, so pressing it closes the dialog unless FormClosing cancels.
-        /// okBtn_Click clears this flag when a tour date is invalid, and FormClosing then keeps the
-        /// form open.
+        /// okBtn_Click closes the dialog with DialogResult.OK only when the tour dates are valid;
+        /// it clears this flag when a date is invalid, and FormClosing then keeps the form open.
         /// </summary>
         bool zamykac = true;
 
@@ -697,7 +696,10 @@ namespace XFisherman
             // This is recomputed on every OK click, even when closing is blocked. The caller reads
             // the public json field.
             json = zaznaczoneRybyJson();
-
+            if (zamykac)
+            {
+                DialogResult = DialogResult.OK;
+            }
         }
 
         private void competitionKIndCB_SelectedValueChanged(object sender, EventArgs e)

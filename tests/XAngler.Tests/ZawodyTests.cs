@@ -69,6 +69,33 @@ namespace XAngler.Tests
         }
 
         [Fact]
+        public void ABadTourDateKeepsTheDialogOpenUntilTheDateIsMended()
+        {
+            XFisherman.XAngler form = StartZLicencja("data.db");
+            DialogResult poZlejDacie = DialogResult.OK;
+            Program.GdyOtwarty<DodajEdytujZawody>(d =>
+            {
+                d.nameTB.Text = "Puchar";
+                Program.Wywolaj(d, "button1_Click", null, EventArgs.Empty);
+                DataRow tura = ((DataTable)d.turyGrid.DataSource).Rows[0];
+                string start = tura["start"].ToString();
+                tura["start"] = "jutro rano";
+                EventHandler komunikaty = Program.ZamykajKomunikaty();
+                Program.Pole<Button>(d, "okBtn").PerformClick();
+                Application.Idle -= komunikaty;
+                poZlejDacie = d.DialogResult;
+                tura["start"] = start;
+                Program.Pole<Button>(d, "okBtn").PerformClick();
+            });
+            Program.Wywolaj(form, "noweZawodyBtn_Click", null, EventArgs.Empty);
+
+            Assert.Equal(DialogResult.None, poZlejDacie);
+            Assert.NotEqual("jutro rano", Program.Sql(form, "select start from tours").Rows[0][0]);
+            Assert.Equal(1L, Program.Sql(form, "select count(*) from competitions").Rows[0][0]);
+            form.Close();
+        }
+
+        [Fact]
         public void ADeletedCompetitionIsListedOnlyWhenShowingDeleted()
         {
             XFisherman.XAngler form = StartZLicencja("usuwanie.db");
