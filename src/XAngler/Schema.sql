@@ -25,7 +25,7 @@ CREATE TABLE IF NOT EXISTS tours(id INTEGER PRIMARY KEY, competition INTEGER, na
   deleted BOOLEAN DEFAULT 0);
 CREATE TABLE IF NOT EXISTS competition_fish_dimensions(competition INTEGER, kind INTEGER, minimum_length REAL,
   UNIQUE(competition, kind));
--- Sub-classification of a competition: the angler kinds classified on their own (printouts read it)
+-- Sub-classification of a competition: the angler kinds classified on their own (printout 'Podklasyfikacja indywidualna')
 CREATE TABLE IF NOT EXISTS competition_subclassifications(competition INTEGER, kind INTEGER, UNIQUE(competition, kind));
 CREATE TABLE IF NOT EXISTS competition_sector_kinds(competition INTEGER, sector TEXT, kind INTEGER, places INTEGER,
   first_place_number INTEGER, last_place_number INTEGER, first_place_privilige INTEGER,
@@ -322,3 +322,51 @@ where t.competition=ctp.competition and ut.team_id=ctp.team and coalesce(tu.indi
 ctp.ranking_points as "Suma pkt sektorowych", ctp.points as Punkty
 from competition_team_points ctp join teams tm on tm.id=ctp.team order by ctp.competition, ctp.place',
 '<Report ReportInfo.Name="Klasyfikacja drużynowa"><ReportPage><DataBand DataSource="Dane"/></ReportPage></Report>');
+-- Season classifications without what "Odrzuć najsłabsze tury" dropped: Dane counts the tours kept,
+-- Dane2 the competitions kept (fewest sector points first, then most points).
+INSERT OR IGNORE INTO reports(id, name, sequence, sql, sql2, project) VALUES (5, 'Klasyfikacja sezonu indywidualna', 5,
+'select c.season as SEASON, rank() over (partition by c.season order by sum(tu.ranking_points), sum(coalesce(p.points, 0)) desc) as Miejsce,
+u.last_name||'' ''||u.first_name as Zawodnik, tm.name as Klub, count(*) as Tury,
+sum(tu.ranking_points) as "Suma pkt sektorowych", sum(coalesce(p.points, 0)) as Punkty
+from tour_user tu join tours t on t.id=tu.tour join competitions c on c.id=t.competition join users u on u.id=tu.user
+left join points p on p.tour=tu.tour and p.user=tu.user
+left join users_teams ut on ut.user_id=tu.user left join teams tm on tm.id=ut.team_id
+where tu.deleted=false and t.deleted=false and tu.ranking_points is not null
+and not exists (select 1 from tury_odrzucone_ind o where o.season=c.season and o.tour=tu.tour and o.user=tu.user)
+group by c.season, tu.user order by c.season, Miejsce',
+'select c.season as SEASON, rank() over (partition by c.season order by sum(cp.ranking_points), sum(cp.points) desc) as Miejsce,
+u.last_name||'' ''||u.first_name as Zawodnik, count(*) as Zawody, sum(cp.ranking_points) as "Suma pkt sektorowych", sum(cp.points) as Punkty
+from competition_points cp join competitions c on c.id=cp.competition join users u on u.id=cp.user
+where not exists (select 1 from zawody_odrzucone_ind o where o.season=c.season and o.competition=cp.competition and o.user=cp.user)
+group by c.season, cp.user order by c.season, Miejsce',
+'<Report ReportInfo.Name="Klasyfikacja sezonu indywidualna"><ReportPage><DataBand DataSource="Dane"/><DataBand DataSource="Dane2"/></ReportPage></Report>');
+INSERT OR IGNORE INTO reports(id, name, sequence, sql, sql2, project) VALUES (6, 'Klasyfikacja sezonu drużynowa', 6,
+'select c.season as SEASON, rank() over (partition by c.season order by sum(ttp.ranking_points), sum(ttp.points) desc) as Miejsce,
+tm.name as Klub, count(*) as Tury, sum(ttp.ranking_points) as "Suma pkt sektorowych", sum(ttp.points) as Punkty
+from tour_team_points ttp join tours t on t.id=ttp.tour join competitions c on c.id=t.competition join teams tm on tm.id=ttp.team
+where t.deleted=false and not exists (select 1 from tury_odrzucone_druzynowo o where o.season=c.season and o.tour=ttp.tour and o.team=ttp.team)
+group by c.season, ttp.team order by c.season, Miejsce',
+'select c.season as SEASON, rank() over (partition by c.season order by sum(ctp.ranking_points), sum(ctp.points) desc) as Miejsce,
+tm.name as Klub, count(*) as Zawody, sum(ctp.ranking_points) as "Suma pkt sektorowych", sum(ctp.points) as Punkty
+from competition_team_points ctp join competitions c on c.id=ctp.competition join teams tm on tm.id=ctp.team
+where not exists (select 1 from zawody_odrzucone_druzynowo o where o.season=c.season and o.competition=ctp.competition and o.team=ctp.team)
+group by c.season, ctp.team order by c.season, Miejsce',
+'<Report ReportInfo.Name="Klasyfikacja sezonu drużynowa"><ReportPage><DataBand DataSource="Dane"/><DataBand DataSource="Dane2"/></ReportPage></Report>');
+-- The two-year classification: the season's and its predecessor's (seasons.season_before) season_points;
+-- an angler without points in the predecessor comes after those with both seasons.
+INSERT OR IGNORE INTO reports(id, name, sequence, sql, project) VALUES (7, 'Klasyfikacja dwuletnia', 7,
+'select s.id as SEASON, rank() over (partition by s.id order by b.user is null, coalesce(a.ranking_points, 0) + coalesce(b.ranking_points, 0),
+coalesce(a.points, 0) + coalesce(b.points, 0) desc) as Miejsce, u.last_name||'' ''||u.first_name as Zawodnik,
+a.ranking_points as "Pkt sektorowe sezonu", b.ranking_points as "Pkt sektorowe sezonu poprzedniego",
+coalesce(a.ranking_points, 0) + coalesce(b.ranking_points, 0) as "Suma pkt sektorowych", coalesce(a.points, 0) + coalesce(b.points, 0) as "Suma punktów"
+from seasons s join season_points a on a.season=s.id left join season_points b on b.season=s.season_before and b.user=a.user
+join users u on u.id=a.user order by s.id, Miejsce',
+'<Report ReportInfo.Name="Klasyfikacja dwuletnia"><ReportPage><DataBand DataSource="Dane"/></ReportPage></Report>');
+-- The individual classification within each angler kind of the competition's sub-classification.
+INSERT OR IGNORE INTO reports(id, name, sequence, sql, project) VALUES (8, 'Podklasyfikacja indywidualna', 8,
+'select cp.competition as COMPETITION, uk.name as Rodzaj, rank() over (partition by cp.competition, u.kind order by cp.place) as Miejsce,
+u.last_name||'' ''||u.first_name as Zawodnik, tm.name as Klub, cp.ranking_points as "Suma pkt sektorowych", cp.points as Punkty
+from competition_points cp join users u on u.id=cp.user
+join competition_subclassifications cs on cs.competition=cp.competition and cs.kind=u.kind
+join user_kind uk on uk.id=u.kind left join teams tm on tm.id=cp.team order by cp.competition, uk.id, Miejsce',
+'<Report ReportInfo.Name="Podklasyfikacja indywidualna"><ReportPage><DataBand DataSource="Dane"/></ReportPage></Report>');

@@ -1,5 +1,6 @@
 // Stand-in for FastReport's Report: keeps data and parameters and lays them out as plain text rows.
-// Nothing of the project text is interpreted. A column named exactly as a parameter (COMPETITION, TOUR,
+// Of the project text only the data sources its bands name (DataSource="...") are read: as in the real
+// engine, the others are not printed. A column named exactly as a parameter (COMPETITION, TOUR,
 // SECTOR...) stands for a band filter: only the rows equal to the parameter's value are printed (0 or
 // empty prints them all, as tour 0 is "all tours") and the column itself is not printed.
 using System;
@@ -7,6 +8,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using FastReport.Data;
 using FastReport.Export;
 using FastReport.Preview;
@@ -24,13 +26,15 @@ namespace FastReport
         private readonly List<DataSourceBase> dataSources = new List<DataSourceBase>();
         private readonly List<KeyValuePair<string, object>> parameters = new List<KeyValuePair<string, object>>();
 
+        private string project = "";
+
         public string ScriptText { get; set; } = "";
 
         internal PreparedPages PreparedPages { get; private set; }
 
-        // Nothing of the .frx layout is interpreted, so nothing of it is kept.
         public void LoadFromString(string text)
         {
+            project = text ?? "";
         }
 
         // Each table of the set becomes a data source named after the table, disabled until enabled.
@@ -64,9 +68,12 @@ namespace FastReport
         }
 
         // The title is made of the text and date parameters in the order they were set (numeric ones
-        // are ids and are left out); then each enabled table follows as a header row and its rows.
+        // are ids and are left out); then each enabled table that the project's bands name follows as a
+        // header row and its rows.
         public void Prepare()
         {
+            HashSet<string> named = new HashSet<string>(Regex.Matches(project, "DataSource=\"([^\"]*)\"").Cast<Match>()
+                .Select(m => m.Groups[1].Value), StringComparer.OrdinalIgnoreCase);
             PreparedPages pages = new PreparedPages();
             List<string> title = new List<string>();
             foreach (KeyValuePair<string, object> parameter in parameters)
@@ -86,7 +93,7 @@ namespace FastReport
             }
             foreach (DataSourceBase source in dataSources)
             {
-                if (!source.Enabled)
+                if (!source.Enabled || !named.Contains(source.Name))
                 {
                     continue;
                 }

@@ -83,6 +83,7 @@ namespace XAngler.Tests
             arkusz.Rows.Add("Zając", "Anna", "Leszcz Opole", "K", "I", "");
             arkusz.Rows.Add("Wójcik", "Ewa", "Leszcz Opole", "K", "", "");
             Report raport = new Report();
+            raport.LoadFromString("<Report><ReportPage><DataBand DataSource=\"Zawodnicy\"/></ReportPage></Report>");
             raport.RegisterData(dane);
             raport.GetDataSource("Zawodnicy").Enabled = true;
             raport.Prepare();

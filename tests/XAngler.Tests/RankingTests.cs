@@ -12,7 +12,7 @@ namespace XAngler.Tests
         /// Season 1 (discipline 1, counting hmt tours) with competitions 1 and 2 of one tour each
         /// (tours 1 and 2), three anglers with the given ranking points and catches in both tours.
         /// </summary>
-        static XFisherman.XAngler Sezon(string plik, int hmt = 999)
+        internal static XFisherman.XAngler Sezon(string plik, int hmt = 999)
         {
             XFisherman.XAngler form = Program.Start(plik);
             Program.Wykonaj(form, $@"update seasons set competition_kind=1, hmt={hmt} where id=1;

@@ -42,15 +42,48 @@ insert into competition_team_points values (1, 1, 2, 22.5, 12.5, 1, '1'), (1, 2,
             }
         }
 
+        /// <summary>The text of printout raport for competition 1, all tours.</summary>
+        static string Wydruk(XFisherman.XAngler form, int raport, string zawody)
+        {
+            MemoryStream st = (MemoryStream)Program.Wywolaj(form, "generujWydruk", raport, 1, 0, "", "", "Wszystkie tury", "", zawody);
+            return string.Join("\n", Strony(st.ToArray()));
+        }
+
         [Fact]
         public void TheIndividualStandingsPrintoutHoldsTheCompetitionsAnglersAndPlaces()
         {
             XFisherman.XAngler form = Zawody("wydruk.db");
-            MemoryStream st = (MemoryStream)Program.Wywolaj(form, "generujWydruk", 3, 1, 0, "", "", "Wszystkie tury", "", "Puchar");
-
-            string tekst = string.Join("\n", Strony(st.ToArray()));
+            string tekst = Wydruk(form, 3, "Puchar");
             Assert.Contains("1 | Kowalski Jan | Karaś", tekst);
             Assert.Contains("2 | Nowak Adam | Leszcz", tekst);
+            Assert.DoesNotContain("Obcy", tekst);
+            form.Close();
+        }
+
+        [Fact]
+        public void TheSeasonPrintoutCountsOnlyTheToursKeptAfterDroppingTheWeakest()
+        {
+            XFisherman.XAngler form = RankingTests.Sezon("sezon.db", 1);
+            Program.GdyOtwarty<Form>(m => m.Close(), m => m.GetType().Name == "MessageBoxForm");
+            Program.Wywolaj(form, "odrzucTuryBtn_Click", null, EventArgs.Empty);
+            string tekst = Wydruk(form, 5, "Wiosna");
+            Assert.Contains("1 | A A |  | 1 | 1 | 10", tekst);
+            Assert.Contains("2 | B B |  | 1 | 1 | 9", tekst);
+            Assert.Contains("3 | C C |  | 1 | 1 | 7", tekst);
+            form.Close();
+        }
+
+        [Fact]
+        public void TheSubClassificationPrintoutPlacesTheAnglersWithinEachKind()
+        {
+            XFisherman.XAngler form = Zawody("podklasyfikacja.db");
+            Program.Wykonaj(form, @"insert into users(id, last_name, first_name) values (4, 'Wiśniewska', 'Ewa');
+insert into competition_points(competition, user, ranking_points, points, place) values (1, 4, 6, 3, 3);
+update users set kind=case id when 2 then 3 else 2 end; insert into competition_subclassifications values (1, 2), (1, 3);");
+            string tekst = Wydruk(form, 8, "Puchar");
+            Assert.Contains("Kobiety | 1 | Kowalski Jan | Karaś | 2 | 22.5", tekst);
+            Assert.Contains("Kobiety | 2 | Wiśniewska Ewa |  | 6 | 3", tekst);
+            Assert.Contains("Juniorzy | 1 | Nowak Adam | Leszcz | 4 | 12", tekst);
             Assert.DoesNotContain("Obcy", tekst);
             form.Close();
         }
