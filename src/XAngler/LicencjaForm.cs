@@ -1,5 +1,7 @@
 using System;
 using System.Windows.Forms;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
 
 namespace XAngler
 {
@@ -14,8 +16,9 @@ namespace XAngler
         }
 
         /// <summary>
-        /// Asks the server for the owner's licence. Nothing here grants one: whatever the answer,
-        /// the program goes on without a licence, and the text says what the server said.
+        /// Asks the server for the owner's licence. The answer decides: a granted licence (JSON with
+        /// Disciplines[].Discipline, Competition and LicenseType, 99 for a sub-licence) is kept in
+        /// Konfiguracja; a refusal, an error or no answer leaves none, and the text says why.
         /// </summary>
         public static string sprawdzLicencje()
         {
@@ -23,6 +26,19 @@ namespace XAngler
             string odpowiedz = Konektor.wyslij("licencja.php?owner_id=" + Konfiguracja.ownerId, new byte[0], out komunikat);
             Konfiguracja.Licencja = null;
             Konfiguracja.licenseType = 0;
+            try
+            {
+                JObject licencja = odpowiedz == null ? null : JObject.Parse(odpowiedz);
+                if (licencja?["Disciplines"] is JArray)
+                {
+                    Konfiguracja.Licencja = licencja;
+                    Konfiguracja.licenseType = (int?)licencja["LicenseType"] ?? 0;
+                    return "Licencja dla użytkownika " + Konfiguracja.ownerId + ".\r\n" + odpowiedz;
+                }
+            }
+            catch (JsonException)
+            {
+            }
             return "Brak licencji dla użytkownika " + Konfiguracja.ownerId + ".\r\n" + (odpowiedz ?? komunikat);
         }
 
@@ -30,6 +46,7 @@ namespace XAngler
         {
             Cursor = Cursors.WaitCursor;
             statusLabel.Text = sprawdzLicencje();
+            jestOk = Konfiguracja.Licencja != null;
             Cursor = Cursors.Default;
         }
     }

@@ -1400,6 +1400,7 @@ namespace XFisherman
             this.losujStanowiskoBtn.TabIndex = 2;
             this.losujStanowiskoBtn.Text = "Losuj stanowiska";
             this.losujStanowiskoBtn.UseVisualStyleBackColor = false;
+            this.losujStanowiskoBtn.Visible = false;
             // 
             // losujBtn
             // 
