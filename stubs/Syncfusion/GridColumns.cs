@@ -286,9 +286,24 @@ namespace Syncfusion.WinForms.DataGrid
         // The shown text is looked up here, so a value missing from the list shows as itself.
         internal override void FormatCell(SfDataGrid grid, DataGridViewCellFormattingEventArgs e)
         {
-            e.Value = e.Value == null || e.Value is DBNull ? ""
-                : Items().Where(item => item.Key != null && Convert.ToString(item.Key) == Convert.ToString(e.Value)).Select(item => item.Value).DefaultIfEmpty(Convert.ToString(e.Value)).First();
+            e.Value = Lookup(e.Value);
             e.FormattingApplied = true;
+        }
+
+        private string Lookup(object value)
+        {
+            if (value == null || value is DBNull)
+            {
+                return "";
+            }
+            foreach (KeyValuePair<object, string> item in Items())
+            {
+                if (item.Key != null && Convert.ToString(item.Key) == Convert.ToString(value))
+                {
+                    return item.Value;
+                }
+            }
+            return Convert.ToString(value);
         }
 
         // The list's items as their values and shown texts.
