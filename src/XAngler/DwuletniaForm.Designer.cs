@@ -438,7 +438,7 @@ where tour in (select id from tours t where t.competition in (select id from com
                                 if (mpoints < d2) mpoints = d2;
                             }
                             sql += System.String.Format(@"insert into season_points(season,user,points,ranking_points,mpoints,worst_ranking_points,worst_points,worst_mpoints) values({0},{1},{2},{3},{4},{5},{6},{7});
-                                       ", sezon, user, points, pkt_ranking.ToString().Replace(",", "."), mpoints,wrp.ToString().Replace(",", "."),wp,wmpts);
+                                       ", sezon, user, points.ToString().Replace(",", "."), pkt_ranking.ToString().Replace(",", "."), mpoints.ToString().Replace(",", "."),wrp.ToString().Replace(",", "."),wp,wmpts);
                         }
                     }
                 }

@@ -358,7 +358,7 @@ INSERT OR IGNORE INTO reports(id, name, sequence, sql, project) VALUES (7, 'Klas
 'select s.id as SEASON, rank() over (partition by s.id order by b.user is null, coalesce(a.ranking_points, 0) + coalesce(b.ranking_points, 0),
 coalesce(a.points, 0) + coalesce(b.points, 0) desc) as Miejsce, u.last_name||'' ''||u.first_name as Zawodnik,
 a.ranking_points as "Pkt sektorowe sezonu", b.ranking_points as "Pkt sektorowe sezonu poprzedniego",
-coalesce(a.ranking_points, 0) + coalesce(b.ranking_points, 0) as "Suma pkt sektorowych", coalesce(a.points, 0) + coalesce(b.points, 0) as "Suma punktów"
+coalesce(a.ranking_points, 0.0) + coalesce(b.ranking_points, 0.0) as "Suma pkt sektorowych", coalesce(a.points, 0.0) + coalesce(b.points, 0.0) as "Suma punktów"
 from seasons s join season_points a on a.season=s.id left join season_points b on b.season=s.season_before and b.user=a.user
 join users u on u.id=a.user order by s.id, Miejsce',
 '<Report ReportInfo.Name="Klasyfikacja dwuletnia"><ReportPage><DataBand DataSource="Dane"/></ReportPage></Report>');

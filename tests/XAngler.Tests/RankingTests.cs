@@ -1,6 +1,8 @@
 using System;
 using System.Data;
+using System.Globalization;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -52,7 +54,23 @@ insert into points(tour, user, points) values (1, 1, 10), (1, 2, 8), (1, 3, 6), 
         [Fact]
         public void TheTwoYearConfigurationLinksTheSeasonsAndTheSeasonIsGeneratedFromItsTours()
         {
+            CultureInfo kultura = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("pl-PL");
+            try
+            {
+                Dwuletnia();
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = kultura;
+            }
+        }
+
+        /// <summary>Under a decimal comma, with a half point caught by A in tour 1.</summary>
+        static void Dwuletnia()
+        {
             XFisherman.XAngler form = Sezon("dwuletnia.db");
+            Program.Wykonaj(form, "update points set points=10.5 where tour=1 and user=1");
             Program.Wykonaj(form, "insert into seasons(id, name, year, competition_kind) values (2, 'FEEDER 2024', 2024, 1)");
             Program.GdyOtwarty<DwuletniaKonfiguracja>(k =>
             {
@@ -72,7 +90,14 @@ insert into points(tour, user, points) values (1, 1, 10), (1, 2, 8), (1, 3, 6), 
 
             DataTable sezon = Program.Sql(form, "select user, ranking_points, points from season_points where season=1 order by user");
             Assert.Equal(new[] { 4.0, 3.0, 4.0 }, sezon.Rows.Cast<DataRow>().Select(r => Convert.ToDouble(r["ranking_points"])));
-            Assert.Equal(new[] { 14.0, 17.0, 13.0 }, sezon.Rows.Cast<DataRow>().Select(r => Convert.ToDouble(r["points"])));
+            Assert.Equal(new[] { 14.5, 17.0, 13.0 }, sezon.Rows.Cast<DataRow>().Select(r => Convert.ToDouble(r["points"])));
+            Assert.Equal(10.5, Program.Sql(form, "select mpoints from season_points where season=1 and user=1").Rows[0][0]);
+
+            // An angler typed in by hand, with no points, is printed first.
+            Program.Wykonaj(form, "insert into users(id, last_name, first_name, kind) values (4, 'D', 'D', 1); insert into season_points(season, user) values (1, 4)");
+            string wydruk = WydrukiTests.Wydruk(form, 7, "Wiosna");
+            Assert.Contains("1 | D D |  |  | 0 | 0", wydruk);
+            Assert.Contains("3 | A A | 4 |  | 4 | 14,5", wydruk);
             form.Close();
         }
 

@@ -43,7 +43,7 @@ insert into competition_team_points values (1, 1, 2, 22.5, 12.5, 1, '1'), (1, 2,
         }
 
         /// <summary>The text of printout raport for competition 1, all tours.</summary>
-        static string Wydruk(XFisherman.XAngler form, int raport, string zawody)
+        internal static string Wydruk(XFisherman.XAngler form, int raport, string zawody)
         {
             MemoryStream st = (MemoryStream)Program.Wywolaj(form, "generujWydruk", raport, 1, 0, "", "", "Wszystkie tury", "", zawody);
             return string.Join("\n", Strony(st.ToArray()));
