@@ -32,6 +32,7 @@ namespace Syncfusion.WinForms.DataGrid
         private int editedRowIndex;
         private object editedRecord;
         private bool editedWasNew;
+        private bool addNewRow;
         private bool heightsPending;
         private bool selectionDirty;
         private int programmatic;
@@ -69,7 +70,6 @@ namespace Syncfusion.WinForms.DataGrid
             grid.SelectionChanged += OnGridSelectionChanged;
             grid.RowValidating += OnRowValidating;
             grid.RowValidated += OnRowValidated;
-            grid.CurrentCellChanged += OnCurrentCellChanged;
             grid.DataBindingComplete += OnDataBindingComplete;
             grid.RowsAdded += (s, e) => ScheduleRowHeights();
             grid.SizeChanged += (s, e) => ScheduleRowHeights();
@@ -79,6 +79,9 @@ namespace Syncfusion.WinForms.DataGrid
             grid.KeyDown += (s, e) => OnKeyDown(e);
             grid.KeyPress += (s, e) => OnKeyPress(e);
             grid.UserActionEnded = FlushSelection;
+            grid.RowLeaving = LeavingRow;
+            grid.RowLeft = PrepareAddNewRow;
+            grid.EnterPressed = EnterOnAddNewRow;
             Controls.Add(grid);
             Controls.Add(summaryLabel);
         }
@@ -161,7 +164,7 @@ namespace Syncfusion.WinForms.DataGrid
             get
             {
                 DataGridViewRow current = grid.CurrentRow;
-                if (current != null && current.Selected && !current.IsNewRow)
+                if (current != null && current.Selected && !current.IsNewRow && !IsPending(current.DataBoundItem))
                 {
                     return current.DataBoundItem;
                 }
@@ -180,7 +183,7 @@ namespace Syncfusion.WinForms.DataGrid
             get
             {
                 DataGridViewRow current = grid.CurrentRow;
-                return current != null && !current.IsNewRow && grid.SelectedRows.Count > 0 ? current.DataBoundItem : null;
+                return current != null && !current.IsNewRow && !IsPending(current.DataBoundItem) && grid.SelectedRows.Count > 0 ? current.DataBoundItem : null;
             }
         }
 
@@ -248,7 +251,7 @@ namespace Syncfusion.WinForms.DataGrid
                 return null;
             }
             object item = grid.Rows[index].DataBoundItem;
-            return item is DataRowView row && row.IsNew ? null : item;
+            return IsPending(item) ? null : item;
         }
 
         internal IEnumerable<object> Records()
@@ -257,7 +260,7 @@ namespace Syncfusion.WinForms.DataGrid
             {
                 return Enumerable.Empty<object>();
             }
-            return boundList.Cast<object>().Where(item => !(item is DataRowView row && row.IsNew)).ToList();
+            return boundList.Cast<object>().Where(item => !IsPending(item)).ToList();
         }
 
         internal List<SortColumnDescription> SortDescriptions()
@@ -320,6 +323,7 @@ namespace Syncfusion.WinForms.DataGrid
                 grid.DataSource = (object)dataView ?? dataSource;
                 grid.ClearSelection();
                 ApplyFilters();
+                PrepareAddNewRow();
                 UpdateSummary();
             }
             finally
@@ -490,13 +494,46 @@ namespace Syncfusion.WinForms.DataGrid
 
         private void UpdateAddNewRow()
         {
-            grid.AllowUserToAddRows = addNewRowPosition != RowPosition.None && allowEditing;
+            addNewRow = addNewRowPosition != RowPosition.None && allowEditing;
+            PrepareAddNewRow();
+        }
+
+        // The add-new row is a record that the view holds pending (DataView.AddNew) at the bottom: Mono's own
+        // new row of the DataGridView adds its record twice and drops what was typed into it.
+        private void PrepareAddNewRow()
+        {
+            if (!(boundList is DataView dataView))
+            {
+                return;
+            }
+            DataRowView pending = dataView.Count > 0 && dataView[dataView.Count - 1].IsNew ? dataView[dataView.Count - 1] : null;
+            programmatic++;
+            try
+            {
+                if (addNewRow && pending == null)
+                {
+                    dataView.AddNew();
+                }
+                else if (!addNewRow && pending != null)
+                {
+                    pending.CancelEdit();
+                }
+            }
+            finally
+            {
+                programmatic--;
+            }
+        }
+
+        private static bool IsPending(object item)
+        {
+            return item is DataRowView row && row.IsNew;
         }
 
         private List<object> CurrentSelection()
         {
             return grid.SelectedRows.Cast<DataGridViewRow>()
-                .Where(r => !r.IsNewRow && r.DataBoundItem != null)
+                .Where(r => !r.IsNewRow && r.DataBoundItem != null && !IsPending(r.DataBoundItem))
                 .OrderBy(r => r.Index)
                 .Select(r => r.DataBoundItem)
                 .ToList();
@@ -659,7 +696,11 @@ namespace Syncfusion.WinForms.DataGrid
                 rowEdited = true;
                 editedRowIndex = e.RowIndex;
                 editedRecord = grid.Rows[e.RowIndex].DataBoundItem;
-                editedWasNew = editedRecord is DataRowView row && row.IsNew;
+                editedWasNew = IsPending(editedRecord);
+                if (editedWasNew)
+                {
+                    AddNewRowInitiating?.Invoke(this, new AddNewRowInitiatingEventArgs(((DataRowView)editedRecord).Row));
+                }
             }
         }
 
@@ -751,13 +792,55 @@ namespace Syncfusion.WinForms.DataGrid
             }
         }
 
-        // Mono's DataGridView does not raise RowValidating when the current row changes; the row is validated here then.
-        private void OnCurrentCellChanged(object sender, EventArgs e)
+        // Mono's DataGridView raises no RowValidating: the edited row is validated before the current cell
+        // leaves it, and a refused row keeps the current cell. A row added on the add-new row that passes
+        // is committed to its table; the view announces it as added once more, so the DataGridView's rows
+        // are built anew before the current cell moves, and a new add-new row follows.
+        private bool LeavingRow()
         {
-            if (rowEdited && !grid.IsCurrentCellInEditMode && grid.CurrentRow?.DataBoundItem != editedRecord)
+            if (!rowEdited)
             {
-                RaiseRowValidating();
-                OnRowValidated(sender, null);
+                // Mono's CurrencyManager would commit an untouched add-new record as the current cell leaves
+                // it: the record is taken back, and a new one follows once the current cell has moved.
+                if (IsPending(grid.CurrentRow?.DataBoundItem))
+                {
+                    ((DataRowView)grid.CurrentRow.DataBoundItem).CancelEdit();
+                }
+                return true;
+            }
+            if (programmatic > 0)
+            {
+                return true;
+            }
+            if (grid.IsCurrentCellInEditMode && !grid.EndEdit() || !RaiseRowValidating())
+            {
+                return false;
+            }
+            bool added = IsPending(editedRecord);
+            OnRowValidated(this, null);
+            if (added)
+            {
+                programmatic++;
+                try
+                {
+                    ((DataRowView)editedRecord).EndEdit();
+                    (grid.BindingContext[grid.DataSource] as CurrencyManager)?.Refresh();
+                }
+                finally
+                {
+                    programmatic--;
+                }
+                PrepareAddNewRow();
+            }
+            return true;
+        }
+
+        // Enter on the add-new row commits it, when it may be left, before the current cell moves down.
+        private void EnterOnAddNewRow()
+        {
+            if (rowEdited && IsPending(editedRecord) && grid.CurrentRow?.DataBoundItem == editedRecord)
+            {
+                LeavingRow();
             }
         }
 
@@ -785,12 +868,6 @@ namespace Syncfusion.WinForms.DataGrid
 
         private void OnListChanged(object sender, ListChangedEventArgs e)
         {
-            // The DataGridView's add-new row asks the view for a new item; that item is handed out first.
-            if (e.ListChangedType == ListChangedType.ItemAdded && AddNewRowInitiating != null && boundList is DataView dataView
-                && e.NewIndex >= 0 && e.NewIndex < dataView.Count && dataView[e.NewIndex].IsNew)
-            {
-                AddNewRowInitiating(this, new AddNewRowInitiatingEventArgs(dataView[e.NewIndex].Row));
-            }
             if (TableSummaryRows.Count > 0)
             {
                 UpdateSummary();
@@ -1010,6 +1087,10 @@ namespace Syncfusion.WinForms.DataGrid
     {
         internal int UserAction;
         internal Action UserActionEnded;
+        internal Func<bool> RowLeaving;
+        internal Action RowLeft;
+        internal Action EnterPressed;
+        private int moving;
 
         private void Run(Action action)
         {
@@ -1052,6 +1133,37 @@ namespace Syncfusion.WinForms.DataGrid
             bool handled = false;
             Run(() => handled = base.ProcessDialogKey(keyData));
             return handled;
+        }
+
+        protected override bool ProcessDataGridViewKey(KeyEventArgs e)
+        {
+            if (e.KeyData == Keys.Enter)
+            {
+                EnterPressed();
+            }
+            return base.ProcessDataGridViewKey(e);
+        }
+
+        // The current cell leaves its row only when the row may be left; the moves that this sets off within
+        // the grid are not asked again.
+        protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
+        {
+            moving++;
+            try
+            {
+                if (moving == 1 && rowIndex >= 0 && CurrentCellAddress.Y >= 0 && rowIndex != CurrentCellAddress.Y && !RowLeaving())
+                {
+                    return false;
+                }
+                return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
+            }
+            finally
+            {
+                if (--moving == 0)
+                {
+                    RowLeft();
+                }
+            }
         }
     }
 }

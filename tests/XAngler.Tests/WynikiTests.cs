@@ -104,33 +104,61 @@ insert into tour_user(tour, user, individual, sector, stanowisko) select t.id, u
             form.Close();
         }
 
-        [Fact]
-        public void ASpeciesPickedInTheCalculatorsNewRowIsSavedWithTheFish()
+        /// <summary>
+        /// Picks the species and types the length on the calculator's new row, as a user would, then
+        /// presses Enter.
+        /// </summary>
+        static void NowaRyba(SfDataGrid ryby, string gatunek, string dlugosc)
         {
-            XFisherman.XAngler form = Zawody("gatunek.db", 3);
-            Program.Wykonaj(form, @"update competitions set available_fish='{""Ryby"":[{""Ryba"":1},{""Ryba"":6}]}'");
-            WybierzTure(form, 1);
-            Program.GdyOtwarty<KalkulatorRyb>(k =>
+            DataGridView siatka = ryby.Controls.OfType<DataGridView>().First();
+            int nowy = siatka.Rows.Count - 1;
+            if (gatunek != null)
             {
-                DataGridView siatka = Program.Pole<SfDataGrid>(k, "kalkulatorDGV").Controls.OfType<DataGridView>().First();
-                int gatunek = siatka.Columns.Cast<DataGridViewColumn>().First(c => c.DataPropertyName == "kind").Index;
-                siatka.CurrentCell = siatka[gatunek, siatka.NewRowIndex];
-                DataGridViewRow wiersz = siatka.Rows.Cast<DataGridViewRow>().Last(r => r.DataBoundItem is DataRowView w && w.IsNew);
-                siatka.CurrentCell = wiersz.Cells[gatunek];
+                siatka.CurrentCell = siatka[siatka.Columns.Cast<DataGridViewColumn>().First(c => c.DataPropertyName == "kind").Index, nowy];
                 siatka.BeginEdit(false);
                 ComboBox lista = (ComboBox)siatka.EditingControl;
-                lista.SelectedIndex = lista.FindStringExact("Szczupak");
-                Program.Wpisz(Program.Pole<SfDataGrid>(k, "kalkulatorDGV"), wiersz.Index, "length", "52");
-                Assert.Equal("Szczupak", wiersz.Cells[gatunek].FormattedValue);
-                siatka.CurrentCell = siatka[gatunek, siatka.NewRowIndex];
+                lista.SelectedIndex = lista.FindStringExact(gatunek);
+            }
+            Program.Wpisz(ryby, nowy, "length", dlugosc);
+            typeof(DataGridView).GetMethod("ProcessDataGridViewKey", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(siatka, new object[] { new KeyEventArgs(Keys.Enter) });
+        }
+
+        [Fact]
+        public void FishAddedOnTheCalculatorsNewRowStayListedAndStoredOnceAndARefusedOneIsCorrectedInPlace()
+        {
+            XFisherman.XAngler form = Zawody("gatunek.db", 3);
+            Program.Wykonaj(form, @"update competitions set available_fish='{""Ryby"":[{""Ryba"":1},{""Ryba"":6},{""Ryba"":7}]}';
+insert into competition_fish_dimensions(competition, kind, minimum_length) values (1, 6, 45)");
+            WybierzTure(form, 1);
+            EventHandler komunikaty = Program.ZamykajKomunikaty();
+            object poOdrzuconej = null;
+            long[] lista = null;
+            string podsumowanie = null;
+            Program.GdyOtwarty<KalkulatorRyb>(k =>
+            {
+                SfDataGrid ryby = Program.Pole<SfDataGrid>(k, "kalkulatorDGV");
+                NowaRyba(ryby, "Szczupak", "52.4");
+                NowaRyba(ryby, "Okoń", "40");
+                NowaRyba(ryby, "Szczupak", "30");
+                poOdrzuconej = Program.Sql(form, "select count(*) from caught_fish").Rows[0][0];
+                NowaRyba(ryby, null, "47");
+                lista = ((DataTable)ryby.DataSource).Rows.Cast<DataRow>().Select(r => (long)r["kind"]).ToArray();
+                podsumowanie = ryby.Controls.OfType<Label>().First().Text;
                 k.Close();
             });
             DataGridView punkty = Program.Pole<SfDataGrid>(form, "punktyDGV").Controls.OfType<DataGridView>().First();
             typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
                 .Invoke(punkty, new object[] { new DataGridViewCellEventArgs(punkty.Columns.Cast<DataGridViewColumn>().First(c => c.DataPropertyName == "name").Index, 0) });
+            Application.Idle -= komunikaty;
 
-            Assert.Equal(6L, Program.Sql(form, "select kind from caught_fish where user=1").Rows[0][0]);
-            Assert.Equal(52.0, Program.Sql(form, "select points from points where tour=1 and user=1").Rows[0][0]);
+            Assert.Equal(2L, poOdrzuconej);
+            Assert.Equal(new long[] { 6, 7, 6 }, lista);
+            Assert.Equal(139.0.ToString("f") + "    Liczba ryb: 3", podsumowanie);
+
+            DataTable zlowione = Program.Sql(form, "select kind, length from caught_fish where user=1 order by id");
+            Assert.Equal(new object[] { 6L, 52.0, 7L, 40.0, 6L, 47.0 }, zlowione.Rows.Cast<DataRow>().SelectMany(r => r.ItemArray));
+            Assert.Equal(139.0, Program.Sql(form, "select points from points where tour=1 and user=1").Rows[0][0]);
             form.Close();
         }
     }
