@@ -31,7 +31,6 @@ namespace Syncfusion.WinForms.DataGrid
         private bool rowEdited;
         private int editedRowIndex;
         private object editedRecord;
-        private bool editedWasNew;
         private bool addNewRow;
         private bool heightsPending;
         private bool selectionDirty;
@@ -696,8 +695,7 @@ namespace Syncfusion.WinForms.DataGrid
                 rowEdited = true;
                 editedRowIndex = e.RowIndex;
                 editedRecord = grid.Rows[e.RowIndex].DataBoundItem;
-                editedWasNew = IsPending(editedRecord);
-                if (editedWasNew)
+                if (IsPending(editedRecord))
                 {
                     AddNewRowInitiating?.Invoke(this, new AddNewRowInitiatingEventArgs(((DataRowView)editedRecord).Row));
                 }
@@ -851,7 +849,7 @@ namespace Syncfusion.WinForms.DataGrid
                 return true;
             }
             // A row that was still being added is handed over as its DataRow, an existing one as its DataRowView.
-            object data = editedWasNew && editedRecord is DataRowView row ? row.Row : editedRecord;
+            object data = IsPending(editedRecord) ? ((DataRowView)editedRecord).Row : editedRecord;
             var args = new RowValidatingEventArgs(new DataRowBase(editedRowIndex + 1, data));
             RowValidating(this, args);
             return args.IsValid;
