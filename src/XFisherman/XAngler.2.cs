@@ -592,8 +592,8 @@ select user from (select user,count(*) as ile from tour_user tt where tt.tour in
                     }
                 }
                 DataRowView dr = (DataRowView)e.DataRow.RowData;
-                // s2decimal parses the cell text before rounding to one decimal place.
-                decimal pkt = Math.Round(global::XAngler.Utils.s2decimal(dr["points"].ToString()),1);
+                // s2decimal parses the cell text; it is rounded to the competition's precision below.
+                decimal pkt = global::XAngler.Utils.s2decimal(dr["points"].ToString());
                 int tura = int.Parse(((DataRowView)turyDGV.SelectedItem)["id"].ToString());
                 if (!czyRozlosowanoSektory(tura))
                 {

@@ -96,15 +96,17 @@ namespace XFisherman
         {
             try
             {
-                // Single quotes are doubled so names such as O'Neil do not break the literal.
-                string sql = "select id from users where upper(last_name)='" + lastName.Trim().ToUpper().Replace("'", "''") + "' and upper(first_name) ='" + firstName.ToUpper().Trim().Replace("'", "''") + "' ";
+                // The names are compared here rather than by SQLite's upper(), which leaves
+                // letters such as Ł or Ż as they are.
+                string sql = "select id, last_name, first_name from users";
                 using (DataTable tbl = DB.Sql2DataTable(sqlite_conn, sql))
                 {
                     if (tbl != null)
                     {
-                        if (tbl.Rows.Count > 0)
+                        DataRow row = tbl.Rows.Cast<DataRow>().FirstOrDefault(r => r["last_name"].ToString().ToUpper() == lastName.Trim().ToUpper() && r["first_name"].ToString().ToUpper() == firstName.ToUpper().Trim());
+                        if (row != null)
                         {
-                            int result = int.Parse(tbl.Rows[0]["id"].ToString());
+                            int result = int.Parse(row["id"].ToString());
                             return result;
                         }
                     }
@@ -820,6 +822,10 @@ where tu.tour in (select id from tours t where t.competition={competition}) orde
 
         private void losujNrStartoweBtn_Click(object sender, EventArgs e)
         {
+            if (zawodyCB.SelectedValue == null || przypisanieTuryCB.SelectedValue == null)
+            {
+                return;
+            }
             int competition = int.Parse(zawodyCB.SelectedValue.ToString());
             int? allowedCompetition = Konfiguracja.DostepneZawody();
             if (allowedCompetition != null && allowedCompetition != competition)

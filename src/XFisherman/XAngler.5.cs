@@ -335,10 +335,11 @@ namespace XFisherman
                             }
                             if (report_id > 0)
                             {
-                                // Each report in a macro uses the category from the combo box. The
-                                // sector comes from the macro row.
+                                // The sector comes from the macro row, and so does the category
+                                // where the row names one; otherwise the combo box's is used.
+                                string kat_ = kind_ != "" ? kind_ : kat;
                                 string turaTekst_ = tour_id_ == tura ? turyWydrukiCB.Text : DB.Sql2DataTable(sqlite_conn, "select coalesce(max(name), '') from tours where id=@p0", tour_id_).Rows[0][0].ToString();
-                                MemoryStream stt = this.generujWydruk(report_id, comp, tour_id_, sector_, kat, turaTekst_, kategorieCB.Text, zawodyCB.Text);
+                                MemoryStream stt = this.generujWydruk(report_id, comp, tour_id_, sector_, kat_, turaTekst_, kind_ != "" ? kind_ : kategorieCB.Text, zawodyCB.Text);
                                 if (stt != null)
                                 {
                                     // The first PDF becomes the result, and each later one is
@@ -899,6 +900,10 @@ and ut.team_id is null", tura);
         {
             if (MessageBox.Show("Usunąć zaznaczone zawody??", "Usunąć?", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
             {
+                if (this.zawodyCB.SelectedValue == null)
+                {
+                    return;
+                }
                 int nr = int.Parse(this.zawodyCB.SelectedValue.ToString());
                 // The deleted competition is moved to season -1, so season-based counts and
                 // rankings no longer include it.

@@ -68,6 +68,14 @@ namespace XAngler.Tests
         }
 
         [Fact]
+        public void AnAnglerWithPolishLettersIsFoundAgainByName()
+        {
+            XFisherman.XAngler form = Program.Start("litery.db");
+            Assert.Equal(Program.Wywolaj(form, "dodajPobierzUsera", "Łącki", "Żaneta", null), Program.Wywolaj(form, "dodajPobierzUsera", "Łącki", "Żaneta", null));
+            form.Close();
+        }
+
+        [Fact]
         public void AnExcelFileOfTwoClubsAndFourAnglersIsImported()
         {
             XFisherman.XAngler form = Program.Start("import.db");

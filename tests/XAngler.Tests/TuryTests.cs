@@ -149,6 +149,14 @@ insert into users_teams(team_id, user_id) values (1, 1), (1, 2), (2, 3), (2, 4),
         }
 
         [Fact]
+        public void TheStartNumberDrawWithNoCompetitionChosenDoesNotFail()
+        {
+            XFisherman.XAngler form = Program.Start("bezzawodow.db");
+            Program.Wywolaj(form, "losujNrStartoweBtn_Click", null, EventArgs.Empty);
+            form.Close();
+        }
+
+        [Fact]
         public void TheSecondTrainingPutsEveryAnglerInAnotherSectorAndShowsOnTheTrainingTab()
         {
             XFisherman.XAngler form = Zawody("trening.db");

@@ -93,7 +93,7 @@ update users set kind=case id when 2 then 3 else 2 end; insert into competition_
         {
             XFisherman.XAngler form = Zawody("makro.db");
             Program.Wykonaj(form, @"insert into makra(id, name) values (1, 'Komplet');
-insert into makra_definition(makro, sequence, report, tour_sequence) values (1, 1, 1, 2), (1, 2, 4, 0);");
+insert into makra_definition(makro, sequence, report, tour_sequence, kind) values (1, 1, 1, 2, 'K'), (1, 2, 4, 0, null);");
             SfDataGrid makra = Program.Pole<SfDataGrid>(form, "makraGrid");
             makra.DataSource = Program.Sql(form, "select id, name from makra order by name");
             makra.SelectedItem = ((DataTable)makra.DataSource).DefaultView[0];
@@ -107,6 +107,8 @@ insert into makra_definition(makro, sequence, report, tour_sequence) values (1, 
             Assert.Contains("FEEDER 2023 – Puchar – Tura 2", strony[0]);
             Assert.Contains("Tura 2 | A | 1 |  | Nowak Adam", strony[0]);
             Assert.DoesNotContain("Tura 1", strony[0]);
+            Assert.Contains("Kobiety", strony[0]);
+            Assert.DoesNotContain("Kobiety", strony[1]);
             Assert.Contains("1 | Karaś | Kowalski Jan", strony[1]);
             form.Close();
         }

@@ -80,6 +80,18 @@ insert into tour_user(tour, user, individual, sector, stanowisko) select t.id, u
         }
 
         [Fact]
+        public void TypedPointsAreRoundedOnceToTheCompetitionsPrecision()
+        {
+            XFisherman.XAngler form = Zawody("dokladnosc.db");
+            Program.Wykonaj(form, "update competitions set precision=0.01");
+            Program.Wywolaj(form, "zaladujZawody", 1);
+            WybierzTure(form, 1);
+            Program.Wpisz(Program.Pole<SfDataGrid>(form, "punktyDGV"), 0, "points", 12.345.ToString());
+            Assert.Equal(12.35, Program.Sql(form, "select points from points where tour=1 and user=1").Rows[0][0]);
+            form.Close();
+        }
+
+        [Fact]
         public void CatchesEnteredInTheFishCalculatorSumIntoTheAnglersPoints()
         {
             XFisherman.XAngler form = Zawody("kalkulator.db", 3);

@@ -111,5 +111,14 @@ namespace XAngler.Tests
             Assert.Equal(2, zawody.Items.Count);
             form.Close();
         }
+
+        [Fact]
+        public void ConfirmingADeleteWithNoCompetitionChosenDoesNotFail()
+        {
+            XFisherman.XAngler form = StartZLicencja("bezzawodow.db");
+            Program.GdyOtwarty<Form>(m => m.AcceptButton.PerformClick(), m => m.Text == "Usunąć?");
+            Program.Wywolaj(form, "usunBtn1_Click", null, EventArgs.Empty);
+            form.Close();
+        }
     }
 }
