@@ -689,7 +689,7 @@ namespace XFisherman
             this.Name = "DodajEdytujZawody";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Dodaj i Edytuj Zawody";
-            this.toolTip1.SetToolTip(this, "Zaznacz jeśli program ma NIE SPRAWDZAĆ zawodników w innych turach danych zawodów podczas losowania");
+            this.toolTip1.SetToolTip(this.losujTylkoWTurzeCB, "Zaznacz jeśli program ma NIE SPRAWDZAĆ zawodników w innych turach danych zawodów podczas losowania");
             this.TopMost = true;
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.DodajEdytujZawody_FormClosing);
             this.Load += new System.EventHandler(this.DodajEdytujZawody_Load);

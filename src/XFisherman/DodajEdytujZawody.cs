@@ -520,6 +520,7 @@ namespace XFisherman
         {
             try
             {
+                edytujSezonBtn.Enabled = seasonCB.SelectedValue != null;
                 int season = int.Parse(seasonCB.SelectedValue.ToString());
                 // The season's competition_kind selects the discipline, with 1 used whenever the
                 // lookup fails.

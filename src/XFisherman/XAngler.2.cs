@@ -126,7 +126,7 @@ select user from (select user,count(*) as ile from tour_user tt where tt.tour in
                                 (select distinct tt.stanowisko from tour_user tt where tt.tour={tour} and tt.user=t.id limit 1) as stanowisko
                                 ,(select distinct tt.individual from tour_user tt where tt.tour={tour} and tt.user=t.id limit 1)  as individual
                                 ,ur.current_ranking as ranking
-                                ,(select group_concat(tr.start_order) as kolejnosc_wyjsc from turki tr where tr.tour={tour} and tr.user=t.id order by tr.number ) as kolejnosc_wyjsc
+                                ,(select group_concat(start_order) from (select tr.start_order from turki tr where tr.tour={tour} and tr.user=t.id order by tr.number)) as kolejnosc_wyjsc
                          from users t 
                          left join pictures p on p.id=t.picture
                          left join user_kind kot on kot.id=t.kind
@@ -146,7 +146,7 @@ select user from (select user,count(*) as ile from tour_user tt where tt.tour in
                                 (select distinct tt.stanowisko from tour_user tt where   tt.user=t.id and tt.tour in (select id from tours where competition={competition})  limit 1) as stanowisko
                                 ,(select distinct tt.individual from tour_user tt where   tt.user=t.id and tt.tour in (select id from tours where competition={competition})  limit 1)  as individual
                                 ,ur.current_ranking as ranking
-                                ,(select group_concat(tr.start_order) as kolejnosc_wyjsc from turki tr where tr.tour={tour} and tr.user=t.id order by tr.number ) as kolejnosc_wyjsc
+                                ,(select group_concat(start_order) from (select tr.start_order from turki tr where tr.tour={tour} and tr.user=t.id order by tr.number)) as kolejnosc_wyjsc
 from users t
 left join pictures p on p.id=t.picture 
 left join user_kind kot on kot.id=t.kind

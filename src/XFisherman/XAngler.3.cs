@@ -150,7 +150,7 @@ namespace XFisherman
         {
             try
             {
-                EdytorWedkarzy wedkarz = new EdytorWedkarzy(sqlite_conn, id);
+                using EdytorWedkarzy wedkarz = new EdytorWedkarzy(sqlite_conn, id);
                 if (CzyPodlicencja())
                 {
                     // When `CzyPodlicencja` returns true, the OK button is disabled, so the editor
@@ -199,6 +199,7 @@ namespace XFisherman
                             }
                             catch
                             {
+                                MessageBox.Show("Błąd " + DB.lastError);
                             }
                             // Reloads the list and selects the new angler. The id stays -1 if the
                             // insert returned no row.
@@ -249,8 +250,9 @@ namespace XFisherman
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show("Nie udało się zapisać zawodnika: " + ex.Message);
             }
 
         }
@@ -986,12 +988,18 @@ where tu.tour in (select id from tours t where t.competition={competition}) orde
                         if (!czyDruzynaMaWedkarza(key))
                         {
                             int w = dodajWedkarzaZNazwyDruzyny(key);
-                            sql += $"insert into users_teams(team_id,user_id)values({key},{w});";
+                            if (w > 0)
+                            {
+                                sql += $"insert into users_teams(team_id,user_id)values({key},{w});";
+                            }
                         }
                     }
 
                     // A single call runs every statement collected for the selected rows.
-                    DB.ExecuteNonQuery(sqlite_conn, sql);
+                    if (DB.ExecuteNonQuery(sqlite_conn, sql) < 0)
+                    {
+                        MessageBox.Show("Błąd " + DB.lastError);
+                    }
                     odswiezBtn.PerformClick();
                 }
                 catch

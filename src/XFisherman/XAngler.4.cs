@@ -68,7 +68,7 @@ namespace XFisherman
             }
             catch
             {
-
+                e.Cancel = true;
             }
         }
         
@@ -127,7 +127,11 @@ namespace XFisherman
                                 _best_fish.ToString().Replace(",","."), 
                                 _points.ToString().Replace(",", "."), _best_fish.ToString().Replace(",", "."), iuser, iusernumer);
 
-                    DB.ExecuteNonQuery(sqlite_conn, s);
+                    if (DB.ExecuteNonQuery(sqlite_conn, s) < 0)
+                    {
+                        MessageBox.Show("Błąd " + DB.lastError);
+                        return;
+                    }
                     // Order matters: sector points first, then the visible grid, then the team
                     // ranking for this tour, and the competition totals last, because each step
                     // reads the results of the one before.
@@ -176,9 +180,9 @@ namespace XFisherman
         {
             try
             {
-                MailMessage mail = o as MailMessage;
+                using MailMessage mail = o as MailMessage;
                 
-                SmtpClient mc = new SmtpClient("mail.smtp2go.com");
+                using SmtpClient mc = new SmtpClient("mail.smtp2go.com");
                 mc.UseDefaultCredentials = false;
                 NetworkCredential credentials = new NetworkCredential("SMTP_USERNAME", "SMTP_PASSWORD");
                 mc.Credentials = credentials;
@@ -361,7 +365,10 @@ namespace XFisherman
                 }
 
 
-                DB.ExecuteNonQuery(sqlite_conn, sql);
+                if (DB.ExecuteNonQuery(sqlite_conn, sql) < 0)
+                {
+                    MessageBox.Show("Błąd " + DB.lastError);
+                }
                 zaladujPrzypisanychZawodnikow(competitionid, tour);
                 // Reloads the assignments and then refreshes the remaining views through the
                 // refresh button's handler.

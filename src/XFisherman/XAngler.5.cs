@@ -32,7 +32,10 @@ namespace XFisherman
                 }
 
                 string sta = Kod(discipline, "sector_points");
-                ObslugaSkryptow.UruchomSkrypt(sqlite_conn, sta, comp, tura, null);
+                if (ObslugaSkryptow.UruchomSkrypt(sqlite_conn, sta, comp, tura, null) != "ok")
+                {
+                    MessageBox.Show("Błąd w wyliczaniu punktów");
+                }
 
 
                 przeliczPunktyDlaZawodow(comp);
@@ -369,7 +372,7 @@ namespace XFisherman
                 
 
 
-                // If nothing was produced, st is null here; the exception is swallowed and the
+                // If nothing was produced, st is null here; the exception is shown and the
                 // flag and splash are still reset below.
                 this.pdfViewerControl1.Load(st);
                 st.Position = 0;
@@ -380,7 +383,7 @@ namespace XFisherman
             }
             catch(Exception ex)
             {
-
+                MessageBox.Show("Nie udało się wygenerować wydruku: " + ex.Message);
             }
             // The reset happens outside the try, so the busy flag and splash are cleared on both
             // success and failure.

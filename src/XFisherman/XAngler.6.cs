@@ -17,8 +17,7 @@ namespace XFisherman
             try
             {
                 // If nothing is selected, SelectedValue is null and this throws; so does int.Parse
-                // on a non-numeric value. The empty catch below then ends the handler without any
-                // message.
+                // on a non-numeric value. The catch below then ends the handler with a message.
                 string _competition = zawodyCB.SelectedValue.ToString();
                 season = SeasonOfCompetition(int.Parse(_competition));
                 int ODRZUCONE_TURY = ileTurDoKlasyfikacji(season);
@@ -70,9 +69,9 @@ namespace XFisherman
 
 
             }
-            catch
+            catch (Exception ex)
             {
-
+                MessageBox.Show("Nie udało się odrzucić najsłabszych tur: " + ex.Message);
             }
         }
 
