@@ -135,7 +135,10 @@ namespace XFisherman
                     // Order matters: sector points first, then the visible grid, then the team
                     // ranking for this tour, and the competition totals last, because each step
                     // reads the results of the one before.
-                    ObslugaSkryptow.UruchomSkrypt(sqlite_conn, Kod(discipline, "sector_points"), competition, iusernumer,null);
+                    if (ObslugaSkryptow.UruchomSkrypt(sqlite_conn, Kod(discipline, "sector_points"), competition, iusernumer,null) != "ok")
+                    {
+                        MessageBox.Show("Błąd w wyliczaniu punktów");
+                    }
                     odswiezPunktacje(iusernumer);
                     uaktualnijRankingDruzynowyDlaTury(iusernumer);
                     przeliczPunktyDlaZawodow(competition);
