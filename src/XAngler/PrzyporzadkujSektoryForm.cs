@@ -377,14 +377,14 @@ namespace XAngler
                     if (ile_userow_danego_rodzaju % ile_sektorow_danego_rodzaju > 0) przecietnie_userow_danego_rodzaju_na_sektor++;
                     // tmp2 is the number of places already given to this kind by earlier rows. The
                     // decrement fires only when the remaining entrant count is a multiple of the
-                    // floor quotient and below it, in practice zero. Example: 6 entrants, 4
-                    // sectors of the kind gives floor 1 and ceiling 2, so the rows get 2, 2, 2 and
-                    // then 1.
+                    // floor quotient and below it, in practice zero, and never when the floor is
+                    // zero (fewer entrants than sectors). Example: 6 entrants, 4 sectors of the
+                    // kind gives floor 1 and ceiling 2, so the rows get 2, 2, 2 and then 1.
                     int tmp2 = lacznie_miejsc_dla_danego_rodzaju_zawodnika[int.Parse(row["kind"].ToString())];
                     if (tmp2 > 0)
                     {
                         int ile_miejsc_juz_obsadzonych_tego_rodzaju = ile_userow_danego_rodzaju - tmp2;
-                        if ((ile_miejsc_juz_obsadzonych_tego_rodzaju % ile_miejsc_danego_rodzaju_na_sektor) == 0 && ile_miejsc_juz_obsadzonych_tego_rodzaju<ile_miejsc_danego_rodzaju_na_sektor)
+                        if (ile_miejsc_danego_rodzaju_na_sektor > 0 && (ile_miejsc_juz_obsadzonych_tego_rodzaju % ile_miejsc_danego_rodzaju_na_sektor) == 0 && ile_miejsc_juz_obsadzonych_tego_rodzaju<ile_miejsc_danego_rodzaju_na_sektor)
                         {
                             przecietnie_userow_danego_rodzaju_na_sektor--;
                         }

@@ -92,6 +92,11 @@ insert into users_teams(team_id, user_id) values (1, 1), (1, 2), (2, 3), (2, 4),
             Assert.Equal(new[] { "A", "B" }, sektory.Rows.Cast<DataRow>().Select(r => (string)r["sector"]));
             Assert.All(sektory.Rows.Cast<DataRow>(), r => Assert.Equal(3L, r["places"]));
             Assert.Equal(1L, sektory.Rows[1]["kind"]);
+
+            Program.Wykonaj(form, "delete from tour_user where user > 1");
+            Program.GdyOtwarty<PrzyporzadkujSektoryForm>(p => { Program.Wywolaj(p, "obliczBtn_Click", null, EventArgs.Empty); p.Close(); });
+            Program.Wywolaj(form, "przypiszSektoryBtn_Click", null, EventArgs.Empty);
+            Assert.Equal(new object[] { 1L, 1L }, Program.Sql(form, "select places from competition_sector_kinds order by sector").Rows.Cast<DataRow>().Select(r => r[0]));
             form.Close();
         }
 
