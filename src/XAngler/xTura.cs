@@ -114,6 +114,8 @@ namespace XAngler
 
 
         string kom = "";
+        // One for every attempt: Randoms made within one clock tick share a seed and repeat the order.
+        static Random los = new Random();
         private List<xUser> listaUserow = new List<xUser>();
         private List<xSektor> listaSektorow = new List<xSektor>();
         string sektorPriorytetowy = "";
@@ -209,7 +211,7 @@ namespace XAngler
         /// </summary>
         public void LosowoNajpierwTeamyPotemIndywidualni()
         {
-            var rng = new Random();
+            var rng = los;
             var druzynowi = listaUserow
                 .Where(u => u.CzyStartujeDruzynowo)
                 .OrderBy(_ => rng.Next())
@@ -308,7 +310,7 @@ namespace XAngler
             try
             {
                 int iloscMiejsc = user.Sektor.IloscMiejsc;
-                Random rand = new Random();
+                Random rand = los;
                 int iterator = 0;
                 int stanowisko;
                 do
@@ -381,14 +383,18 @@ namespace XAngler
                             foreach (var sektor in wylosowaneMozliweSektoryString)
                             {
                                 bool czyUserBylWTymSektorzeWinnejTurze = this.czyUserBylWTymSektorzeWinnejTurze(user, tura, sektor);
-                                // For disciplines 1, 10 and 2 outside training, a sector fished in
-                                // an earlier round is not excluded. The same list in
-                                // wylosujNieZajetySektorUserowi also includes 11.
+                                // For disciplines 1, 10, 11 and 2 outside training, a sector fished
+                                // in an earlier round is not excluded, as in
+                                // wylosujNieZajetySektorUserowi.
                                 if (Dyscyplina == 1 && CzyTrening == false)
                                 {
                                     czyUserBylWTymSektorzeWinnejTurze = false;
                                 }
                                 if (Dyscyplina == 10 && CzyTrening == false)
+                                {
+                                    czyUserBylWTymSektorzeWinnejTurze = false;
+                                }
+                                if (Dyscyplina == 11 && CzyTrening == false)
                                 {
                                     czyUserBylWTymSektorzeWinnejTurze = false;
                                 }
@@ -493,7 +499,7 @@ namespace XAngler
         /// </summary>
         public bool wylosujNieZajetySektorUserowi(xUser user, List<xTura> poprzednieTury = null, bool czySprawdzamyRodzajeUserow=false )
         {
-            Random rand = new Random();
+            Random rand = los;
             int iloscSektorow = listaSektorow.Count;
             int iterator = 0;
             int idUsero = user.Id;
@@ -631,6 +637,10 @@ namespace XAngler
                 while (czyOK == false)    // dopuki nie wylosujemy ok dla wszystkich userów w sektorze, losuj stanowisko wszystkim
                 {
                     czyWszystkieUserySaOK = true;
+                    foreach (xUser u in listaUserow)  // numbers of an earlier draw or pass hold no place
+                    {
+                        u.Stanowisko = 0;
+                    }
                     foreach (xSektor s in listaSektorow)
                     {
                         foreach (xUser u in listaUserow)
@@ -658,7 +668,9 @@ namespace XAngler
                 }
             }
             catch
-            {                }
+            {
+                return false;
+            }
             return true;
         }
 

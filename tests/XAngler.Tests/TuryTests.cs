@@ -112,6 +112,7 @@ insert into users_teams(team_id, user_id) values (1, 1), (1, 2), (2, 3), (2, 4),
             }
             Assert.True(tura.przyporzadkujUserowDoSektorow());
             tura.wylosujNumeryStanowisk();
+            Assert.True(System.Threading.Tasks.Task.Run(() => tura.wylosujNumeryStanowisk()).Wait(5000));
 
             Assert.All(tura.ListaUserow.GroupBy(u => u.Team), klub => Assert.Equal(2, klub.Select(u => u.Sektor.Nazwa).Distinct().Count()));
             Assert.All(tura.ListaUserow.GroupBy(u => u.Sektor.Nazwa), sektor => Assert.Equal(3, sektor.Select(u => u.Stanowisko).Distinct().Count()));
