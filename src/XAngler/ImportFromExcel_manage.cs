@@ -112,6 +112,7 @@ namespace XAngler
 
 
                 DataTable dataTable = DB.Sql2DataTable(sqlite_conn, sql);
+                if (dataTable == null) throw new Exception(DB.lastError);
 
                 zawodyCB.DataSource = dataTable;
                 zawodyCB.ValueMember = "id";
@@ -121,7 +122,7 @@ namespace XAngler
             }
             catch (Exception e)
             {
-
+                MessageBox.Show("Nie udało się wczytać listy zawodów! " + e.Message);
             }
         }
 
@@ -402,7 +403,7 @@ namespace XAngler
                     MessageBox.Show("Nie udało się znaleźć zawodów!");
                     return;
                 }
-                // With no file loaded this cast fails, and the outer catch ends the import with no
+                // With no file loaded this cast fails, and the outer catch ends the import with its
                 // message.
                 DataTable table = ((DataSet)daneGrid.DataSource).Tables[0];
 
@@ -432,10 +433,12 @@ namespace XAngler
                         // Team mates are registered first, with kind 0 and not individual, so
                         // their ids can be stored on the pair's own user row.
                         tm1id = dodajUsera(tm1FirstName, tm1LastName, kind, 0, null, null);
+                        if (tm1id <= 0) tm1id = null;
                         string tm2FirstName = dataRow[7].ToString().Trim().ToUpper();
                         string tm2LastName = dataRow[8].ToString().Trim().ToUpper();
                         kind = 0;
                         tm2id = dodajUsera(tm2FirstName, tm2LastName, kind, 0, null, null);
+                        if (tm2id <= 0) tm2id = null;
 
 
 
@@ -476,11 +479,14 @@ namespace XAngler
 
                     if (id > 0 && przypiszDoZawodowCB.Checked)
                     {
-                        przypiszUseraDodZawodow(id, cid, indiv);
+                        if (!przypiszUseraDodZawodow(id, cid, indiv))
+                        {
+                            MessageBox.Show("Nie udało się przypisać " + firstName + " " + lastName + " do zawodów! " + DB.lastError);
+                        }
 
                     }
 
-                    if (ranking != null)
+                    if (id > 0 && ranking != null)
                     {
                         if(!ustawRanking(7,id, (int)ranking))
                         {
@@ -498,7 +504,7 @@ namespace XAngler
             }
             catch (Exception ex)
             {
-
+                MessageBox.Show("Import przerwany, nie wszystkie wiersze zostały zaimportowane! " + ex.Message);
             }
         }
 

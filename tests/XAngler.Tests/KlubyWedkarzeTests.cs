@@ -93,14 +93,21 @@ namespace XAngler.Tests
                 raport.Export(new Excel2007Export(), fs);
             }
 
+            bool przerwany = false;
             Program.GdyOtwarty<ImportFromExcel>(i =>
             {
                 Program.Wywolaj(i, "wczytajExcela", plik);
                 Program.GdyOtwarty<Form>(m => m.Close(), m => m.GetType().Name == "MessageBoxForm");
                 Program.Wywolaj(i, "zaimportujBtn_Click", null, EventArgs.Empty);
+                arkusz.Columns.Remove("Ranking");
+                arkusz.Columns.Remove("Indywidualnie");
+                Program.Pole<SfDataGrid>(i, "daneGrid").DataSource = dane;
+                Program.GdyOtwarty<Form>(m => { przerwany = true; m.Close(); }, m => m.GetType().Name == "MessageBoxForm");
+                Program.Wywolaj(i, "zaimportujBtn_Click", null, EventArgs.Empty);
                 i.Close();
             });
             Program.Wywolaj(form, "importujDruzynyZExcelaToolStripMenuItem_Click", null, EventArgs.Empty);
+            Assert.True(przerwany);
 
             Assert.Equal(4L, Program.Sql(form, "select count(*) from users").Rows[0][0]);
             Assert.Equal(2L, Program.Sql(form, "select count(*) from users u join users_teams ut on ut.user_id=u.id join teams t on t.id=ut.team_id where t.name='LESZCZ OPOLE'").Rows[0][0]);
