@@ -449,7 +449,8 @@ where tour in (select id from tours t where t.competition in (select id from com
                     System.Windows.Forms.MessageBox.Show(@"Punktacja sezonu wygnerowana");
                     this.zaladujWyniki(sezon);
                 }
-            } catch {
+            } catch (System.Exception ex) {
+                System.Windows.Forms.MessageBox.Show(@"Nie udało się wygenerować punktacji sezonu! " + ex.Message);
             }
         }
 
