@@ -2,6 +2,7 @@ using ExcelDataReader;
 using System;
 using System.Data;
 using System.Data.SQLite;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace XAngler
@@ -196,9 +197,9 @@ namespace XAngler
                 {
                     tm2 = TeamMate2.ToString();
                 }
-                string sql = string.Format(@"select id from users where upper(first_name) = '{0}' 
-                                and upper(last_name) ='{1}' and kind={2}", firstName.Trim().ToUpper().Replace("'", "''"),
-                    LastName.Trim().ToUpper().Replace("'", "''"), rodzaj);
+                // The names are compared here rather than by SQLite's upper(), which leaves
+                // letters such as ó or ł as they are.
+                string sql = string.Format(@"select id, first_name, last_name from users where kind={0}", rodzaj);
 
 
                 using (DataTable dataTable = DB.Sql2DataTable(this.sqlite_conn, sql))
@@ -207,9 +208,10 @@ namespace XAngler
                     {
                         return -1;
                     }
-                    if (dataTable.Rows.Count > 0)
+                    DataRow row = dataTable.Rows.Cast<DataRow>().FirstOrDefault(r => r["first_name"].ToString().ToUpper() == firstName.Trim().ToUpper() && r["last_name"].ToString().ToUpper() == LastName.Trim().ToUpper());
+                    if (row != null)
                     {
-                        int userid = int.Parse(dataTable.Rows[0][0].ToString());
+                        int userid = int.Parse(row[0].ToString());
                         if (userid > 0)
                         {
                             return userid;
@@ -290,8 +292,8 @@ namespace XAngler
         {
             try
             {
-                string sql = "select id from teams where deleted=False and upper(name) = '" +
-                                Name.Trim().ToUpper().Replace("'", "''") + "'";
+                // The names are compared here, as in dodajUsera.
+                string sql = "select id, name from teams where deleted=False";
 
 
                 using (DataTable dataTable = DB.Sql2DataTable(this.sqlite_conn, sql))
@@ -300,9 +302,10 @@ namespace XAngler
                     {
                         return -1;
                     }
-                    if (dataTable.Rows.Count > 0)
+                    DataRow row = dataTable.Rows.Cast<DataRow>().FirstOrDefault(r => r["name"].ToString().ToUpper() == Name.Trim().ToUpper());
+                    if (row != null)
                     {
-                        int userid = int.Parse(dataTable.Rows[0][0].ToString());
+                        int userid = int.Parse(row[0].ToString());
                         if (userid > 0)
                         {
                             return userid;

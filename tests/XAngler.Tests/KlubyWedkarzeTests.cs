@@ -79,7 +79,7 @@ namespace XAngler.Tests
         public void AnExcelFileOfTwoClubsAndFourAnglersIsImported()
         {
             XFisherman.XAngler form = Program.Start("import.db");
-            Program.Wykonaj(form, "insert into competitions(name, season, competition_kind) values ('Puchar', 1, 1)");
+            Program.Wykonaj(form, "insert into competitions(name, season, competition_kind) values ('Puchar', 1, 1); insert into teams(name) values ('Karaś Łódź')");
             DataSet dane = new DataSet();
             DataTable arkusz = dane.Tables.Add("Zawodnicy");
             foreach (string kolumna in new[] { "Nazwisko", "Imię", "Klub", "Rodzaj", "Indywidualnie", "Ranking" })
