@@ -76,13 +76,14 @@ namespace XAngler
                     }
                 }
 
-                // DataTable path without selection: add a NEW row at the end
-                var dt = grid.DataSource as DataTable;
+                // DataTable path without selection: add a NEW row at the end (a BindingSource over a
+                // DataTable lists a DataView, which takes no inserted row, so it goes this way too)
+                var dt = grid.DataSource as DataTable ?? (bs?.List as DataView)?.Table;
                 if (dt != null && grid.SelectedItem == null)
                 {
                     DataRow newRow = dt.NewRow();
                     dt.Rows.Add(newRow);
-                    try { grid.SelectedItem = dt.DefaultView[0]; } catch { }
+                    try { grid.SelectedItem = dt.DefaultView[dt.DefaultView.Count - 1]; } catch { }
                     grid.View?.Refresh();
                     return true;
                 }
@@ -112,7 +113,8 @@ namespace XAngler
                     }
                 }
 
-                // BindingList/BindingSource path: move the selected item one slot down
+                // BindingList/BindingSource path: add a NEW item directly after the selected one, or
+                // at the end when nothing is selected
                 IList list = null;
                 BindingSource bsList = null;
 
@@ -133,17 +135,16 @@ namespace XAngler
                 if (list != null)
                 {
                     int oldIndex = list.IndexOf(grid.SelectedItem);
-                    if (oldIndex < 0) oldIndex = 0;
+                    if (oldIndex < 0) oldIndex = list.Count - 1;
                     int newIndex = oldIndex + 1;
-                    if (oldIndex < 0 || newIndex < 0 || newIndex >= list.Count) return false;
+                    if (newIndex < 0 || newIndex > list.Count) return false;
 
-                    // Grab the selected item
-                    object oldItem = list[oldIndex];
+                    // Create a NEW item of the list's item type
+                    object newItem = Activator.CreateInstance(ListBindingHelper.GetListItemType(list));
 
-                    // Insert the SAME object back into the position directly after
+                    // Insert it into the position directly after
                     if (bsList != null) bsList.SuspendBinding();
-                    list.RemoveAt(oldIndex);
-                    list.Insert(newIndex, oldItem);
+                    list.Insert(newIndex, newItem);
                     if (bsList != null)
                     {
                         bsList.ResumeBinding();
@@ -151,8 +152,8 @@ namespace XAngler
                         bsList.ResetBindings(false);
                     }
 
-                    // Select & show the moved item
-                    grid.SelectedItem = oldItem;
+                    // Select & show the new item
+                    grid.SelectedItem = newItem;
                     grid.View?.Refresh();
                     return true;
                 }
@@ -297,8 +298,9 @@ namespace XAngler
                     }
                 }
 
-                // DataTable path: move the selected row by delta
-                var dt = grid.DataSource as DataTable;
+                // DataTable path: move the selected row by delta (a BindingSource over a DataTable
+                // lists a DataView, which takes no inserted row, so it goes this way too)
+                var dt = grid.DataSource as DataTable ?? (bs?.List as DataView)?.Table;
                 if (dt != null)
                 {
                     var selRow = grid.SelectedItem as DataRowView;
