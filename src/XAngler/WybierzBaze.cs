@@ -96,6 +96,8 @@ namespace XAngler
             else
             {
                 zamykac = false;
+                // Only a close that this click starts is stopped; later ones go ahead.
+                BeginInvoke((MethodInvoker)delegate { zamykac = true; });
             }
         }
         Boolean zamykac = true;
@@ -117,7 +119,8 @@ namespace XAngler
                 double totalBytes = double.Parse(e.TotalBytesToReceive.ToString());
                 double percentage = bytesIn / totalBytes * 100;
                 label2.Text = "Pobrane " + e.BytesReceived.ToString() + " z " + e.TotalBytesToReceive.ToString();
-                this.progressBar1.Value = int.Parse(Math.Truncate(percentage).ToString());
+                // With no content length the total is -1 (or 0), so the bar is left as it is.
+                if (totalBytes > 0) this.progressBar1.Value = int.Parse(Math.Truncate(percentage).ToString());
                 label2.Refresh();
                 progressBar1.Refresh();
             });
@@ -230,6 +233,11 @@ namespace XAngler
         {
             try
             {
+                if ((tabControl1.SelectedTab == lokalnieTab ? plikiDGV : plikiZdalneGrid).SelectedItem == null)
+                {
+                    MessageBox.Show("Wybierz bazę z listy!", "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    return;
+                }
                 if (tabControl1.SelectedTab == lokalnieTab)
                 {
                     FileName = ((DataRowView)plikiDGV.SelectedItem)["nazwa_pliku"].ToString();
@@ -258,6 +266,7 @@ namespace XAngler
                     pobierz(FileName, id, hash);
                     while (!pobrane)
                     {
+                        Application.DoEvents();
                         System.Threading.Thread.Sleep(50);
                     }
                     if (error)
@@ -303,6 +312,11 @@ order by id desc
                 }
                 var grid_datas = Konektor.runAjaxQuery(sql, out komunikat);
                 plikiZdalneGrid.DataSource = grid_datas;
+                if (grid_datas == null)
+                {
+                    MessageBox.Show(komunikat, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    return;
+                }
                 if (czyPobracZSerwera)
                 {
                     this.BeginInvoke((Action)(() =>

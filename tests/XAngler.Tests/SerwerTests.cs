@@ -79,6 +79,7 @@ namespace XAngler.Tests
             form = Start("odbiorca.db");
             File.Delete(Program.PlikBazy("wysylana.db"));
             DataTable lista = null;
+            bool wTrakcie = false;
             Program.GdyOtwarty<WybierzBaze>(wb =>
             {
                 Program.Pole<TabControl>(wb, "tabControl1").SelectedTab = Program.Pole<TabPage>(wb, "ZdalnieTab");
@@ -86,11 +87,13 @@ namespace XAngler.Tests
                 SfDataGrid zdalne = Program.Pole<SfDataGrid>(wb, "plikiZdalneGrid");
                 lista = (DataTable)zdalne.DataSource;
                 zdalne.SelectedItem = lista.DefaultView.Cast<DataRowView>().First();
+                wb.BeginInvoke((MethodInvoker)(() => wTrakcie = !Program.Pole<bool>(wb, "pobrane")));
                 Program.GdyOtwarty<Form>(m => m.Close(), m => m.GetType().Name == "MessageBoxForm");
                 Program.Pole<Button>(wb, "WczytajBtn").PerformClick();
             });
             Program.Wywolaj(form, "zmieńAktualnyPlikBazyToolStripMenuItem_Click", null, EventArgs.Empty);
 
+            Assert.True(wTrakcie, "the dialog answers while the download runs");
             Assert.Equal("wysylana.db.gz", lista.Rows.Cast<DataRow>().Single()["nazwa_pliku"]);
             Assert.Equal("wysylana.db", Konfiguracja.plikBazy);
             Assert.Equal(wyslana, File.ReadAllBytes(Program.PlikBazy("wysylana.db")));
