@@ -336,11 +336,12 @@ namespace XAngler
             {
                 SQLiteCommand cmd = conn.CreateCommand();
                 cmd.CommandText = "SELECT * FROM SampleTable";
-                SQLiteDataReader rdr = cmd.ExecuteReader();
-
-                while (rdr.Read())
+                using (SQLiteDataReader rdr = cmd.ExecuteReader())
                 {
-                    Console.WriteLine(rdr.GetString(0));
+                    while (rdr.Read())
+                    {
+                        Console.WriteLine(rdr.GetString(0));
+                    }
                 }
                 // This closes the caller's connection as well.
                 conn.Close();

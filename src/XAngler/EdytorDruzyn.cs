@@ -60,7 +60,8 @@ namespace XAngler
         {
             try
             {
-                IDataReader dbReader = new SQLiteCommand(string.Format("SELECT picture FROM pictures WHERE id={0};", id), sqlite_conn).ExecuteReader();
+                using (SQLiteCommand cmd = new SQLiteCommand(string.Format("SELECT picture FROM pictures WHERE id={0};", id), sqlite_conn))
+                using (IDataReader dbReader = cmd.ExecuteReader())
                 try
                 {
                     // With several rows the last picture wins; with none the box keeps its current
@@ -92,13 +93,14 @@ namespace XAngler
                          case when (select count(*) from users_teams ut where ut.user_id=u.id and ut.team_id={0}) >0 then 1 else 0 end as member
                          from users u order by last_name, first_name	", idDruzyny);
                 DataTable sqlDataTable = DB.Sql2DataTable(sqlite_conn, sql);
+                if (sqlDataTable == null) MessageBox.Show(DB.lastError);
 
                 czlonkowieDG.DataSource = sqlDataTable;
 
             }
-            catch
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -110,13 +112,14 @@ namespace XAngler
                                0 as member
                          from users u order by last_name, first_name limit 0";
                 DataTable sqlDataTable = DB.Sql2DataTable(sqlite_conn, sql);
+                if (sqlDataTable == null) MessageBox.Show(DB.lastError);
 
                 czlonkowieDG.DataSource = sqlDataTable;
 
             }
-            catch
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message);
             }
         }
         private void EdytorDruzyn_Load(object sender, EventArgs e)
@@ -176,7 +179,10 @@ namespace XAngler
         {
             if (pictureOpenDialog.ShowDialog() == DialogResult.OK)
             {
-                obrazekPB.Image = Image.FromFile(pictureOpenDialog.FileName);
+                // The file is copied and closed, and the picture it replaces is released.
+                Image stary = obrazekPB.Image;
+                using (Image img = Image.FromFile(pictureOpenDialog.FileName)) obrazekPB.Image = new Bitmap(img);
+                stary?.Dispose();
             }
         }
 

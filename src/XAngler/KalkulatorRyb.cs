@@ -296,7 +296,7 @@ namespace XAngler
 
                     if (otworzPlikZdjęć.ShowDialog() == DialogResult.OK)
                     {
-                        Image img = Image.FromFile(otworzPlikZdjęć.FileName);
+                        using (Image img = Image.FromFile(otworzPlikZdjęć.FileName))
                         if (zapiszRybeWBazie(raw_fish_id, img))
                         {
                             wczytajObrazekRyby(raw_fish_id);
@@ -599,6 +599,11 @@ namespace XAngler
                 }
                 using (DataTable dt = DB.Sql2DataTable(sqlite_conn, update_string))
                 {
+                    if (dt == null)
+                    {
+                        MessageBox.Show("Nie udało się zapisać ryby! " + DB.lastError, "Błąd");
+                        return;
+                    }
                     if (fish_id < 0)
                     {
                         fish_id = int.Parse(dt.Rows[0]["id"].ToString());
