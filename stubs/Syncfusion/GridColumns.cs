@@ -199,7 +199,22 @@ namespace Syncfusion.WinForms.DataGrid
 
         internal override DataGridViewColumn CreateColumn()
         {
-            return new DataGridViewCheckBoxColumn();
+            return new DataGridViewCheckBoxColumn { CellTemplate = new CheckBoxCell() };
+        }
+
+        // Mono's check box cell draws its box as checked only for a bool value, and formats no
+        // other; this one asks the column, so a 1 from the database shows checked.
+        class CheckBoxCell : DataGridViewCheckBoxCell
+        {
+            protected override void Paint(Graphics graphics, Rectangle clipBounds, Rectangle cellBounds, int rowIndex, DataGridViewElementStates elementState, object value, object formattedValue, string errorText, DataGridViewCellStyle cellStyle, DataGridViewAdvancedBorderStyle advancedBorderStyle, DataGridViewPaintParts paintParts)
+            {
+                base.Paint(graphics, clipBounds, cellBounds, rowIndex, elementState, value, formattedValue, errorText, cellStyle, advancedBorderStyle, paintParts & ~DataGridViewPaintParts.ContentForeground);
+                if ((paintParts & DataGridViewPaintParts.ContentForeground) != 0)
+                {
+                    CheckBoxRenderer.DrawCheckBox(graphics, new Point(cellBounds.X + (cellBounds.Width - 13) / 2, cellBounds.Y + (cellBounds.Height - 13) / 2),
+                        (OwningColumn?.Tag as GridCheckBoxColumn)?.IsChecked(value) == true ? System.Windows.Forms.VisualStyles.CheckBoxState.CheckedNormal : System.Windows.Forms.VisualStyles.CheckBoxState.UncheckedNormal);
+                }
+            }
         }
 
         internal override void FormatCell(SfDataGrid grid, DataGridViewCellFormattingEventArgs e)

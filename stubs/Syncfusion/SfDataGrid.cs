@@ -752,7 +752,7 @@ namespace Syncfusion.WinForms.DataGrid
                     return;
                 }
                 property.SetValue(record, box.ValueFor(isChecked, property.PropertyType));
-                grid.InvalidateRow(e.RowIndex);
+                grid.Invalidate();
                 CommitLater(record);
             }
         }
