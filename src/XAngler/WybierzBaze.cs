@@ -264,11 +264,14 @@ namespace XAngler
                         }
                     }
                     pobierz(FileName, id, hash);
+                    // The dialog answers while the download runs, but no second download starts.
+                    WczytajBtn.Enabled = false;
                     while (!pobrane)
                     {
                         Application.DoEvents();
                         System.Threading.Thread.Sleep(50);
                     }
+                    WczytajBtn.Enabled = true;
                     if (error)
                     {
                         MessageBox.Show("Pobranie pliku nie powiodło się!", "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Hand);
