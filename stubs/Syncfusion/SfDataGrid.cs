@@ -163,7 +163,7 @@ namespace Syncfusion.WinForms.DataGrid
             get
             {
                 DataGridViewRow current = grid.CurrentRow;
-                if (current != null && current.Selected && !current.IsNewRow && !IsPending(current.DataBoundItem))
+                if (current != null && current.Selected && !IsPending(current.DataBoundItem))
                 {
                     return current.DataBoundItem;
                 }
@@ -182,7 +182,7 @@ namespace Syncfusion.WinForms.DataGrid
             get
             {
                 DataGridViewRow current = grid.CurrentRow;
-                return current != null && !current.IsNewRow && !IsPending(current.DataBoundItem) && grid.SelectedRows.Count > 0 ? current.DataBoundItem : null;
+                return current != null && !IsPending(current.DataBoundItem) && grid.SelectedRows.Count > 0 ? current.DataBoundItem : null;
             }
         }
 
@@ -245,7 +245,7 @@ namespace Syncfusion.WinForms.DataGrid
         internal object RecordAt(int rowIndex)
         {
             int index = rowIndex - 1;
-            if (index < 0 || index >= grid.Rows.Count || grid.Rows[index].IsNewRow)
+            if (index < 0 || index >= grid.Rows.Count)
             {
                 return null;
             }
@@ -532,7 +532,7 @@ namespace Syncfusion.WinForms.DataGrid
         private List<object> CurrentSelection()
         {
             return grid.SelectedRows.Cast<DataGridViewRow>()
-                .Where(r => !r.IsNewRow && r.DataBoundItem != null && !IsPending(r.DataBoundItem))
+                .Where(r => r.DataBoundItem != null && !IsPending(r.DataBoundItem))
                 .OrderBy(r => r.Index)
                 .Select(r => r.DataBoundItem)
                 .ToList();
