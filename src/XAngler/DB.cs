@@ -177,7 +177,7 @@ namespace XAngler
             try
             {
                 string sql2 = sql;
-                SQLiteCommand crdb = (SQLiteCommand)conn.CreateCommand();
+                SQLiteCommand crdb = conn.CreateCommand();
                 crdb.CommandText = sql2;
                 crdb.ExecuteNonQuery();
                 return 0;
@@ -249,7 +249,7 @@ namespace XAngler
                 {
                     conn.Open();
                 }
-                var command = (SQLiteCommand)conn.CreateCommand();
+                var command = conn.CreateCommand();
                 command.CommandText = sql;
                 return command.ExecuteNonQuery();
             }
@@ -316,7 +316,7 @@ namespace XAngler
         {
             try
             {
-                SQLiteCommand cmd = (SQLiteCommand)conn.CreateCommand();
+                SQLiteCommand cmd = conn.CreateCommand();
                 cmd.CommandText = "INSERT INTO competition_kinds(id,name) values (1,'Feeder');";
                 // Both statements run in one command; if the first fails the second does not run.
                 cmd.CommandText = cmd.CommandText + "insert into seasons(id,name,year) values (1,'FEEDER 2023',2023);";

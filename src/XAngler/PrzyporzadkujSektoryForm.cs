@@ -148,7 +148,7 @@ namespace XAngler
                 // Ceiling division. Example: 23 entrants in 4 sectors gives 5 with remainder 3, so
                 // 6 places each. If ileSektorow returns 0, the division throws and the catch skips
                 // loading the grid.
-                int przecietnie_userow_na_sektor = (int)(ile_userow / ile_sektorow);
+                int przecietnie_userow_na_sektor = ile_userow / ile_sektorow;
                 if (ile_userow % ile_sektorow > 0) przecietnie_userow_na_sektor++;
                 string sql="";
                 for(int i=0;i<ile_sektorow;i++)
@@ -351,7 +351,7 @@ namespace XAngler
                 int ile_sektorow = ileSektorow();
                 bool numery_bez_powtorzen = CzyNumeryStanowiskBezPowtorzen(competition);
                 int ile_userow = ileLacznieUserow();
-                int przecietnie_userow_na_sektor = (int)(ile_userow / ile_sektorow);
+                int przecietnie_userow_na_sektor = ile_userow / ile_sektorow;
                 if (ile_userow % ile_sektorow > 0) przecietnie_userow_na_sektor++;
 
                 DataTable dt=rodzajeDGV.DataSource as DataTable;
@@ -372,8 +372,8 @@ namespace XAngler
                     // Ceiling of entrants of this kind per sector of this kind. Example: 10
                     // entrants over 3 sectors gives 3, then 4. The floor stays in
                     // ile_miejsc_danego_rodzaju_na_sektor.
-                    int przecietnie_userow_danego_rodzaju_na_sektor =(int)(ile_userow_danego_rodzaju / ile_sektorow_danego_rodzaju);
-                    int ile_miejsc_danego_rodzaju_na_sektor = (int)(ile_userow_danego_rodzaju / ile_sektorow_danego_rodzaju);
+                    int przecietnie_userow_danego_rodzaju_na_sektor =ile_userow_danego_rodzaju / ile_sektorow_danego_rodzaju;
+                    int ile_miejsc_danego_rodzaju_na_sektor = ile_userow_danego_rodzaju / ile_sektorow_danego_rodzaju;
                     if (ile_userow_danego_rodzaju % ile_sektorow_danego_rodzaju > 0) przecietnie_userow_danego_rodzaju_na_sektor++;
                     // tmp2 is the number of places already given to this kind by earlier rows. The
                     // decrement fires only when the remaining entrant count is a multiple of the
