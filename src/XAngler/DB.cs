@@ -27,9 +27,8 @@ namespace XAngler
         {
             try
             {
-                string plikdest = "";
                 // For example XAngler.db at 2023-05-01 14:03:09 becomes XAngler_20230501140309.db.
-                plikdest = System.IO.Path.GetFileNameWithoutExtension(conn.FileName) + "_" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".db";
+                string plikdest = System.IO.Path.GetFileNameWithoutExtension(conn.FileName) + "_" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".db";
                 string path = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location);
                 if (!Directory.Exists(path + "\\Backup"))
                 {
@@ -75,8 +74,7 @@ namespace XAngler
             fileName = "";
             try
             {
-                string plikdest = "";
-                plikdest = System.IO.Path.GetFileName(conn.FileName);
+                string plikdest = System.IO.Path.GetFileName(conn.FileName);
                 string path = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location);
                 if (!Directory.Exists(path + "\\Backup"))
                 {
@@ -176,9 +174,8 @@ namespace XAngler
         {
             try
             {
-                string sql2 = sql;
                 SQLiteCommand crdb = conn.CreateCommand();
-                crdb.CommandText = sql2;
+                crdb.CommandText = sql;
                 crdb.ExecuteNonQuery();
                 return 0;
             }

@@ -418,7 +418,6 @@ namespace XAngler
         {
             try
             {
-                var aaa = e.DataRow;
                 int colNum = e.DataColumn.ColumnIndex;
                 DataTable dt = rodzajeDGV.DataSource as DataTable;
                 string columnName = dt.Columns[colNum].ColumnName;

@@ -87,8 +87,7 @@ namespace XAngler
             string plik = Microsoft.VisualBasic.Interaction.InputBox("Podaj nazwę", "Podaj nazwę nowej bazy", "", -1, -1);
             if (plik != "" && plik != null)
             {
-                string plik2 = plik + ".db";
-                FileName = plik2;
+                FileName = plik + ".db";
                 Nowy = true;
                 zamykac = true;
                 DialogResult = DialogResult.Retry;
