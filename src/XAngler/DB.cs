@@ -69,7 +69,7 @@ namespace XAngler
         /// Like Backup but with a fixed name, overwriting any earlier copy; returns false on any
         /// failure, and fileName keeps the target path once it is known.
         /// </summary>
-        public static bool Backup2(SQLiteConnection conn, out string fileName)
+        public static bool BackupOverwrite(SQLiteConnection conn, out string fileName)
         {
             fileName = "";
             try

@@ -46,12 +46,12 @@ namespace XFisherman
         }
 
         /// <summary>
-        /// A gzip of a fresh copy of the open database (DB.Backup2), for sending to the server.
+        /// A gzip of a fresh copy of the open database (DB.BackupOverwrite), for sending to the server.
         /// </summary>
         byte[] kompresja()
         {
             string plik;
-            if (!DB.Backup2(sqlite_conn, out plik))
+            if (!DB.BackupOverwrite(sqlite_conn, out plik))
             {
                 return null;
             }
