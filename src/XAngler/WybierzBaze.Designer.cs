@@ -234,7 +234,7 @@ namespace XAngler
             this.listaZSerweraBtn.TabIndex = 1;
             this.listaZSerweraBtn.Text = "Lista z serwera";
             this.listaZSerweraBtn.UseVisualStyleBackColor = false;
-            this.listaZSerweraBtn.Click += new System.EventHandler(this.button1_Click);
+            this.listaZSerweraBtn.Click += new System.EventHandler(this.listaZSerweraBtn_Click);
             // 
             // pokazWszystkieCB
             // 

@@ -285,7 +285,7 @@ namespace XAngler
             catch { }
         }
         string nazwaNaSerwerze = "";
-        private void button1_Click(object sender, EventArgs e)
+        private void listaZSerweraBtn_Click(object sender, EventArgs e)
         {
             try
             {
@@ -349,13 +349,13 @@ order by id desc
                 plikiZdalneGrid.SelectionUnit = Syncfusion.WinForms.DataGrid.Enums.SelectionUnit.Row;
                 plikiZdalneGrid.SelectionMode = Syncfusion.WinForms.DataGrid.Enums.GridSelectionMode.Single;
                 tabControl1.SelectedTab = ZdalnieTab;
-                button1_Click(null, null);
+                listaZSerweraBtn_Click(null, null);
             }
         }
 
         private void pokazWszystkieCB_CheckedChanged(object sender, EventArgs e)
         {
-            button1_Click(null, null);
+            listaZSerweraBtn_Click(null, null);
         }
     }
 }
