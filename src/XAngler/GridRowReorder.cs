@@ -31,7 +31,7 @@ namespace XAngler
         /// The DataTable path inserts the new row directly below the selection, or at the end when
         /// nothing is selected.
         /// </summary>
-        public static bool AddRowAbove(SfDataGrid grid)
+        public static bool AddRowBelow(SfDataGrid grid)
         {
             return AddRow(grid);
         }

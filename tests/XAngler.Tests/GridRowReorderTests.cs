@@ -48,7 +48,7 @@ namespace XAngler.Tests
             SfDataGrid grid = Siatka(bs);
             grid.SelectedItem = lista[0];
 
-            Assert.True(GridRowReorder.AddRowAbove(grid));
+            Assert.True(GridRowReorder.AddRowBelow(grid));
             Assert.Equal(new[] { "a", null, "b" }, lista.Select(w => w.Nazwa));
             grid.FindForm().Close();
         }
