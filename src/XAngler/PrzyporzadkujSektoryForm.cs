@@ -356,8 +356,8 @@ namespace XAngler
 
                 DataTable dt=rodzajeDGV.DataSource as DataTable;
                 string sql = "";
-                int tmp = 1;
-                int tmpx = 0;
+                int pierwszy_nr_miejsca = 1;
+                int ostatni_nr_miejsca = 0;
                 // Indexed by kind id, so a kind id of 100 or more throws. The catch then drops the
                 // whole batch, because no UPDATE runs until after the loop.
                 int[] lacznie_miejsc_dla_danego_rodzaju_zawodnika = new int[100];//max rodzajow zawodnikow
@@ -375,35 +375,35 @@ namespace XAngler
                     int przecietnie_userow_danego_rodzaju_na_sektor =ile_userow_danego_rodzaju / ile_sektorow_danego_rodzaju;
                     int ile_miejsc_danego_rodzaju_na_sektor = ile_userow_danego_rodzaju / ile_sektorow_danego_rodzaju;
                     if (ile_userow_danego_rodzaju % ile_sektorow_danego_rodzaju > 0) przecietnie_userow_danego_rodzaju_na_sektor++;
-                    // tmp2 is the number of places already given to this kind by earlier rows. The
+                    // juz_przydzielone_miejsca is the number of places already given to this kind by earlier rows. The
                     // decrement fires only when the remaining entrant count is a multiple of the
                     // floor quotient and below it, in practice zero, and never when the floor is
                     // zero (fewer entrants than sectors). Example: 6 entrants, 4 sectors of the
                     // kind gives floor 1 and ceiling 2, so the rows get 2, 2, 2 and then 1.
-                    int tmp2 = lacznie_miejsc_dla_danego_rodzaju_zawodnika[int.Parse(row["kind"].ToString())];
-                    if (tmp2 > 0)
+                    int juz_przydzielone_miejsca = lacznie_miejsc_dla_danego_rodzaju_zawodnika[int.Parse(row["kind"].ToString())];
+                    if (juz_przydzielone_miejsca > 0)
                     {
-                        int ile_miejsc_juz_obsadzonych_tego_rodzaju = ile_userow_danego_rodzaju - tmp2;
+                        int ile_miejsc_juz_obsadzonych_tego_rodzaju = ile_userow_danego_rodzaju - juz_przydzielone_miejsca;
                         if (ile_miejsc_danego_rodzaju_na_sektor > 0 && (ile_miejsc_juz_obsadzonych_tego_rodzaju % ile_miejsc_danego_rodzaju_na_sektor) == 0 && ile_miejsc_juz_obsadzonych_tego_rodzaju<ile_miejsc_danego_rodzaju_na_sektor)
                         {
                             przecietnie_userow_danego_rodzaju_na_sektor--;
                         }
                     }
                     lacznie_miejsc_dla_danego_rodzaju_zawodnika[int.Parse(row["kind"].ToString())] =lacznie_miejsc_dla_danego_rodzaju_zawodnika[int.Parse(row["kind"].ToString())]+ przecietnie_userow_danego_rodzaju_na_sektor;
-                    tmpx +=przecietnie_userow_danego_rodzaju_na_sektor;
+                    ostatni_nr_miejsca +=przecietnie_userow_danego_rodzaju_na_sektor;
 
                     // The WHERE also matches the stored kind. A row whose kind was changed in the
                     // grid but not saved matches nothing, so save before computing places.
                     sql +=string.Format(@"UPDATE competition_sector_kinds set first_place_number ={0}, last_place_number={1},kind={2},places={3}" +
                         @" where competition={4} and sector='{5}' and kind={6};",
-                        tmp,tmpx,row["kind"],przecietnie_userow_danego_rodzaju_na_sektor,competition,sektor.Replace("'", "''"),row["kind"]);
-                    tmp += przecietnie_userow_danego_rodzaju_na_sektor;
-                    // When numbers may repeat, every sector restarts at place 1. Otherwise tmp and
-                    // tmpx keep running across rows in table order.
+                        pierwszy_nr_miejsca,ostatni_nr_miejsca,row["kind"],przecietnie_userow_danego_rodzaju_na_sektor,competition,sektor.Replace("'", "''"),row["kind"]);
+                    pierwszy_nr_miejsca += przecietnie_userow_danego_rodzaju_na_sektor;
+                    // When numbers may repeat, every sector restarts at place 1. Otherwise pierwszy_nr_miejsca and
+                    // ostatni_nr_miejsca keep running across rows in table order.
                     if (!numery_bez_powtorzen)
                     {
-                        tmp = 1;
-                        tmpx = 0;
+                        pierwszy_nr_miejsca = 1;
+                        ostatni_nr_miejsca = 0;
                     }
                 }
                 DB.ExecuteNonQuery(sqlite_conn, sql);
