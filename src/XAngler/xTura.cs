@@ -446,7 +446,7 @@ namespace XAngler
                 // allowed sector is full, the result is one empty string.
                 if (user.CzyStartujeDruzynowo == false && mozliweSektory.Count > 1 && ileWszystkichZawodnikow() != ileZawodnikowIndywidualnych())
                 {
-                    string minimalIloscZawodnikow = "";
+                    string sektorZNajmniejszaIlosciaZawodnikow = "";
                     int iloscMin = 1110;
                     foreach (var sektor in listaSektorow)
                     {
@@ -455,11 +455,11 @@ namespace XAngler
                         if (mozliweSektory.Contains(sektor.Nazwa) && iloscUserow< iloscMin)
                         {
                             iloscMin = iloscUserow;
-                            minimalIloscZawodnikow = sektor.Nazwa;
+                            sektorZNajmniejszaIlosciaZawodnikow = sektor.Nazwa;
                         }
                     }
                     mozliweSektory.Clear();
-                    mozliweSektory.Add(minimalIloscZawodnikow);
+                    mozliweSektory.Add(sektorZNajmniejszaIlosciaZawodnikow);
                 }
                 if (mozliweSektory.Count <= 0)
                 {
@@ -502,7 +502,7 @@ namespace XAngler
             Random rand = los;
             int iloscSektorow = listaSektorow.Count;
             int iterator = 0;
-            int idUsero = user.Id;
+            int idUsera = user.Id;
             int iloscSektorowDanegoRodzaju = ileSektorowDanegoRodzaju(user.Rodzaj);
             List<string> mozliweSektory = MozliweSektory(user, poprzednieTury, czySprawdzamyRodzajeUserow);
 
@@ -600,7 +600,7 @@ namespace XAngler
 
             // Booking, decrementing and setting user.Sektor happen together. Resetuj reverses all
             // three before the next attempt.
-            sektor.ZajmijMiejsce(idUsero);
+            sektor.ZajmijMiejsce(idUsera);
             sektor.IloscWolnychMiejsc--;
             user.Sektor = sektor;
             return true;
