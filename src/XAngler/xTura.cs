@@ -211,15 +211,14 @@ namespace XAngler
         /// </summary>
         public void LosowoNajpierwTeamyPotemIndywidualni()
         {
-            var rng = los;
             var druzynowi = listaUserow
                 .Where(u => u.CzyStartujeDruzynowo)
-                .OrderBy(_ => rng.Next())
+                .OrderBy(_ => los.Next())
                 .ToList();
 
             var indywidualni = listaUserow
                 .Where(u => !u.CzyStartujeDruzynowo)
-                .OrderBy(_ => rng.Next())
+                .OrderBy(_ => los.Next())
                 .ToList();
 
             // Połączenie obu grup i przypisanie do listy
@@ -310,7 +309,6 @@ namespace XAngler
             try
             {
                 int iloscMiejsc = user.Sektor.IloscMiejsc;
-                Random rand = los;
                 int iterator = 0;
                 int stanowisko;
                 do
@@ -320,7 +318,7 @@ namespace XAngler
                     {
                         return false;
                     }
-                    stanowisko = rand.Next(iloscMiejsc) + 1;
+                    stanowisko = los.Next(iloscMiejsc) + 1;
 
                 } while (!CzyStanowiskoJestWolne(user.Sektor.Nazwa, stanowisko));
                 user.Stanowisko = stanowisko;
@@ -499,7 +497,6 @@ namespace XAngler
         /// </summary>
         public bool wylosujNieZajetySektorUserowi(xUser user, List<xTura> poprzednieTury = null, bool czySprawdzamyRodzajeUserow=false )
         {
-            Random rand = los;
             int iloscSektorow = listaSektorow.Count;
             int iterator = 0;
             int idUsera = user.Id;
@@ -519,7 +516,7 @@ namespace XAngler
                 {
                     return false;
                 }
-                indexSektora = rand.Next(iloscSektorow);
+                indexSektora = los.Next(iloscSektorow);
 
                 sektor = listaSektorow[indexSektora];
                 if (mozliweSektory.Contains(sektor.Nazwa))  // user nie był w tym sektorze w poprzedniej turze
