@@ -254,8 +254,8 @@ namespace XAngler
                     Nowy = true;//właściwie to true by przypominało pobranie pliku a nie wczytanie do edycji
                     zamykac = true;
                     zdalny = true;
-                    string exePath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location)+ @"\DataBase" ;
-                    if (File.Exists(exePath + @"\" + Path.GetFileNameWithoutExtension(exePath + @"\" + FileName)))
+                    string katalogBaz = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location)+ @"\DataBase" ;
+                    if (File.Exists(katalogBaz + @"\" + Path.GetFileNameWithoutExtension(katalogBaz + @"\" + FileName)))
                     {
                         if (MessageBox.Show("Plik o tej nazwie już istnieje. Czy chcesz go nadpisać?", "Nadpisywanie pliku", MessageBoxButtons.YesNo) == DialogResult.No)
                         {
