@@ -30,8 +30,8 @@ namespace XAngler
             this.ZdalnieTab = new System.Windows.Forms.TabPage();
             this.plikiZdalneGrid = new Syncfusion.WinForms.DataGrid.SfDataGrid();
             this.panel2 = new System.Windows.Forms.Panel();
-            this.label2 = new System.Windows.Forms.Label();
-            this.progressBar1 = new System.Windows.Forms.ProgressBar();
+            this.postepLabel = new System.Windows.Forms.Label();
+            this.postepPB = new System.Windows.Forms.ProgressBar();
             this.listaZSerweraBtn = new System.Windows.Forms.Button();
             this.pokazWszystkieCB = new System.Windows.Forms.CheckBox();
             this.panel1.SuspendLayout();
@@ -195,8 +195,8 @@ namespace XAngler
             // 
             // panel2
             // 
-            this.panel2.Controls.Add(this.label2);
-            this.panel2.Controls.Add(this.progressBar1);
+            this.panel2.Controls.Add(this.postepLabel);
+            this.panel2.Controls.Add(this.postepPB);
             this.panel2.Controls.Add(this.listaZSerweraBtn);
             this.panel2.Controls.Add(this.pokazWszystkieCB);
             this.panel2.Dock = System.Windows.Forms.DockStyle.Bottom;
@@ -205,23 +205,23 @@ namespace XAngler
             this.panel2.Size = new System.Drawing.Size(745, 55);
             this.panel2.TabIndex = 0;
             // 
-            // label2
+            // postepLabel
             // 
-            this.label2.AutoSize = true;
-            this.label2.Location = new System.Drawing.Point(5, 8);
-            this.label2.Name = "label2";
-            this.label2.Size = new System.Drawing.Size(20, 18);
-            this.label2.TabIndex = 3;
-            this.label2.Text = "...";
+            this.postepLabel.AutoSize = true;
+            this.postepLabel.Location = new System.Drawing.Point(5, 8);
+            this.postepLabel.Name = "postepLabel";
+            this.postepLabel.Size = new System.Drawing.Size(20, 18);
+            this.postepLabel.TabIndex = 3;
+            this.postepLabel.Text = "...";
             // 
-            // progressBar1
+            // postepPB
             // 
-            this.progressBar1.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
+            this.postepPB.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.progressBar1.Location = new System.Drawing.Point(5, 29);
-            this.progressBar1.Name = "progressBar1";
-            this.progressBar1.Size = new System.Drawing.Size(513, 23);
-            this.progressBar1.TabIndex = 2;
+            this.postepPB.Location = new System.Drawing.Point(5, 29);
+            this.postepPB.Name = "postepPB";
+            this.postepPB.Size = new System.Drawing.Size(513, 23);
+            this.postepPB.TabIndex = 2;
             // 
             // listaZSerweraBtn
             // 
@@ -284,8 +284,8 @@ namespace XAngler
         private Syncfusion.WinForms.DataGrid.SfDataGrid plikiZdalneGrid;
         private System.Windows.Forms.Panel panel2;
         private System.Windows.Forms.Button listaZSerweraBtn;
-        private System.Windows.Forms.ProgressBar progressBar1;
-        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.ProgressBar postepPB;
+        private System.Windows.Forms.Label postepLabel;
         private System.Windows.Forms.CheckBox pokazWszystkieCB;
     }
 }

@@ -117,11 +117,11 @@ namespace XAngler
                 double bytesIn = double.Parse(e.BytesReceived.ToString());
                 double totalBytes = double.Parse(e.TotalBytesToReceive.ToString());
                 double percentage = bytesIn / totalBytes * 100;
-                label2.Text = "Pobrane " + e.BytesReceived.ToString() + " z " + e.TotalBytesToReceive.ToString();
+                postepLabel.Text = "Pobrane " + e.BytesReceived.ToString() + " z " + e.TotalBytesToReceive.ToString();
                 // With no content length the total is -1 (or 0), so the bar is left as it is.
-                if (totalBytes > 0) this.progressBar1.Value = int.Parse(Math.Truncate(percentage).ToString());
-                label2.Refresh();
-                progressBar1.Refresh();
+                if (totalBytes > 0) this.postepPB.Value = int.Parse(Math.Truncate(percentage).ToString());
+                postepLabel.Refresh();
+                postepPB.Refresh();
             });
         }
         private void startDownload(string path,int id,string hash)
@@ -150,8 +150,8 @@ namespace XAngler
             {
                 this.BeginInvoke((MethodInvoker)delegate
                 {
-                    label2.Text = "Dekompresja...";
-                    label2.Refresh();                    
+                    postepLabel.Text = "Dekompresja...";
+                    postepLabel.Refresh();                    
                 });
                 var data = Utils.Decompress(File.ReadAllBytes(downloadedPath + @"\" + downloadedFileName));
                 var destinationName = Path.GetFileNameWithoutExtension(downloadedPath + @"\" + downloadedFileName);
@@ -168,7 +168,7 @@ namespace XAngler
 
             this.BeginInvoke((MethodInvoker)delegate
             {
-                label2.Text = "Ukończone";
+                postepLabel.Text = "Ukończone";
             });
             this.pobrane = true;
             this.error = false;
