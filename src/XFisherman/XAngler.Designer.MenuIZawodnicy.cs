@@ -732,7 +732,7 @@ namespace XFisherman
             this.dodajDruzyneToolStripMenuItem.Name = "dodajDruzyneToolStripMenuItem";
             this.dodajDruzyneToolStripMenuItem.Size = new System.Drawing.Size(185, 22);
             this.dodajDruzyneToolStripMenuItem.Text = "Dodaj drużynę";
-            this.dodajDruzyneToolStripMenuItem.Click += new System.EventHandler(this.menuKontekstoweToolStripMenuItem_Click);
+            this.dodajDruzyneToolStripMenuItem.Click += new System.EventHandler(this.dodajDruzyneToolStripMenuItem_Click);
             // 
             // edytujToolStripMenuItem
             // 

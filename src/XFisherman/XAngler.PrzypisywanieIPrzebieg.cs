@@ -473,7 +473,7 @@ select user from (select user,count(*) as ile from tour_user tt where tt.tour in
             catch { }
         }
 
-        private void menuKontekstoweToolStripMenuItem_Click(object sender, EventArgs e)
+        private void dodajDruzyneToolStripMenuItem_Click(object sender, EventArgs e)
         {
             try
             {

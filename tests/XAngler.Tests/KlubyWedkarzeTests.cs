@@ -31,7 +31,7 @@ namespace XAngler.Tests
                 czlonkowie.Select("id=2")[0]["member"] = 1;
                 d.okBtn.PerformClick();
             });
-            Program.Wywolaj(form, "menuKontekstoweToolStripMenuItem_Click", null, EventArgs.Empty);
+            Program.Wywolaj(form, "dodajDruzyneToolStripMenuItem_Click", null, EventArgs.Empty);
 
             DataRow klub = Program.Sql(form, "select t.id, t.name, p.picture from teams t join pictures p on p.id=t.picture").Rows[0];
             Assert.Equal("Karaś Łódź", klub["name"]);
