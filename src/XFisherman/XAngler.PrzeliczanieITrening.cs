@@ -101,15 +101,15 @@ namespace XFisherman
                 // The calculator opens only when enabled for the competition, and the user_state
                 // column is left to its own editor.
                 if (!czyUruchamiacKalkulator(competition) || c.Equals("user_state")) return;
-                int iusernumer = int.Parse(((DataRowView)turyDGV.SelectedItem)["id"].ToString());
+                int tura = int.Parse(((DataRowView)turyDGV.SelectedItem)["id"].ToString());
 
                 int iuser = int.Parse((((DataRowView)SelectionHelper.GetRecordAtRowIndex(punktyDGV, e.DataRow.RowIndex))["id"]).ToString());
-                KalkulatorRyb kr = new KalkulatorRyb(sqlite_conn, iusernumer, iuser,dokladnoscPktWagowych,
+                KalkulatorRyb kr = new KalkulatorRyb(sqlite_conn, tura, iuser,dokladnoscPktWagowych,
                     status, discipline);
                 kr.ShowDialog();
                 // After the calculator closes, the totals are rebuilt from caught_fish: points are
                 // the sum of all fish and best_fish is the longest fish.
-                string s = String.Format("select sum(points) as points, max(length) as best_fish from caught_fish where tour={0} and user={1}", iusernumer, iuser);
+                string s = String.Format("select sum(points) as points, max(length) as best_fish from caught_fish where tour={0} and user={1}", tura, iuser);
                 using (DataTable t = DB.Sql2DataTable(sqlite_conn, s))
                 {
                     // With no result nothing is written and nothing is recalculated.
@@ -123,9 +123,9 @@ namespace XFisherman
                     s = String.Format(@"insert into points (user, tour, points,best_fish)  values ({0},{1},{2},{3})
 
                                 on conflict(tour,user) do UPDATE set points={4} , best_fish={5}
-                                where user={6} and tour={7};", iuser, iusernumer, _points.ToString().Replace(",", "."),
+                                where user={6} and tour={7};", iuser, tura, _points.ToString().Replace(",", "."),
                                 _best_fish.ToString().Replace(",","."), 
-                                _points.ToString().Replace(",", "."), _best_fish.ToString().Replace(",", "."), iuser, iusernumer);
+                                _points.ToString().Replace(",", "."), _best_fish.ToString().Replace(",", "."), iuser, tura);
 
                     if (DB.ExecuteNonQuery(sqlite_conn, s) < 0)
                     {
@@ -135,12 +135,12 @@ namespace XFisherman
                     // Order matters: sector points first, then the visible grid, then the team
                     // ranking for this tour, and the competition totals last, because each step
                     // reads the results of the one before.
-                    if (ObslugaSkryptow.UruchomSkrypt(sqlite_conn, Kod(discipline, "sector_points"), competition, iusernumer,null) != "ok")
+                    if (ObslugaSkryptow.UruchomSkrypt(sqlite_conn, Kod(discipline, "sector_points"), competition, tura,null) != "ok")
                     {
                         MessageBox.Show("Błąd w wyliczaniu punktów");
                     }
-                    odswiezPunktacje(iusernumer);
-                    uaktualnijRankingDruzynowyDlaTury(iusernumer);
+                    odswiezPunktacje(tura);
+                    uaktualnijRankingDruzynowyDlaTury(tura);
                     przeliczPunktyDlaZawodow(competition);
                 }
 
