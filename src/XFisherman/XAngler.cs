@@ -378,17 +378,17 @@ order by points desc
 				if (pktWagowe == 0)
 				{
 
-					return (decimal)(miejsce + iloscWSektorze) / 2.0M;
+					return (miejsce + iloscWSektorze) / 2.0M;
 				}
 				if (iloscNaMiejscu == 1)
 				{
 
-					return (decimal)(miejsce);
+					return miejsce;
 				}
 				else if (iloscNaMiejscu > 1)
 				{
 
-					return (decimal)((miejsce + miejsce + (iloscNaMiejscu - 1))) / 2.0M;
+					return (miejsce + miejsce + (iloscNaMiejscu - 1)) / 2.0M;
 				}
 			}
 			catch { }
@@ -431,17 +431,17 @@ order by points desc
 			if (pktWagowe == 0)
 			{
 
-				return (decimal)(miejsce + iloscWSektorze) / 2.0M + pktKarne;
+				return (miejsce + iloscWSektorze) / 2.0M + pktKarne;
 			}
 			if (iloscNaMiejscu == 1)
 			{
 
-				return (decimal)(miejsce) + pktKarne;
+				return miejsce + pktKarne;
 			}
 			else if (iloscNaMiejscu > 1)
 			{
 
-				return (decimal)((miejsce + miejsce + (iloscNaMiejscu - 1))) / 2.0M + pktKarne;
+				return (miejsce + miejsce + (iloscNaMiejscu - 1)) / 2.0M + pktKarne;
 			}
 
 			// Reached only when the user has no row in tzm, since the lookup then gives place 0
