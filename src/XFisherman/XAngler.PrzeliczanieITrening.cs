@@ -472,9 +472,8 @@ namespace XFisherman
             try
             {
 
-                int row = 1;
                 DataRowView dr = (DataRowView)turyDGV.SelectedItem;
-                row = turyDGV.SelectedIndex;
+                int row = turyDGV.SelectedIndex;
 
                 // Access details view grid of the expanded row instance.
                 SfDataGrid expanded = SelectionHelper.GetDetailsViewGrid(turyDGV, row);

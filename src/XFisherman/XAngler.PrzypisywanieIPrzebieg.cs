@@ -494,8 +494,7 @@ select user from (select user,count(*) as ile from tour_user tt where tt.tour in
                         if (druzyna.obrazekPB.Image != null)
                         {
                             byte[] foto = global::XAngler.Utils.ImageToByte(druzyna.obrazekPB.Image, ImageFormat.Jpeg);
-                            int id = SaveImage(foto, -1);
-                            img = id.ToString();
+                            img = SaveImage(foto, -1).ToString();
                         }
                         sql_string = "Insert into teams (name, picture) values ('" + druzyna.nazwaDruzynyTB.Text.Replace("'", "''") + "'," + img + ") returning id;";
                         using (DataTable dt = DB.Sql2DataTable(sqlite_conn, sql_string))
@@ -607,17 +606,15 @@ select user from (select user,count(*) as ile from tour_user tt where tt.tour in
                     odswiezPunktacje(tura);
                     return;
                 }
-                decimal ppw, ppk;
-                ppw = global::XAngler.Utils.s2decimal(dr["bonus_points"].ToString());
-                ppk = global::XAngler.Utils.s2decimal(dr["penalty_points"].ToString());
+                decimal ppw = global::XAngler.Utils.s2decimal(dr["bonus_points"].ToString());
+                decimal ppk = global::XAngler.Utils.s2decimal(dr["penalty_points"].ToString());
                 // Weight and bonus points are rounded to the competition's precision, while
                 // penalties are rounded to whole numbers.
                 pkt = global::XAngler.Utils.zaokraglij(pkt, dokladnoscPktWagowych);
                 ppw = global::XAngler.Utils.zaokraglij(ppw, dokladnoscPktWagowych);
                 ppk = Math.Round(ppk);
                 int stan = 0;
-                decimal ppt;
-                ppt = 0;
+                decimal ppt = 0;
                 try
                 {
                     if (discipline == 7)

@@ -106,8 +106,7 @@ namespace XFisherman
                         DataRow row = tbl.Rows.Cast<DataRow>().FirstOrDefault(r => r["last_name"].ToString().ToUpper() == lastName.Trim().ToUpper() && r["first_name"].ToString().ToUpper() == firstName.ToUpper().Trim());
                         if (row != null)
                         {
-                            int result = int.Parse(row["id"].ToString());
-                            return result;
+                            return int.Parse(row["id"].ToString());
                         }
                     }
                 };
@@ -125,8 +124,7 @@ namespace XFisherman
                 {
                     try
                     {
-                        int result = int.Parse(tbl.Rows[0][0].ToString());
-                        return result;
+                        return int.Parse(tbl.Rows[0][0].ToString());
                     }
                     catch
                     {
@@ -170,8 +168,7 @@ namespace XFisherman
                         if (wedkarz.obrazekPB.Image != null)
                         {
                             var imageBeforeBytes = Utils.ImageToByte(wedkarz.obrazekPB.Image, ImageFormat.Jpeg);
-                            var pID = SaveImage(imageBeforeBytes, -1);
-                            pictureId = pID.ToString();
+                            pictureId = SaveImage(imageBeforeBytes, -1).ToString();
                         }
                         int userKind = int.Parse(wedkarz.userKindCB.SelectedValue.ToString());
                         int? teamMate1 = wedkarz.tm1;
@@ -220,8 +217,7 @@ namespace XFisherman
                         if (wedkarz.obrazekPB.Image != null)
                         {
                             var imageBeforeBytes = Utils.ImageToByte(wedkarz.obrazekPB.Image, ImageFormat.Jpeg);
-                            var pID = SaveImage(imageBeforeBytes, -1);
-                            pictureId = pID.ToString();
+                            pictureId = SaveImage(imageBeforeBytes, -1).ToString();
                         }
 
                         int? teamMate1 = wedkarz.tm1;
