@@ -967,9 +967,6 @@ where tu.tour in (select id from tours t where t.competition={competition}) orde
             {
                 try
                 {
-                    List<int> ids = new List<int>();
-
-                    string fromFile = "";
                     string sql = "";
 
                     // Statements are collected into one batch run after the loop. The replacement
@@ -978,8 +975,6 @@ where tu.tour in (select id from tours t where t.competition={competition}) orde
                     foreach (DataRowView item in druzynyGrid.SelectedItems)
                     {
                         int key = int.Parse(item.Row["id"].ToString());
-                        fromFile = fromFile + " " + item.Row["id"].ToString();
-                        ids.Add(int.Parse(item.Row["id"].ToString()));
                         sql += $"UPDATE teams  set individual=true where id={key};";
                         if (!czyDruzynaMaWedkarza(key))
                         {
@@ -1015,16 +1010,11 @@ where tu.tour in (select id from tours t where t.competition={competition}) orde
             {
                 try
                 {
-                    List<int> ids = new List<int>();
-
-                    string fromFile = "";
                     string sql = "";
 
                     foreach (DataRowView item in druzynyGrid.SelectedItems)
                     {
                         int key = int.Parse(item.Row["id"].ToString());
-                        fromFile = fromFile + " " + item.Row["id"].ToString();
-                        ids.Add(int.Parse(item.Row["id"].ToString()));
                         sql += $"UPDATE teams  set individual=false where id={key};";
                     }
 
@@ -1147,16 +1137,11 @@ where tu.tour in (select id from tours t where t.competition={competition}) orde
             {
                 try
                 {
-                    List<int> ids = new List<int>();
-
-                    string fromFile = "";
                     string sql = "";
 
                     foreach (DataRowView item in druzynyGrid.SelectedItems)
                     {
                         int key = int.Parse(item.Row["id"].ToString());
-                        fromFile = fromFile + " " + item.Row["id"].ToString();
-                        ids.Add(int.Parse(item.Row["id"].ToString()));
                         // Teams are only flagged deleted; no row is removed.
                         sql += $"UPDATE teams  set deleted=true where id={key};";
                     }
