@@ -259,7 +259,7 @@ select user from (select user,count(*) as ile from tour_user tt where tt.tour in
         /// Assigns the listed users. Tour 0 inserts a row for every tour of the competition,
         /// deleted ones included.
         /// </summary>
-        private void przypiszDruzyny(int competition,int tour,List<int> ddp)
+        private void przypiszDruzyny(int competition,int tour,List<int> idZawodnikow)
         {
             try
             {
@@ -270,7 +270,7 @@ select user from (select user,count(*) as ile from tour_user tt where tt.tour in
                     string sql_tours = $"select id from tours where competition={competition}";
                     dt_toury = global::XAngler.DB.Sql2DataTable(sqlite_conn, sql_tours);
                 }
-                foreach (int i in ddp)
+                foreach (int i in idZawodnikow)
                 {
                     string sql_tour = "";
                     if (tour == 0)
@@ -298,7 +298,7 @@ select user from (select user,count(*) as ile from tour_user tt where tt.tour in
         /// Removing a user from a tour also deletes their points for that tour, so no scores remain
         /// for someone who is no longer assigned.
         /// </summary>
-        private void wypiszDruzyny(int competition, int tour, List<int> ddp)
+        private void wypiszDruzyny(int competition, int tour, List<int> idZawodnikow)
         {
             try
             {
@@ -309,7 +309,7 @@ select user from (select user,count(*) as ile from tour_user tt where tt.tour in
                     string sql_tours = $"select id from tours where competition={competition}";
                     dt_toury = global::XAngler.DB.Sql2DataTable(sqlite_conn, sql_tours);
                 }
-                foreach (int i in ddp)
+                foreach (int i in idZawodnikow)
                 {
                     string sql_tour = "";
                     if (tour == 0)
@@ -340,10 +340,10 @@ select user from (select user,count(*) as ile from tour_user tt where tt.tour in
                 int idTury = int.Parse(przypisanieTuryCB.SelectedValue.ToString());
                 // A status above 1 blocks assigning. The check runs before any selection is read.
                 if (status >1) { MessageBox.Show("Zawody zakończone!", "Koniec zawodów", MessageBoxButtons.OK, MessageBoxIcon.Error); return; }
-                List<int> ddp = new List<int>();
+                List<int> idZawodnikow = new List<int>();
                 foreach (DataRowView c in wszystkieDruzynyGrid.SelectedItems)
                 {
-                    ddp.Add(int.Parse(c.Row["id"].ToString()));
+                    idZawodnikow.Add(int.Parse(c.Row["id"].ToString()));
                 }
                 // When the configuration limits access to a single competition, changes to any
                 // other competition are refused.
@@ -356,7 +356,7 @@ select user from (select user,count(*) as ile from tour_user tt where tt.tour in
                         return;
                     }
                 }
-                przypiszDruzyny(idZawodow, idTury , ddp);
+                przypiszDruzyny(idZawodow, idTury , idZawodnikow);
                 // Both grids are reloaded after the write so that a moved competitor leaves one
                 // list and appears in the other.
                 zaladujZawodnikowDoPrzypisania(idZawodow, idTury);
@@ -381,12 +381,12 @@ select user from (select user,count(*) as ile from tour_user tt where tt.tour in
                     }
                 }
                 if (status > 1) { MessageBox.Show("Zawody zakończone!", "Koniec zawodów", MessageBoxButtons.OK, MessageBoxIcon.Error); return; }
-                List<int> ddp = new List<int>();
+                List<int> idZawodnikow = new List<int>();
                 foreach (DataRowView c in przypisaneDruzynyGrid.SelectedItems)
                 {
-                    ddp.Add(int.Parse(c.Row["id"].ToString()));
+                    idZawodnikow.Add(int.Parse(c.Row["id"].ToString()));
                 }
-                wypiszDruzyny(idZawodow, idTury, ddp);
+                wypiszDruzyny(idZawodow, idTury, idZawodnikow);
                 zaladujZawodnikowDoPrzypisania(idZawodow, idTury);
                 zaladujPrzypisanychZawodnikow(idZawodow, idTury);
             }
