@@ -458,7 +458,7 @@ order by points desc
 			var sql = "";
 
 			var sektory = SektoryTury(tura);
-			foreach (string str in sektory)
+			foreach (string sektor in sektory)
 			{
 
 
@@ -469,7 +469,7 @@ order by points desc
 				var sql1 = string.Format(
 
 					"select x.*,rank() over(order by x.ranking_points asc, x.points desc,x.mpoints desc) as miejsce " +
-					"\r\nfrom\r\n(\r\nselect tu.user, round(case when p.points is null then 0.0 else p.points end,1) as points, tu.ranking_points,\r\n(select max(fish_points) from turki t where t.tour=tu.tour and t.sector=tu.sector and t.user=tu.user) as mpoints\r\nfrom tour_user tu\r\nleft join points p on p.tour=tu.tour and p.user=tu.user\r\nwhere tu.tour={0} and tu.sector='{1}')x", tura, str.Replace("'", "''"));
+					"\r\nfrom\r\n(\r\nselect tu.user, round(case when p.points is null then 0.0 else p.points end,1) as points, tu.ranking_points,\r\n(select max(fish_points) from turki t where t.tour=tu.tour and t.sector=tu.sector and t.user=tu.user) as mpoints\r\nfrom tour_user tu\r\nleft join points p on p.tour=tu.tour and p.user=tu.user\r\nwhere tu.tour={0} and tu.sector='{1}')x", tura, sektor.Replace("'", "''"));
 
 				using (DataTable dt = DB.Sql2DataTable(this.sqlite_conn, sql1))
 				{
@@ -480,7 +480,7 @@ order by points desc
 						int user = int.Parse(dr["user"].ToString());
 						int miejsce = int.Parse(dr["miejsce"].ToString());
 						sql += string.Format(@"UPDATE tour_user set place={0} where tour={1} and user={2} and sector='{3}';
-", miejsce, tura, user, str.Replace("'", "''"));
+", miejsce, tura, user, sektor.Replace("'", "''"));
 					}
 				}
 			}
@@ -555,11 +555,11 @@ order by points desc
 				var sql = "";
 				var sql2 = "";
 				var sektory = SektoryTury(tura);
-				foreach (string str in sektory)
+				foreach (string sektor in sektory)
 				{
-					var turki = GetTurki(tura, str);
+					var turki = GetTurki(tura, sektor);
 
-					string sql1 = string.Format(@"select tu.user,tu.tour from tour_user tu where tour={0} and sector='{1}'", tura, str.Replace("'", "''"));
+					string sql1 = string.Format(@"select tu.user,tu.tour from tour_user tu where tour={0} and sector='{1}'", tura, sektor.Replace("'", "''"));
 					using (DataTable dt = DB.Sql2DataTable(this.sqlite_conn, sql1))
 					{
 
@@ -575,13 +575,13 @@ order by points desc
 
 
 
-								var tzm = TableZajetegoMiejscaWTurce(tura, turka, str);
+								var tzm = TableZajetegoMiejscaWTurce(tura, turka, sektor);
 								decimal rp = pktRankingoweZawodnikaWTurce(tzm, tura, user, turka);
 
 								sql2 +=
 									string.Format(
 									"UPDATE turki set ranking_points={0} where tour={1} and user={2} and sector='{3}' and number={4};",
-									Math.Round(rp, 1).ToString().Replace(",", "."), tura, user, str.Replace("'", "''"), turka);
+									Math.Round(rp, 1).ToString().Replace(",", "."), tura, user, sektor.Replace("'", "''"), turka);
 							}
 						}
 					}
@@ -595,14 +595,14 @@ order by points desc
 				// A user's points is the sum of fish_points over all their pegs in the sector. The
 				// upsert replaces an earlier total instead of adding to it, so recalculating a
 				// round is repeatable.
-				foreach (string str in sektory)
+				foreach (string sektor in sektory)
 				{
 
 					sql +=
 						string.Format(
 						@"INSERT into points(tour,user,points) " +
 						" select tour,user,sum(fish_points) as points from turki where tour={0} and sector='{1}' group by tour,user\r\n" +
-						"                    on conflict(tour,user) do update set points=excluded.points;", tura, str.Replace("'", "''"));
+						"                    on conflict(tour,user) do update set points=excluded.points;", tura, sektor.Replace("'", "''"));
 
 
 				}
@@ -610,13 +610,13 @@ order by points desc
 				// These statements stay in sql and run again with the updates below. The
 				// on-conflict upsert gives the same result the second time.
 				DB.ExecuteNonQuery(this.sqlite_conn, sql);
-				foreach (string str in sektory)
+				foreach (string sektor in sektory)
 				{
 
 					// Read after the points upsert, so the placings use the fresh catch totals.
-					var tzm = TableZajetegoMiejsca(tura, str);
+					var tzm = TableZajetegoMiejsca(tura, sektor);
 
-					string sql1 = string.Format(@"select tu.user,tu.tour from tour_user tu where tour={0} and sector='{1}'", tura, str.Replace("'", "''"));
+					string sql1 = string.Format(@"select tu.user,tu.tour from tour_user tu where tour={0} and sector='{1}'", tura, sektor.Replace("'", "''"));
 					using (DataTable dt2 = DB.Sql2DataTable(this.sqlite_conn, sql1))
 					{
 
@@ -631,7 +631,7 @@ order by points desc
 							sql +=
 								string.Format(
 								"UPDATE tour_user set ranking_points={0} where tour={1} and user={2} and sector='{3}';\r\n",
-								Math.Round(rp, 1).ToString().Replace(",", "."), tura, user, str.Replace("'", "''"));
+								Math.Round(rp, 1).ToString().Replace(",", "."), tura, user, sektor.Replace("'", "''"));
 						}
 					}
 				}
