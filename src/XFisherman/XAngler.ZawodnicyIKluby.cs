@@ -106,8 +106,7 @@ namespace XFisherman
                         DataRow row = tbl.Rows.Cast<DataRow>().FirstOrDefault(r => r["last_name"].ToString().ToUpper() == lastName.Trim().ToUpper() && r["first_name"].ToString().ToUpper() == firstName.ToUpper().Trim());
                         if (row != null)
                         {
-                            int result = int.Parse(row["id"].ToString());
-                            return result;
+                            return int.Parse(row["id"].ToString());
                         }
                     }
                 };
@@ -125,8 +124,7 @@ namespace XFisherman
                 {
                     try
                     {
-                        int result = int.Parse(tbl.Rows[0][0].ToString());
-                        return result;
+                        return int.Parse(tbl.Rows[0][0].ToString());
                     }
                     catch
                     {
@@ -170,8 +168,7 @@ namespace XFisherman
                         if (wedkarz.obrazekPB.Image != null)
                         {
                             var imageBeforeBytes = Utils.ImageToByte(wedkarz.obrazekPB.Image, ImageFormat.Jpeg);
-                            var pID = SaveImage(imageBeforeBytes, -1);
-                            pictureId = pID.ToString();
+                            pictureId = SaveImage(imageBeforeBytes, -1).ToString();
                         }
                         int userKind = int.Parse(wedkarz.userKindCB.SelectedValue.ToString());
                         int? teamMate1 = wedkarz.tm1;
@@ -220,8 +217,7 @@ namespace XFisherman
                         if (wedkarz.obrazekPB.Image != null)
                         {
                             var imageBeforeBytes = Utils.ImageToByte(wedkarz.obrazekPB.Image, ImageFormat.Jpeg);
-                            var pID = SaveImage(imageBeforeBytes, -1);
-                            pictureId = pID.ToString();
+                            pictureId = SaveImage(imageBeforeBytes, -1).ToString();
                         }
 
                         int? teamMate1 = wedkarz.tm1;
@@ -971,9 +967,6 @@ where tu.tour in (select id from tours t where t.competition={competition}) orde
             {
                 try
                 {
-                    List<int> ids = new List<int>();
-
-                    string fromFile = "";
                     string sql = "";
 
                     // Statements are collected into one batch run after the loop. The replacement
@@ -982,8 +975,6 @@ where tu.tour in (select id from tours t where t.competition={competition}) orde
                     foreach (DataRowView item in druzynyGrid.SelectedItems)
                     {
                         int key = int.Parse(item.Row["id"].ToString());
-                        fromFile = fromFile + " " + item.Row["id"].ToString();
-                        ids.Add(int.Parse(item.Row["id"].ToString()));
                         sql += $"UPDATE teams  set individual=true where id={key};";
                         if (!czyDruzynaMaWedkarza(key))
                         {
@@ -1019,16 +1010,11 @@ where tu.tour in (select id from tours t where t.competition={competition}) orde
             {
                 try
                 {
-                    List<int> ids = new List<int>();
-
-                    string fromFile = "";
                     string sql = "";
 
                     foreach (DataRowView item in druzynyGrid.SelectedItems)
                     {
                         int key = int.Parse(item.Row["id"].ToString());
-                        fromFile = fromFile + " " + item.Row["id"].ToString();
-                        ids.Add(int.Parse(item.Row["id"].ToString()));
                         sql += $"UPDATE teams  set individual=false where id={key};";
                     }
 
@@ -1151,16 +1137,11 @@ where tu.tour in (select id from tours t where t.competition={competition}) orde
             {
                 try
                 {
-                    List<int> ids = new List<int>();
-
-                    string fromFile = "";
                     string sql = "";
 
                     foreach (DataRowView item in druzynyGrid.SelectedItems)
                     {
                         int key = int.Parse(item.Row["id"].ToString());
-                        fromFile = fromFile + " " + item.Row["id"].ToString();
-                        ids.Add(int.Parse(item.Row["id"].ToString()));
                         // Teams are only flagged deleted; no row is removed.
                         sql += $"UPDATE teams  set deleted=true where id={key};";
                     }
