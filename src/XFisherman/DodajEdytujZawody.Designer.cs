@@ -255,7 +255,7 @@ namespace XFisherman
             this.dodajTureBtn.Text = "Dodaj turę";
             this.toolTip1.SetToolTip(this.dodajTureBtn, "Dodaj nową turę zawodów");
             this.dodajTureBtn.UseVisualStyleBackColor = false;
-            this.dodajTureBtn.Click += new System.EventHandler(this.button1_Click);
+            this.dodajTureBtn.Click += new System.EventHandler(this.dodajTureBtn_Click);
             // 
             // idTB
             // 

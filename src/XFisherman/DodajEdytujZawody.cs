@@ -107,7 +107,7 @@ namespace XFisherman
             try
             {
                 // "limit 0" returns no rows but keeps the tours columns, so a new competition has
-                // a table that button1_Click can call NewRow on.
+                // a table that dodajTureBtn_Click can call NewRow on.
                 string sql = "select id,name,start,stop from tours limit 0";
 
                 DataTable tbl = global::XAngler.DB.Sql2DataTable(sqlite_conn, sql);
@@ -472,7 +472,7 @@ namespace XFisherman
             return (string)tbl.Rows[0][0].ToString();
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void dodajTureBtn_Click(object sender, EventArgs e)
         {
             try
             {

@@ -32,8 +32,8 @@ namespace XAngler.Tests
                 });
                 Program.Wywolaj(d, "dodajSezonBtn_Click", null, EventArgs.Empty);
                 d.nameTB.Text = "Puchar Wisły";
-                Program.Wywolaj(d, "button1_Click", null, EventArgs.Empty);
-                Program.Wywolaj(d, "button1_Click", null, EventArgs.Empty);
+                Program.Wywolaj(d, "dodajTureBtn_Click", null, EventArgs.Empty);
+                Program.Wywolaj(d, "dodajTureBtn_Click", null, EventArgs.Empty);
                 DataTable tury = (DataTable)d.turyGrid.DataSource;
                 tury.Rows[0]["name"] = "Tura 1";
                 tury.Rows[1]["name"] = "Tura 2";
@@ -76,7 +76,7 @@ namespace XAngler.Tests
             Program.GdyOtwarty<DodajEdytujZawody>(d =>
             {
                 d.nameTB.Text = "Puchar";
-                Program.Wywolaj(d, "button1_Click", null, EventArgs.Empty);
+                Program.Wywolaj(d, "dodajTureBtn_Click", null, EventArgs.Empty);
                 DataRow tura = ((DataTable)d.turyGrid.DataSource).Rows[0];
                 string start = tura["start"].ToString();
                 tura["start"] = "jutro rano";
