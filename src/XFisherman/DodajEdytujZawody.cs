@@ -766,16 +766,16 @@ namespace XFisherman
             try
             {
                 // This stays null for a new competition, when idTB is empty or not a number.
-                int? cpmpId = null;
+                int? idZawodow = null;
 
                 try
                 {
-                    cpmpId = int.Parse(idTB.Text);
+                    idZawodow = int.Parse(idTB.Text);
                 }
                 catch { }
 
 
-                global::XAngler.WymiaryRyb wr = new global::XAngler.WymiaryRyb(sqlite_conn, cpmpId, Wymiary);
+                global::XAngler.WymiaryRyb wr = new global::XAngler.WymiaryRyb(sqlite_conn, idZawodow, Wymiary);
                 if (wr.ShowDialog() == DialogResult.OK)
                 {
                     Wymiary = wr.Wymiary;
