@@ -469,7 +469,7 @@ namespace XFisherman
 
             if (tbl.Rows.Count < 1) { return ""; }
 
-            return (string)tbl.Rows[0][0].ToString();
+            return tbl.Rows[0][0].ToString();
         }
 
         private void dodajTureBtn_Click(object sender, EventArgs e)
