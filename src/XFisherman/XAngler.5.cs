@@ -894,7 +894,7 @@ and ut.team_id is null", tura);
             }
         }
 
-        private void button1_Click_1(object sender, EventArgs e)
+        private void noweMakroBtn_Click(object sender, EventArgs e)
         {
             noweMakroToolStripMenuItem_Click(null, null);
         }

@@ -144,7 +144,7 @@ namespace XFisherman
             this.wydrukiSFDG = new Syncfusion.WinForms.DataGrid.SfDataGrid();
             this.makraTab = new Syncfusion.Windows.Forms.Tools.TabPageAdv();
             this.panel10 = new System.Windows.Forms.Panel();
-            this.button1 = new System.Windows.Forms.Button();
+            this.noweMakroBtn = new System.Windows.Forms.Button();
             this.makraGrid = new Syncfusion.WinForms.DataGrid.SfDataGrid();
             this.makraCMS = new Syncfusion.Windows.Forms.Tools.ContextMenuStripEx();
             this.edytujMakroTSM = new System.Windows.Forms.ToolStripMenuItem();

@@ -384,25 +384,25 @@ namespace XFisherman
             // 
             // panel10
             // 
-            this.panel10.Controls.Add(this.button1);
+            this.panel10.Controls.Add(this.noweMakroBtn);
             this.panel10.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.panel10.Location = new System.Drawing.Point(3, 318);
             this.panel10.Name = "panel10";
             this.panel10.Size = new System.Drawing.Size(368, 31);
             this.panel10.TabIndex = 0;
             // 
-            // button1
+            // noweMakroBtn
             // 
-            this.button1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
-            this.button1.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.button1.Location = new System.Drawing.Point(7, 5);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(49, 23);
-            this.button1.TabIndex = 1;
-            this.button1.Text = "+";
-            this.toolTip1.SetToolTip(this.button1, "Dodaj nowe makro");
-            this.button1.UseVisualStyleBackColor = false;
-            this.button1.Click += new System.EventHandler(this.button1_Click_1);
+            this.noweMakroBtn.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+            this.noweMakroBtn.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.noweMakroBtn.Location = new System.Drawing.Point(7, 5);
+            this.noweMakroBtn.Name = "noweMakroBtn";
+            this.noweMakroBtn.Size = new System.Drawing.Size(49, 23);
+            this.noweMakroBtn.TabIndex = 1;
+            this.noweMakroBtn.Text = "+";
+            this.toolTip1.SetToolTip(this.noweMakroBtn, "Dodaj nowe makro");
+            this.noweMakroBtn.UseVisualStyleBackColor = false;
+            this.noweMakroBtn.Click += new System.EventHandler(this.noweMakroBtn_Click);
             // 
             // makraGrid
             // 

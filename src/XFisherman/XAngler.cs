@@ -178,7 +178,7 @@ namespace XFisherman
 		private ToolStripMenuItem edytujMakroTSM;
 		private ToolStripMenuItem noweMakroToolStripMenuItem;
 		private Panel panel10;
-		public Button button1;
+		public Button noweMakroBtn;
 		public Button usunBtn1;
 		private ContextMenuStrip contextMenuStrip1;
 		private ToolStripMenuItem pokażZawodyUsunięteToolStripMenuItem;
