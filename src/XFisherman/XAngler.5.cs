@@ -855,7 +855,7 @@ and ut.team_id is null", tura);
             }
         }
 
-        private void toolStripMenuItem2_Click(object sender, EventArgs e)
+        private void edytujMakroTSM_Click(object sender, EventArgs e)
         {
             int id = 0;
 

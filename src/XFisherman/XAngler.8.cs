@@ -439,7 +439,7 @@ namespace XFisherman
             this.edytujMakroTSM.Name = "edytujMakroTSM";
             this.edytujMakroTSM.Size = new System.Drawing.Size(144, 22);
             this.edytujMakroTSM.Text = "Edytuj Makro";
-            this.edytujMakroTSM.Click += new System.EventHandler(this.toolStripMenuItem2_Click);
+            this.edytujMakroTSM.Click += new System.EventHandler(this.edytujMakroTSM_Click);
             // 
             // noweMakroToolStripMenuItem
             // 
