@@ -899,7 +899,7 @@ and ut.team_id is null", tura);
             noweMakroToolStripMenuItem_Click(null, null);
         }
 
-        private void usunBtn1_Click(object sender, EventArgs e)
+        private void usunZawodyBtn_Click(object sender, EventArgs e)
         {
             if (MessageBox.Show("Usunąć zaznaczone zawody??", "Usunąć?", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
             {

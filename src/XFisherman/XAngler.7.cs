@@ -172,7 +172,7 @@ namespace XFisherman
             this.noweZawodyBtn = new System.Windows.Forms.Button();
             this.edytujBtn = new System.Windows.Forms.Button();
             this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
-            this.usunBtn1 = new System.Windows.Forms.Button();
+            this.usunZawodyBtn = new System.Windows.Forms.Button();
             this.odswiezListeZawodowBtn = new System.Windows.Forms.Button();
             this.contextMenuStrip1 = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.pokażZawodyUsunięteToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();

@@ -105,20 +105,20 @@ namespace XFisherman
 			this.edytujBtn.Click += new System.EventHandler(this.edytujBtn_Click);
 			// toolTip1
 			this.toolTip1.IsBalloon = true;
-			// usunBtn1
-			this.usunBtn1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-			this.usunBtn1.BackColor = System.Drawing.Color.White;
-			this.usunBtn1.BackgroundImage = global::XAngler.Properties.Resources.Designcontest_Ecommerce_Business_Trash_128;
-			this.usunBtn1.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
-			this.usunBtn1.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-			this.usunBtn1.Font = new System.Drawing.Font("Microsoft Sans Serif", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-			this.usunBtn1.Location = new System.Drawing.Point(630, 2);
-			this.usunBtn1.Name = "usunBtn1";
-			this.usunBtn1.Size = new System.Drawing.Size(34, 27);
-			this.usunBtn1.TabIndex = 9;
-			this.toolTip1.SetToolTip(this.usunBtn1, "Usuń zawody");
-			this.usunBtn1.UseVisualStyleBackColor = false;
-			this.usunBtn1.Click += new System.EventHandler(this.usunBtn1_Click);
+			// usunZawodyBtn
+			this.usunZawodyBtn.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+			this.usunZawodyBtn.BackColor = System.Drawing.Color.White;
+			this.usunZawodyBtn.BackgroundImage = global::XAngler.Properties.Resources.Designcontest_Ecommerce_Business_Trash_128;
+			this.usunZawodyBtn.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
+			this.usunZawodyBtn.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+			this.usunZawodyBtn.Font = new System.Drawing.Font("Microsoft Sans Serif", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+			this.usunZawodyBtn.Location = new System.Drawing.Point(630, 2);
+			this.usunZawodyBtn.Name = "usunZawodyBtn";
+			this.usunZawodyBtn.Size = new System.Drawing.Size(34, 27);
+			this.usunZawodyBtn.TabIndex = 9;
+			this.toolTip1.SetToolTip(this.usunZawodyBtn, "Usuń zawody");
+			this.usunZawodyBtn.UseVisualStyleBackColor = false;
+			this.usunZawodyBtn.Click += new System.EventHandler(this.usunZawodyBtn_Click);
 			// odswiezListeZawodowBtn
 			this.odswiezListeZawodowBtn.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
 			this.odswiezListeZawodowBtn.BackColor = System.Drawing.Color.White;
@@ -189,7 +189,7 @@ namespace XFisherman
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.ClientSize = new System.Drawing.Size(1289, 535);
-			this.Controls.Add(this.usunBtn1);
+			this.Controls.Add(this.usunZawodyBtn);
 			this.Controls.Add(this.odswiezListeZawodowBtn);
 			this.Controls.Add(this.WiadomoscBtn);
 			this.Controls.Add(this.udostepnijBtn);

@@ -179,7 +179,7 @@ namespace XFisherman
 		private ToolStripMenuItem noweMakroToolStripMenuItem;
 		private Panel panel10;
 		public Button noweMakroBtn;
-		public Button usunBtn1;
+		public Button usunZawodyBtn;
 		private ContextMenuStrip contextMenuStrip1;
 		private ToolStripMenuItem pokażZawodyUsunięteToolStripMenuItem;
 		private Button excelExportBtn;

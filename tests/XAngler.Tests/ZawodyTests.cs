@@ -104,7 +104,7 @@ namespace XAngler.Tests
             ComboBox zawody = Program.Pole<ComboBox>(form, "zawodyCB");
 
             Program.GdyOtwarty<Form>(m => m.AcceptButton.PerformClick(), m => m.Text == "Usunąć?");
-            Program.Wywolaj(form, "usunBtn1_Click", null, EventArgs.Empty);
+            Program.Wywolaj(form, "usunZawodyBtn_Click", null, EventArgs.Empty);
             Assert.Single(zawody.Items);
 
             Program.Wywolaj(form, "pokażZawodyUsunięteToolStripMenuItem_Click", null, EventArgs.Empty);
@@ -117,7 +117,7 @@ namespace XAngler.Tests
         {
             XFisherman.XAngler form = StartZLicencja("bezzawodow.db");
             Program.GdyOtwarty<Form>(m => m.AcceptButton.PerformClick(), m => m.Text == "Usunąć?");
-            Program.Wywolaj(form, "usunBtn1_Click", null, EventArgs.Empty);
+            Program.Wywolaj(form, "usunZawodyBtn_Click", null, EventArgs.Empty);
             form.Close();
         }
     }
