@@ -795,7 +795,7 @@ and ut.team_id is null", tura);
             var now = DateTime.Now;
             // Tips are throttled to one per 1.2 seconds, so repeated blocked edits do not stack
             // popups.
-            if ((now - _lastTipAt).TotalMilliseconds < 1200) return;
+            if ((now - _lastTipAt).TotalMilliseconds < TipCooldownMs) return;
             _lastTipAt = now;
 
             // The tip is anchored at the control's horizontal centre and half its height above it,
