@@ -18,8 +18,7 @@ namespace XFisherman
         {
             try
             {
-                int comp;
-                comp = int.Parse(zawodyCB.SelectedValue.ToString());
+                int comp = int.Parse(zawodyCB.SelectedValue.ToString());
                 int tura = 0;
                 try
                 {
@@ -493,8 +492,7 @@ from
 
 
 
-                int comp;
-                comp = int.Parse(zawodyCB.SelectedValue.ToString());
+                int comp = int.Parse(zawodyCB.SelectedValue.ToString());
 
 
 
@@ -672,8 +670,7 @@ on CONFLICT (discipline_kind,user) do update set current_ranking=excluded.curren
         {
             try
             {
-                int comp;
-                comp = int.Parse(zawodyCB.SelectedValue.ToString());
+                int comp = int.Parse(zawodyCB.SelectedValue.ToString());
                 Podklasyfikacja f = new Podklasyfikacja(this.sqlite_conn, comp);
                 f.ShowDialog();
             }
@@ -756,10 +753,9 @@ on CONFLICT (discipline_kind,user) do update set current_ranking=excluded.curren
 
             try
             {
-                string sql;
                 // This finds participants of the tour who have no team entry. A failed query or an
                 // exception counts as everyone having one.
-                sql = string.Format(@"select tu.user,ut.team_id from tour_user tu 
+                string sql = string.Format(@"select tu.user,ut.team_id from tour_user tu 
 left join users_teams ut on ut.user_id=tu.user
 where tu.tour={0} 
 and ut.team_id is null", tura);
