@@ -254,8 +254,7 @@ namespace XFisherman
                 }
 
 
-                string tmp = r.ScriptText;
-                r.ScriptText = tmp;
+                r.ScriptText = r.ScriptText;
                 r.Prepare();
                 // The prepared report is kept on the Excel button so a later export reuses it
                 // without running the queries again.
@@ -266,7 +265,6 @@ namespace XFisherman
                 r.Export(pdfExport, st);
                 // The stream is rewound so the caller reads the PDF from its start.
                 st.Position = 0;
-                var export = new FastReport.Export.Html.HTMLExport();
 
                 return st;
             }
@@ -627,8 +625,6 @@ on CONFLICT (discipline_kind,user) do update set current_ranking=excluded.curren
             {
                 try
                 {
-                    List<int> l = new List<int>();
-                    string ss = "";
                     string sql = "";
                     // Every selected team gets its own UPDATE, joined into one batch. If nothing
                     // is selected, the SQL is empty.
@@ -636,8 +632,6 @@ on CONFLICT (discipline_kind,user) do update set current_ranking=excluded.curren
                     {
                         int id = int.Parse(dr.Row["id"].ToString());
 
-                        ss = ss + " " + dr.Row["id"].ToString();
-                        l.Add(int.Parse(dr.Row["id"].ToString()));
                         sql += string.Format("UPDATE teams  set deleted=false where id={0};", id);
                     }
                     // A negative result signals failure, and the message comes from DB.lastError.
