@@ -30,8 +30,8 @@ namespace XFisherman
                     return;
                 }
 
-                string sta = Kod(discipline, "sector_points");
-                if (ObslugaSkryptow.UruchomSkrypt(sqlite_conn, sta, comp, tura, null) != "ok")
+                string skrypt = Kod(discipline, "sector_points");
+                if (ObslugaSkryptow.UruchomSkrypt(sqlite_conn, skrypt, comp, tura, null) != "ok")
                 {
                     MessageBox.Show("Błąd w wyliczaniu punktów");
                 }
