@@ -753,14 +753,14 @@ on CONFLICT (discipline_kind,user) do update set current_ranking=excluded.curren
 left join users_teams ut on ut.user_id=tu.user
 where tu.tour={0} 
 and ut.team_id is null", tura);
-                using (DataTable dr = DB.Sql2DataTable(this.sqlite_conn, sql))
+                using (DataTable dt = DB.Sql2DataTable(this.sqlite_conn, sql))
                 {
 
-                    if (dr == null)
+                    if (dt == null)
                     {
                         return true;
                     }
-                    if (dr.Rows.Count == 0)
+                    if (dt.Rows.Count == 0)
                     {
                         return true;
                     }
