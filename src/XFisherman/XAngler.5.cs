@@ -1,13 +1,10 @@
 namespace XFisherman
 {
     using Syncfusion.Windows.Forms.PdfViewer;
-    using Syncfusion.Windows.Forms.Tools;
     using Syncfusion.WinForms.DataGrid.Events;
     using System;
     using System.Collections.Generic;
     using System.Data;
-    using System.Data.Odbc;
-    using System.Data.SQLite;
     using System.IO;
     using System.Windows.Forms;
     using global::XAngler;

@@ -1,35 +1,5 @@
-using ExcelDataReader;
-using FastReport;
-using FastReport.Preview;
-using Newtonsoft.Json;
-using Newtonsoft.Json.Linq;
-using Syncfusion.Drawing;
-using Syncfusion.Licensing;
-using Syncfusion.Windows.Forms.PdfViewer;
-using Syncfusion.WinForms.DataGrid;
 using Syncfusion.WinForms.DataGrid.Enums;
-using System;
-using System.Collections.Generic;
-using System.Data;
-using System.Data.SQLite;
-using System.Drawing;
-using System.IO.Compression;
-using System.Net.Http;
 using System.Windows.Forms;
-using static System.Windows.Forms.VisualStyles.VisualStyleElement.TrackBar;
-using Syncfusion.WinForms.DataGrid.Events;
-using static System.Windows.Forms.VisualStyles.VisualStyleElement.Window;
-using Rectangle = System.Drawing.Rectangle;
-using Font = System.Drawing.Font;
-using SolidBrush = System.Drawing.SolidBrush;
-using Color = System.Drawing.Color;
-using DataTable = System.Data.DataTable;
-using Point = System.Drawing.Point;
-using Syncfusion.WinForms.Input;
-using Microsoft.CSharp;
-using System.CodeDom.Compiler;
-using Syncfusion.WinForms.Controls;
-using Microsoft.VisualBasic;
 
 namespace XFisherman
 {

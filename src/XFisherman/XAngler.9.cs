@@ -1,28 +1,3 @@
-using System;
-using System.Collections.Generic;
-using System.ComponentModel;
-using System.Data.SQLite;
-using System.Drawing;
-using System.Drawing.Text;
-using System.IO.Compression;
-using System.Net.Http;
-using System.Net.Http.Headers;
-using System.Runtime.ExceptionServices;
-using System.Runtime.InteropServices;
-using System.Threading.Tasks;
-using System.Windows.Forms;
-using ExcelDataReader;
-using FastReport.Data;
-using FastReport.Preview;
-using FastReport.Utils;
-using Newtonsoft.Json;
-using Syncfusion.Licensing;
-using Syncfusion.Windows.Forms;
-using Syncfusion.Windows.Forms.Tools;
-using DragEventArgs = System.Windows.Forms.DragEventArgs;
-using MessageBox = System.Windows.Forms.MessageBox;
-using TaskStatus = System.Threading.Tasks.TaskStatus;
-
 namespace XFisherman
 {
 	public partial class XAngler : System.Windows.Forms.Form
