@@ -215,7 +215,7 @@ namespace XFisherman
         string zaznaczoneRybyJson()
         {
             global::XAngler.ZaznaczoneRyby ryby = new global::XAngler.ZaznaczoneRyby();
-            List<global::XAngler.ZaznaczonaRyba> lvsr = new List<global::XAngler.ZaznaczonaRyba>();
+            List<global::XAngler.ZaznaczonaRyba> zaznaczone = new List<global::XAngler.ZaznaczonaRyba>();
             try
             {
                 for (int i = 0; i < rybyLB.Items.Count; i++)
@@ -224,11 +224,11 @@ namespace XFisherman
                     {
                         global::XAngler.ZaznaczonaRyba ryba = new global::XAngler.ZaznaczonaRyba();
                         ryba.Ryba = ((global::XAngler.MyListBoxItem)rybyLB.Items[i]).Value;
-                        lvsr.Add(ryba);
+                        zaznaczone.Add(ryba);
                     }
 
                 }
-                ryby.Ryby = lvsr;
+                ryby.Ryby = zaznaczone;
 
                 return Newtonsoft.Json.JsonConvert.SerializeObject(ryby);
             }
