@@ -107,7 +107,7 @@ namespace XFisherman
             try
             {
                 // "limit 0" returns no rows but keeps the tours columns, so a new competition has
-                // a table that button1_Click can call NewRow on.
+                // a table that dodajTureBtn_Click can call NewRow on.
                 string sql = "select id,name,start,stop from tours limit 0";
 
                 DataTable tbl = global::XAngler.DB.Sql2DataTable(sqlite_conn, sql);
@@ -215,7 +215,7 @@ namespace XFisherman
         string zaznaczoneRybyJson()
         {
             global::XAngler.ZaznaczoneRyby ryby = new global::XAngler.ZaznaczoneRyby();
-            List<global::XAngler.ZaznaczonaRyba> lvsr = new List<global::XAngler.ZaznaczonaRyba>();
+            List<global::XAngler.ZaznaczonaRyba> zaznaczone = new List<global::XAngler.ZaznaczonaRyba>();
             try
             {
                 for (int i = 0; i < rybyLB.Items.Count; i++)
@@ -224,11 +224,11 @@ namespace XFisherman
                     {
                         global::XAngler.ZaznaczonaRyba ryba = new global::XAngler.ZaznaczonaRyba();
                         ryba.Ryba = ((global::XAngler.MyListBoxItem)rybyLB.Items[i]).Value;
-                        lvsr.Add(ryba);
+                        zaznaczone.Add(ryba);
                     }
 
                 }
-                ryby.Ryby = lvsr;
+                ryby.Ryby = zaznaczone;
 
                 return Newtonsoft.Json.JsonConvert.SerializeObject(ryby);
             }
@@ -469,10 +469,10 @@ namespace XFisherman
 
             if (tbl.Rows.Count < 1) { return ""; }
 
-            return (string)tbl.Rows[0][0].ToString();
+            return tbl.Rows[0][0].ToString();
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void dodajTureBtn_Click(object sender, EventArgs e)
         {
             try
             {
@@ -766,16 +766,16 @@ namespace XFisherman
             try
             {
                 // This stays null for a new competition, when idTB is empty or not a number.
-                int? cpmpId = null;
+                int? idZawodow = null;
 
                 try
                 {
-                    cpmpId = int.Parse(idTB.Text);
+                    idZawodow = int.Parse(idTB.Text);
                 }
                 catch { }
 
 
-                global::XAngler.WymiaryRyb wr = new global::XAngler.WymiaryRyb(sqlite_conn, cpmpId, Wymiary);
+                global::XAngler.WymiaryRyb wr = new global::XAngler.WymiaryRyb(sqlite_conn, idZawodow, Wymiary);
                 if (wr.ShowDialog() == DialogResult.OK)
                 {
                     Wymiary = wr.Wymiary;

@@ -1,4 +1,3 @@
-using System;
 using System.Windows.Forms;
 
 namespace XFisherman
@@ -144,7 +143,7 @@ namespace XFisherman
             this.wydrukiSFDG = new Syncfusion.WinForms.DataGrid.SfDataGrid();
             this.makraTab = new Syncfusion.Windows.Forms.Tools.TabPageAdv();
             this.panel10 = new System.Windows.Forms.Panel();
-            this.button1 = new System.Windows.Forms.Button();
+            this.noweMakroBtn = new System.Windows.Forms.Button();
             this.makraGrid = new Syncfusion.WinForms.DataGrid.SfDataGrid();
             this.makraCMS = new Syncfusion.Windows.Forms.Tools.ContextMenuStripEx();
             this.edytujMakroTSM = new System.Windows.Forms.ToolStripMenuItem();
@@ -172,7 +171,7 @@ namespace XFisherman
             this.noweZawodyBtn = new System.Windows.Forms.Button();
             this.edytujBtn = new System.Windows.Forms.Button();
             this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
-            this.usunBtn1 = new System.Windows.Forms.Button();
+            this.usunZawodyBtn = new System.Windows.Forms.Button();
             this.odswiezListeZawodowBtn = new System.Windows.Forms.Button();
             this.contextMenuStrip1 = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.pokażZawodyUsunięteToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();

@@ -1,35 +1,5 @@
-using ExcelDataReader;
-using FastReport;
-using FastReport.Preview;
-using Newtonsoft.Json;
-using Newtonsoft.Json.Linq;
-using Syncfusion.Drawing;
-using Syncfusion.Licensing;
-using Syncfusion.Windows.Forms.PdfViewer;
-using Syncfusion.WinForms.DataGrid;
 using Syncfusion.WinForms.DataGrid.Enums;
-using System;
-using System.Collections.Generic;
-using System.Data;
-using System.Data.SQLite;
-using System.Drawing;
-using System.IO.Compression;
-using System.Net.Http;
 using System.Windows.Forms;
-using static System.Windows.Forms.VisualStyles.VisualStyleElement.TrackBar;
-using Syncfusion.WinForms.DataGrid.Events;
-using static System.Windows.Forms.VisualStyles.VisualStyleElement.Window;
-using Rectangle = System.Drawing.Rectangle;
-using Font = System.Drawing.Font;
-using SolidBrush = System.Drawing.SolidBrush;
-using Color = System.Drawing.Color;
-using DataTable = System.Data.DataTable;
-using Point = System.Drawing.Point;
-using Syncfusion.WinForms.Input;
-using Microsoft.CSharp;
-using System.CodeDom.Compiler;
-using Syncfusion.WinForms.Controls;
-using Microsoft.VisualBasic;
 
 namespace XFisherman
 {
@@ -384,25 +354,25 @@ namespace XFisherman
             // 
             // panel10
             // 
-            this.panel10.Controls.Add(this.button1);
+            this.panel10.Controls.Add(this.noweMakroBtn);
             this.panel10.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.panel10.Location = new System.Drawing.Point(3, 318);
             this.panel10.Name = "panel10";
             this.panel10.Size = new System.Drawing.Size(368, 31);
             this.panel10.TabIndex = 0;
             // 
-            // button1
+            // noweMakroBtn
             // 
-            this.button1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
-            this.button1.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.button1.Location = new System.Drawing.Point(7, 5);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(49, 23);
-            this.button1.TabIndex = 1;
-            this.button1.Text = "+";
-            this.toolTip1.SetToolTip(this.button1, "Dodaj nowe makro");
-            this.button1.UseVisualStyleBackColor = false;
-            this.button1.Click += new System.EventHandler(this.button1_Click_1);
+            this.noweMakroBtn.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+            this.noweMakroBtn.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.noweMakroBtn.Location = new System.Drawing.Point(7, 5);
+            this.noweMakroBtn.Name = "noweMakroBtn";
+            this.noweMakroBtn.Size = new System.Drawing.Size(49, 23);
+            this.noweMakroBtn.TabIndex = 1;
+            this.noweMakroBtn.Text = "+";
+            this.toolTip1.SetToolTip(this.noweMakroBtn, "Dodaj nowe makro");
+            this.noweMakroBtn.UseVisualStyleBackColor = false;
+            this.noweMakroBtn.Click += new System.EventHandler(this.noweMakroBtn_Click);
             // 
             // makraGrid
             // 
@@ -439,7 +409,7 @@ namespace XFisherman
             this.edytujMakroTSM.Name = "edytujMakroTSM";
             this.edytujMakroTSM.Size = new System.Drawing.Size(144, 22);
             this.edytujMakroTSM.Text = "Edytuj Makro";
-            this.edytujMakroTSM.Click += new System.EventHandler(this.toolStripMenuItem2_Click);
+            this.edytujMakroTSM.Click += new System.EventHandler(this.edytujMakroTSM_Click);
             // 
             // noweMakroToolStripMenuItem
             // 

@@ -1,13 +1,10 @@
 namespace XFisherman
 {
     using Syncfusion.Windows.Forms.PdfViewer;
-    using Syncfusion.Windows.Forms.Tools;
     using Syncfusion.WinForms.DataGrid.Events;
     using System;
     using System.Collections.Generic;
     using System.Data;
-    using System.Data.Odbc;
-    using System.Data.SQLite;
     using System.IO;
     using System.Windows.Forms;
     using global::XAngler;
@@ -18,8 +15,7 @@ namespace XFisherman
         {
             try
             {
-                int comp;
-                comp = int.Parse(zawodyCB.SelectedValue.ToString());
+                int comp = int.Parse(zawodyCB.SelectedValue.ToString());
                 int tura = 0;
                 try
                 {
@@ -31,8 +27,8 @@ namespace XFisherman
                     return;
                 }
 
-                string sta = Kod(discipline, "sector_points");
-                if (ObslugaSkryptow.UruchomSkrypt(sqlite_conn, sta, comp, tura, null) != "ok")
+                string skrypt = Kod(discipline, "sector_points");
+                if (ObslugaSkryptow.UruchomSkrypt(sqlite_conn, skrypt, comp, tura, null) != "ok")
                 {
                     MessageBox.Show("Błąd w wyliczaniu punktów");
                 }
@@ -255,8 +251,7 @@ namespace XFisherman
                 }
 
 
-                string tmp = r.ScriptText;
-                r.ScriptText = tmp;
+                r.ScriptText = r.ScriptText;
                 r.Prepare();
                 // The prepared report is kept on the Excel button so a later export reuses it
                 // without running the queries again.
@@ -267,7 +262,6 @@ namespace XFisherman
                 r.Export(pdfExport, st);
                 // The stream is rewound so the caller reads the PDF from its start.
                 st.Position = 0;
-                var export = new FastReport.Export.Html.HTMLExport();
 
                 return st;
             }
@@ -493,8 +487,7 @@ from
 
 
 
-                int comp;
-                comp = int.Parse(zawodyCB.SelectedValue.ToString());
+                int comp = int.Parse(zawodyCB.SelectedValue.ToString());
 
 
 
@@ -629,8 +622,6 @@ on CONFLICT (discipline_kind,user) do update set current_ranking=excluded.curren
             {
                 try
                 {
-                    List<int> l = new List<int>();
-                    string ss = "";
                     string sql = "";
                     // Every selected team gets its own UPDATE, joined into one batch. If nothing
                     // is selected, the SQL is empty.
@@ -638,8 +629,6 @@ on CONFLICT (discipline_kind,user) do update set current_ranking=excluded.curren
                     {
                         int id = int.Parse(dr.Row["id"].ToString());
 
-                        ss = ss + " " + dr.Row["id"].ToString();
-                        l.Add(int.Parse(dr.Row["id"].ToString()));
                         sql += string.Format("UPDATE teams  set deleted=false where id={0};", id);
                     }
                     // A negative result signals failure, and the message comes from DB.lastError.
@@ -672,8 +661,7 @@ on CONFLICT (discipline_kind,user) do update set current_ranking=excluded.curren
         {
             try
             {
-                int comp;
-                comp = int.Parse(zawodyCB.SelectedValue.ToString());
+                int comp = int.Parse(zawodyCB.SelectedValue.ToString());
                 Podklasyfikacja f = new Podklasyfikacja(this.sqlite_conn, comp);
                 f.ShowDialog();
             }
@@ -756,21 +744,20 @@ on CONFLICT (discipline_kind,user) do update set current_ranking=excluded.curren
 
             try
             {
-                string sql;
                 // This finds participants of the tour who have no team entry. A failed query or an
                 // exception counts as everyone having one.
-                sql = string.Format(@"select tu.user,ut.team_id from tour_user tu 
+                string sql = string.Format(@"select tu.user,ut.team_id from tour_user tu 
 left join users_teams ut on ut.user_id=tu.user
 where tu.tour={0} 
 and ut.team_id is null", tura);
-                using (DataTable dr = DB.Sql2DataTable(this.sqlite_conn, sql))
+                using (DataTable dt = DB.Sql2DataTable(this.sqlite_conn, sql))
                 {
 
-                    if (dr == null)
+                    if (dt == null)
                     {
                         return true;
                     }
-                    if (dr.Rows.Count == 0)
+                    if (dt.Rows.Count == 0)
                     {
                         return true;
                     }
@@ -795,7 +782,7 @@ and ut.team_id is null", tura);
             var now = DateTime.Now;
             // Tips are throttled to one per 1.2 seconds, so repeated blocked edits do not stack
             // popups.
-            if ((now - _lastTipAt).TotalMilliseconds < 1200) return;
+            if ((now - _lastTipAt).TotalMilliseconds < TipCooldownMs) return;
             _lastTipAt = now;
 
             // The tip is anchored at the control's horizontal centre and half its height above it,
@@ -855,7 +842,7 @@ and ut.team_id is null", tura);
             }
         }
 
-        private void toolStripMenuItem2_Click(object sender, EventArgs e)
+        private void edytujMakroTSM_Click(object sender, EventArgs e)
         {
             int id = 0;
 
@@ -894,12 +881,12 @@ and ut.team_id is null", tura);
             }
         }
 
-        private void button1_Click_1(object sender, EventArgs e)
+        private void noweMakroBtn_Click(object sender, EventArgs e)
         {
             noweMakroToolStripMenuItem_Click(null, null);
         }
 
-        private void usunBtn1_Click(object sender, EventArgs e)
+        private void usunZawodyBtn_Click(object sender, EventArgs e)
         {
             if (MessageBox.Show("Usunąć zaznaczone zawody??", "Usunąć?", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
             {

@@ -178,8 +178,8 @@ namespace XFisherman
 		private ToolStripMenuItem edytujMakroTSM;
 		private ToolStripMenuItem noweMakroToolStripMenuItem;
 		private Panel panel10;
-		public Button button1;
-		public Button usunBtn1;
+		public Button noweMakroBtn;
+		public Button usunZawodyBtn;
 		private ContextMenuStrip contextMenuStrip1;
 		private ToolStripMenuItem pokażZawodyUsunięteToolStripMenuItem;
 		private Button excelExportBtn;
