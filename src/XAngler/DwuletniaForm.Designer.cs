@@ -124,7 +124,7 @@ where t.deleted=false and  t.id not in
             return -1;
         }
 
-        private void button4_Click(object sender, System.EventArgs e) {
+        private void skopiujZawodnikowBtn_Click(object sender, System.EventArgs e) {
             try {
                 if (sezonPoprzedniCB.SelectedValue == null) return;
 
@@ -397,7 +397,7 @@ ORDER BY ""user"", rn)b where b.user={4};", season, season, season, season, user
             return 0;
         }
 
-        private void button1_Click(object sender, System.EventArgs e) {
+        private void wygenerujWynikiBtn_Click(object sender, System.EventArgs e) {
             try {
                 int sezon = System.Int32.Parse(sezonPoprzedniCB.SelectedValue.ToString());
 
@@ -454,7 +454,7 @@ where tour in (select id from tours t where t.competition in (select id from com
             }
         }
 
-        private void button2_Click(object sender, System.EventArgs e) {
+        private void dodajZawodnikowBtn_Click(object sender, System.EventArgs e) {
             //Dodaj zawodnika
             try {
                 int sezon = System.Int32.Parse(sezonPoprzedniCB.SelectedValue.ToString());
@@ -518,7 +518,7 @@ where tour in (select id from tours t where t.competition in (select id from com
 
         }
 
-        private void button3_Click(object sender, System.EventArgs e) {
+        private void usunZawodnikowBtn_Click(object sender, System.EventArgs e) {
             try {
                 int sezon = System.Int32.Parse(sezonPoprzedniCB.SelectedValue.ToString());
 

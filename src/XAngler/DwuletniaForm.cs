@@ -25,7 +25,7 @@ namespace XAngler
         /// </summary>
         ComboBox sezonBiezacyCB;
         Panel flowLayoutPanel1;
-        Button button1;
+        Button wygenerujWynikiBtn;
         public Syncfusion.WinForms.DataGrid.SfDataGrid wszystkieDruzynyGrid;
         Panel panel3;
         public Syncfusion.WinForms.DataGrid.SfDataGrid klasyfikacjaSezonuGrid;
@@ -33,9 +33,9 @@ namespace XAngler
         Panel panel4;
         Label label4;
         Label label5;
-        Button button2;
-        Button button3;
-        Button button4;
+        Button dodajZawodnikowBtn;
+        Button usunZawodnikowBtn;
+        Button skopiujZawodnikowBtn;
 
         protected override void Dispose(bool disposing)
         {
@@ -66,7 +66,7 @@ namespace XAngler
             GridNumericColumn gridNumericColumn3 = new GridNumericColumn();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(DwuletniaForm));
             this.panel1 = new Panel();
-            this.button4 = new Button();
+            this.skopiujZawodnikowBtn = new Button();
             this.label2 = new Label();
             this.sezonBiezacyCB = new ComboBox();
             this.panel2 = new Panel();
@@ -74,7 +74,7 @@ namespace XAngler
             this.label1 = new Label();
             this.sezonPoprzedniCB = new ComboBox();
             this.flowLayoutPanel1 = new Panel();
-            this.button1 = new Button();
+            this.wygenerujWynikiBtn = new Button();
             this.splitContainer1 = new SplitContainer();
             this.wszystkieDruzynyGrid = new SfDataGrid();
             this.panel3 = new Panel();
@@ -83,8 +83,8 @@ namespace XAngler
             this.panel5 = new Panel();
             this.label5 = new Label();
             this.panel4 = new Panel();
-            this.button3 = new Button();
-            this.button2 = new Button();
+            this.usunZawodnikowBtn = new Button();
+            this.dodajZawodnikowBtn = new Button();
             this.panel1.SuspendLayout();
             this.panel2.SuspendLayout();
             this.flowLayoutPanel1.SuspendLayout();
@@ -101,7 +101,7 @@ namespace XAngler
             // 
             // panel1
             // 
-            this.panel1.Controls.Add(this.button4);
+            this.panel1.Controls.Add(this.skopiujZawodnikowBtn);
             this.panel1.Controls.Add(this.sezonBiezacyCB);
             this.panel1.Controls.Add(this.label2);
             this.panel1.Controls.Add(this.panel2);
@@ -113,15 +113,15 @@ namespace XAngler
             this.panel1.Size = new Size(1101, 85);
             this.panel1.TabIndex = 0;
             // 
-            // button4
+            // skopiujZawodnikowBtn
             // 
-            this.button4.Location = new Point(812, 9);
-            this.button4.Name = "button4";
-            this.button4.Size = new Size(277, 39);
-            this.button4.TabIndex = 5;
-            this.button4.Text = "Skopiuj zawodników z sezonu bieżącego";
-            this.button4.UseVisualStyleBackColor = true;
-            this.button4.Click += new System.EventHandler(this.button4_Click);
+            this.skopiujZawodnikowBtn.Location = new Point(812, 9);
+            this.skopiujZawodnikowBtn.Name = "skopiujZawodnikowBtn";
+            this.skopiujZawodnikowBtn.Size = new Size(277, 39);
+            this.skopiujZawodnikowBtn.TabIndex = 5;
+            this.skopiujZawodnikowBtn.Text = "Skopiuj zawodników z sezonu bieżącego";
+            this.skopiujZawodnikowBtn.UseVisualStyleBackColor = true;
+            this.skopiujZawodnikowBtn.Click += new System.EventHandler(this.skopiujZawodnikowBtn_Click);
             // 
             // label2
             // 
@@ -186,23 +186,23 @@ namespace XAngler
             // 
             // flowLayoutPanel1
             // 
-            this.flowLayoutPanel1.Controls.Add(this.button1);
+            this.flowLayoutPanel1.Controls.Add(this.wygenerujWynikiBtn);
             this.flowLayoutPanel1.Dock = DockStyle.Bottom;
             this.flowLayoutPanel1.Location = new Point(0, 524);
             this.flowLayoutPanel1.Name = "flowLayoutPanel1";
             this.flowLayoutPanel1.Size = new Size(1101, 100);
             this.flowLayoutPanel1.TabIndex = 1;
             // 
-            // button1
+            // wygenerujWynikiBtn
             // 
-            this.button1.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-            this.button1.Location = new Point(892, 18);
-            this.button1.Name = "button1";
-            this.button1.Size = new Size(197, 70);
-            this.button1.TabIndex = 0;
-            this.button1.Text = "Wygeneruj wyniki dla sezonu (jeśli istnieją zawody)";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.wygenerujWynikiBtn.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            this.wygenerujWynikiBtn.Location = new Point(892, 18);
+            this.wygenerujWynikiBtn.Name = "wygenerujWynikiBtn";
+            this.wygenerujWynikiBtn.Size = new Size(197, 70);
+            this.wygenerujWynikiBtn.TabIndex = 0;
+            this.wygenerujWynikiBtn.Text = "Wygeneruj wyniki dla sezonu (jeśli istnieją zawody)";
+            this.wygenerujWynikiBtn.UseVisualStyleBackColor = true;
+            this.wygenerujWynikiBtn.Click += new System.EventHandler(this.wygenerujWynikiBtn_Click);
             // 
             // splitContainer1
             // 
@@ -444,37 +444,37 @@ namespace XAngler
             // 
             // panel4
             // 
-            this.panel4.Controls.Add(this.button3);
-            this.panel4.Controls.Add(this.button2);
+            this.panel4.Controls.Add(this.usunZawodnikowBtn);
+            this.panel4.Controls.Add(this.dodajZawodnikowBtn);
             this.panel4.Dock = DockStyle.Left;
             this.panel4.Location = new Point(0, 0);
             this.panel4.Name = "panel4";
             this.panel4.Size = new Size(53, 439);
             this.panel4.TabIndex = 0;
             // 
-            // button3
+            // usunZawodnikowBtn
             // 
-            this.button3.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
-            this.button3.Font = new Font("Microsoft Sans Serif", 27.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(238)));
-            this.button3.Location = new Point(3, 231);
-            this.button3.Name = "button3";
-            this.button3.Size = new Size(44, 100);
-            this.button3.TabIndex = 1;
-            this.button3.Text = "⇽";
-            this.button3.UseVisualStyleBackColor = true;
-            this.button3.Click += new System.EventHandler(this.button3_Click);
+            this.usunZawodnikowBtn.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+            this.usunZawodnikowBtn.Font = new Font("Microsoft Sans Serif", 27.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(238)));
+            this.usunZawodnikowBtn.Location = new Point(3, 231);
+            this.usunZawodnikowBtn.Name = "usunZawodnikowBtn";
+            this.usunZawodnikowBtn.Size = new Size(44, 100);
+            this.usunZawodnikowBtn.TabIndex = 1;
+            this.usunZawodnikowBtn.Text = "⇽";
+            this.usunZawodnikowBtn.UseVisualStyleBackColor = true;
+            this.usunZawodnikowBtn.Click += new System.EventHandler(this.usunZawodnikowBtn_Click);
             // 
-            // button2
+            // dodajZawodnikowBtn
             // 
-            this.button2.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
-            this.button2.Font = new Font("Microsoft Sans Serif", 27.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(238)));
-            this.button2.Location = new Point(3, 89);
-            this.button2.Name = "button2";
-            this.button2.Size = new Size(44, 100);
-            this.button2.TabIndex = 0;
-            this.button2.Text = "⇾";
-            this.button2.UseVisualStyleBackColor = true;
-            this.button2.Click += new System.EventHandler(this.button2_Click);
+            this.dodajZawodnikowBtn.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+            this.dodajZawodnikowBtn.Font = new Font("Microsoft Sans Serif", 27.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(238)));
+            this.dodajZawodnikowBtn.Location = new Point(3, 89);
+            this.dodajZawodnikowBtn.Name = "dodajZawodnikowBtn";
+            this.dodajZawodnikowBtn.Size = new Size(44, 100);
+            this.dodajZawodnikowBtn.TabIndex = 0;
+            this.dodajZawodnikowBtn.Text = "⇾";
+            this.dodajZawodnikowBtn.UseVisualStyleBackColor = true;
+            this.dodajZawodnikowBtn.Click += new System.EventHandler(this.dodajZawodnikowBtn_Click);
             // 
             // DwuletniaForm
             // 

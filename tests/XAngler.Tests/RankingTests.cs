@@ -85,7 +85,7 @@ insert into points(tour, user, points) values (1, 1, 10), (1, 2, 8), (1, 3, 6), 
             DwuletniaForm dwuletnia = Application.OpenForms.OfType<DwuletniaForm>().Single();
             Program.Pole<ComboBox>(dwuletnia, "sezonPoprzedniCB").SelectedValue = 1L;
             Program.GdyOtwarty<Form>(m => m.Close(), m => m.GetType().Name == "MessageBoxForm");
-            Program.Wywolaj(dwuletnia, "button1_Click", null, EventArgs.Empty);
+            Program.Wywolaj(dwuletnia, "wygenerujWynikiBtn_Click", null, EventArgs.Empty);
             dwuletnia.Close();
 
             DataTable sezon = Program.Sql(form, "select user, ranking_points, points from season_points where season=1 order by user");
