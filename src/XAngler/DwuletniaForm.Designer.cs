@@ -494,13 +494,13 @@ where tour in (select id from tours t where t.competition in (select id from com
                 decimal wrpkt = 0;
                 decimal wpkt = 0;
 
-                try { points = (decimal)System.Convert.ToInt32(row["points"]); } catch {
+                try { points = System.Convert.ToInt32(row["points"]); } catch {
                 }
                 try { pkt_rank = System.Convert.ToDecimal(row["ranking_points"]); } catch {
                 }
-                try { mpoints = (decimal)System.Convert.ToInt32(row["mpoints"]); } catch {
+                try { mpoints = System.Convert.ToInt32(row["mpoints"]); } catch {
                 }
-                try { wpkt = (decimal)System.Convert.ToInt32(row["worst_points"]); } catch {
+                try { wpkt = System.Convert.ToInt32(row["worst_points"]); } catch {
                 }
                 try { wrpkt = System.Convert.ToDecimal(row["worst_ranking_points"]); } catch {
                 }
