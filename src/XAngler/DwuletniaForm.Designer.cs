@@ -57,7 +57,6 @@ SELECT id,name FROM seasons order by id desc";
 
         private void sezonPoprzedniCB_SelectedValueChanged(object sender, System.EventArgs e) {
             try {
-                String sql = "";
                 if (sezonPoprzedniCB.SelectedValue == null) return;
 
                 int sezon = System.Convert.ToInt32(sezonPoprzedniCB.SelectedValue);
@@ -81,7 +80,7 @@ SELECT id,name FROM seasons order by id desc";
                 this.tytulLabel.Text = "EDYTOWANIE WYNIKÓW SEZONU " + sezonPoprzedniCB.Text;
                 this.zaladujWyniki(sezon);
                 String filtr = "";
-                sql = System.String.Format(@"select t.id, t.last_name||' '||t.first_name as name,tt.name as team, kot.name as typ_zawodnika,p.picture, t.individual 
+                String sql = System.String.Format(@"select t.id, t.last_name||' '||t.first_name as name,tt.name as team, kot.name as typ_zawodnika,p.picture, t.individual 
 from users t 
 left join pictures p on p.id=t.picture
 left join users_teams ut on ut.user_id=t.id
@@ -460,9 +459,7 @@ where tour in (select id from tours t where t.competition in (select id from com
                 int sezon = System.Int32.Parse(sezonPoprzedniCB.SelectedValue.ToString());
 
                 System.Collections.Generic.List<int> selected = new System.Collections.Generic.List<int>();
-                String zaznaczoneLista = "";
                 foreach (System.Data.DataRowView row in this.wszystkieDruzynyGrid.SelectedItems) {
-                    zaznaczoneLista += " " + row.Row["id"].ToString();
                     selected.Add(System.Int32.Parse(row.Row["id"].ToString()));
                 }
                 String sql = "";
@@ -523,9 +520,7 @@ where tour in (select id from tours t where t.competition in (select id from com
                 int sezon = System.Int32.Parse(sezonPoprzedniCB.SelectedValue.ToString());
 
                 System.Collections.Generic.List<int> selected = new System.Collections.Generic.List<int>();
-                String zaznaczoneLista = "";
                 foreach (System.Data.DataRowView row in this.klasyfikacjaSezonuGrid.SelectedItems) {
-                    zaznaczoneLista += " " + row.Row["id"].ToString();
                     selected.Add(System.Int32.Parse(row.Row["id"].ToString()));
                 }
                 String sql = "";
