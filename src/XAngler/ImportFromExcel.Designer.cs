@@ -34,7 +34,7 @@ namespace XAngler
             this.zawodyCB = new System.Windows.Forms.ComboBox();
             this.przypiszDoZawodowCB = new System.Windows.Forms.CheckBox();
             this.zawodnicyIndywidualniCB = new System.Windows.Forms.CheckBox();
-            this.button1 = new System.Windows.Forms.Button();
+            this.otworzPlikBtn = new System.Windows.Forms.Button();
             this.OpenexcelFD = new System.Windows.Forms.OpenFileDialog();
             this.panel2 = new System.Windows.Forms.Panel();
             this.label1 = new System.Windows.Forms.Label();
@@ -51,7 +51,7 @@ namespace XAngler
             this.panel1.Controls.Add(this.zawodyCB);
             this.panel1.Controls.Add(this.przypiszDoZawodowCB);
             this.panel1.Controls.Add(this.zawodnicyIndywidualniCB);
-            this.panel1.Controls.Add(this.button1);
+            this.panel1.Controls.Add(this.otworzPlikBtn);
             this.panel1.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.panel1.Location = new System.Drawing.Point(0, 523);
             this.panel1.Name = "panel1";
@@ -116,15 +116,15 @@ namespace XAngler
             this.zawodnicyIndywidualniCB.UseVisualStyleBackColor = true;
             this.zawodnicyIndywidualniCB.Visible = false;
             // 
-            // button1
+            // otworzPlikBtn
             // 
-            this.button1.Location = new System.Drawing.Point(12, 18);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(111, 38);
-            this.button1.TabIndex = 0;
-            this.button1.Text = "Otwórz plik Excela";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.otworzPlikBtn.Location = new System.Drawing.Point(12, 18);
+            this.otworzPlikBtn.Name = "otworzPlikBtn";
+            this.otworzPlikBtn.Size = new System.Drawing.Size(111, 38);
+            this.otworzPlikBtn.TabIndex = 0;
+            this.otworzPlikBtn.Text = "Otwórz plik Excela";
+            this.otworzPlikBtn.UseVisualStyleBackColor = true;
+            this.otworzPlikBtn.Click += new System.EventHandler(this.otworzPlikBtn_Click);
             // 
             // OpenexcelFD
             // 
@@ -187,7 +187,7 @@ namespace XAngler
         #endregion
 
         private System.Windows.Forms.Panel panel1;
-        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button otworzPlikBtn;
         private System.Windows.Forms.OpenFileDialog OpenexcelFD;
         private System.Windows.Forms.CheckBox zawodnicyIndywidualniCB;
         private System.Windows.Forms.Button zaimportujBtn;

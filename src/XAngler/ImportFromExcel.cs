@@ -20,7 +20,7 @@ namespace XAngler
         }
 
  
-        private void button1_Click(object sender, EventArgs e)
+        private void otworzPlikBtn_Click(object sender, EventArgs e)
         {
 
             if (OpenexcelFD.ShowDialog() == DialogResult.OK)
