@@ -305,10 +305,10 @@ namespace XAngler
                     DataRow row = dataTable.Rows.Cast<DataRow>().FirstOrDefault(r => r["name"].ToString().ToUpper() == Name.Trim().ToUpper());
                     if (row != null)
                     {
-                        int userid = int.Parse(row[0].ToString());
-                        if (userid > 0)
+                        int teamid = int.Parse(row[0].ToString());
+                        if (teamid > 0)
                         {
-                            return userid;
+                            return teamid;
                         }
                     }
 
