@@ -161,13 +161,6 @@ namespace XAngler
                         }
                     }
                     catch { };
-                    try
-                    {
-                        int co_status = int.Parse(dt.Rows[0]["status"].ToString());
-
-
-                    }
-                    catch { };
                 }
 
             }
