@@ -127,8 +127,7 @@ namespace XAngler
                 // The cell stores the fish id in kind and shows the name. The combo is bound to a
                 // second copy of the query result.
                 GridComboBoxColumn e = kalkulatorDGV.Columns["kind"] as GridComboBoxColumn;
-                DataTable datatable = DB.Sql2DataTable(sqlite_conn, query);
-                e.DataSource = datatable;
+                e.DataSource = DB.Sql2DataTable(sqlite_conn, query);
                 e.DisplayMember = "name";
                 e.ValueMember = "id";                
 
@@ -233,11 +232,9 @@ namespace XAngler
         {
             try
             {
-                byte[] bytesimg;
-                bytesimg = Utils.ImageToByte(img, System.Drawing.Imaging.ImageFormat.Jpeg);
-                SQLiteCommand command;
+                byte[] bytesimg = Utils.ImageToByte(img, System.Drawing.Imaging.ImageFormat.Jpeg);
                 string command_string = String.Format(@"Update caught_fish set picture = @0 where id={0} returning id;", id);
-                command = sqlite_conn.CreateCommand();
+                SQLiteCommand command = sqlite_conn.CreateCommand();
                 command.CommandText = command_string;
                 command.Parameters.Add(new SQLiteParameter("@0", DbType.Binary) { Value = bytesimg });
                 try
@@ -272,8 +269,6 @@ namespace XAngler
                     MessageBox.Show("Zawody zakończone!", "Koniec zawodów", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
-
-                int rowIndex = e.RowIndex;
 
                 if (((DataRowView)kalkulatorDGV.GetRecordAtRowIndex(e.RowIndex))["id"] == null) return;
 
@@ -402,8 +397,6 @@ namespace XAngler
                     dr = (e.DataRow.RowData as DataRowView).Row;
                     add2DB = false;
                 }
-
-                string typ = e.DataRow.RowData.GetType().ToString();
 
                 try
                 {
