@@ -126,10 +126,10 @@ namespace XAngler
 
                 // The cell stores the fish id in kind and shows the name. The combo is bound to a
                 // second copy of the query result.
-                GridComboBoxColumn e = kalkulatorDGV.Columns["kind"] as GridComboBoxColumn;
-                e.DataSource = DB.Sql2DataTable(sqlite_conn, query);
-                e.DisplayMember = "name";
-                e.ValueMember = "id";                
+                GridComboBoxColumn gatunekColumn = kalkulatorDGV.Columns["kind"] as GridComboBoxColumn;
+                gatunekColumn.DataSource = DB.Sql2DataTable(sqlite_conn, query);
+                gatunekColumn.DisplayMember = "name";
+                gatunekColumn.ValueMember = "id";                
 
             }
             catch { };
