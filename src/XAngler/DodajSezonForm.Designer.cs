@@ -22,7 +22,7 @@ namespace XAngler
             this.label3 = new System.Windows.Forms.Label();
             this.yearNUD = new System.Windows.Forms.NumericUpDown();
             this.label4 = new System.Windows.Forms.Label();
-            this.competitionKIndCB = new System.Windows.Forms.ComboBox();
+            this.competitionKindCB = new System.Windows.Forms.ComboBox();
             this.label5 = new System.Windows.Forms.Label();
             this.poprzedniSezonCB = new System.Windows.Forms.ComboBox();
             this.label6 = new System.Windows.Forms.Label();
@@ -107,14 +107,14 @@ namespace XAngler
             this.label4.TabIndex = 6;
             this.label4.Text = "Rodzaj zawodów:";
             // 
-            // competitionKIndCB
+            // competitionKindCB
             // 
-            this.competitionKIndCB.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.competitionKIndCB.FormattingEnabled = true;
-            this.competitionKIndCB.Location = new System.Drawing.Point(160, 105);
-            this.competitionKIndCB.Name = "competitionKIndCB";
-            this.competitionKIndCB.Size = new System.Drawing.Size(262, 21);
-            this.competitionKIndCB.TabIndex = 7;
+            this.competitionKindCB.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.competitionKindCB.FormattingEnabled = true;
+            this.competitionKindCB.Location = new System.Drawing.Point(160, 105);
+            this.competitionKindCB.Name = "competitionKindCB";
+            this.competitionKindCB.Size = new System.Drawing.Size(262, 21);
+            this.competitionKindCB.TabIndex = 7;
             // 
             // label5
             // 
@@ -188,7 +188,7 @@ namespace XAngler
             this.Controls.Add(this.label6);
             this.Controls.Add(this.poprzedniSezonCB);
             this.Controls.Add(this.label5);
-            this.Controls.Add(this.competitionKIndCB);
+            this.Controls.Add(this.competitionKindCB);
             this.Controls.Add(this.label4);
             this.Controls.Add(this.yearNUD);
             this.Controls.Add(this.label3);
@@ -218,7 +218,7 @@ namespace XAngler
         private System.Windows.Forms.Label label3;
         public System.Windows.Forms.NumericUpDown yearNUD;
         private System.Windows.Forms.Label label4;
-        public System.Windows.Forms.ComboBox competitionKIndCB;
+        public System.Windows.Forms.ComboBox competitionKindCB;
         private System.Windows.Forms.Label label5;
         public System.Windows.Forms.ComboBox poprzedniSezonCB;
         private System.Windows.Forms.Label label6;

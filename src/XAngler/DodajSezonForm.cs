@@ -33,9 +33,9 @@ namespace XAngler
                 yearNUD.Value = wZakresie(yearNUD, DateTime.Now.Year);
                 hmtNUD.Value = wZakresie(hmtNUD, domyslneHmt);
 
-                competitionKIndCB.DisplayMember = "name";
-                competitionKIndCB.ValueMember = "id";
-                competitionKIndCB.DataSource = DB.Sql2DataTable(sqlite_conn, "select id, name from competition_kinds order by id");
+                competitionKindCB.DisplayMember = "name";
+                competitionKindCB.ValueMember = "id";
+                competitionKindCB.DataSource = DB.Sql2DataTable(sqlite_conn, "select id, name from competition_kinds order by id");
 
                 DataTable sezony = DB.Sql2DataTable(sqlite_conn, "select id, name from seasons where id <> @p0 order by id", idSezonu);
                 DataRow pusty = sezony.NewRow();
@@ -71,7 +71,7 @@ namespace XAngler
                         hmtNUD.Maximum = Math.Max(hmtNUD.Maximum, hmt);
                         hmtNUD.Value = wZakresie(hmtNUD, hmt);
                     }
-                    Utils.ustawWartosc(competitionKIndCB, r["competition_kind"]);
+                    Utils.ustawWartosc(competitionKindCB, r["competition_kind"]);
                     Utils.ustawWartosc(poprzedniSezonCB, r["season_before"]);
                 }
             }
@@ -88,7 +88,7 @@ namespace XAngler
                 MessageBox.Show("Nazwa sezonu nie może być pusta!");
                 DialogResult = DialogResult.None;
             }
-            else if (competitionKIndCB.SelectedValue == null)
+            else if (competitionKindCB.SelectedValue == null)
             {
                 MessageBox.Show("Wybierz rodzaj zawodów!");
                 DialogResult = DialogResult.None;

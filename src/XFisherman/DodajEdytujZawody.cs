@@ -569,7 +569,7 @@ namespace XFisherman
                         // Single quotes in the name are doubled to keep the SQL string literal
                         // intact. "returning id" yields the new row's id.
                         string sql = $@"INSERT into seasons(name,year,competition_kind,season_before,hmt) 
-                                        values ('{dsf.nazwaTB.Text.Trim().Replace("'", "''")}',{dsf.yearNUD.Value},{int.Parse(dsf.competitionKIndCB.SelectedValue.ToString())},{season_before},{dsf.hmtNUD.Value})
+                                        values ('{dsf.nazwaTB.Text.Trim().Replace("'", "''")}',{dsf.yearNUD.Value},{int.Parse(dsf.competitionKindCB.SelectedValue.ToString())},{season_before},{dsf.hmtNUD.Value})
                                         returning id;";
 
                         using (DataTable tbl = global::XAngler.DB.Sql2DataTable(sqlite_conn, sql))
@@ -615,7 +615,7 @@ namespace XFisherman
                     catch { }
 
                     string sql = $@"Update seasons set name='{dsf.nazwaTB.Text.Trim().Replace("'", "''")}', year={dsf.yearNUD.Value}
-                                   ,competition_kind={int.Parse(dsf.competitionKIndCB.SelectedValue.ToString())}
+                                   ,competition_kind={int.Parse(dsf.competitionKindCB.SelectedValue.ToString())}
                                    ,season_before ={season_before}
                                    ,hmt={dsf.hmtNUD.Value}
                                    where id={int.Parse(dsf.idTB.Text.Trim())}  returning id;";

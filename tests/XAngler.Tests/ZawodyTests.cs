@@ -27,7 +27,7 @@ namespace XAngler.Tests
                 {
                     s.nazwaTB.Text = "FEEDER 2027";
                     s.yearNUD.Value = 2027;
-                    s.competitionKIndCB.SelectedValue = 1L;
+                    s.competitionKindCB.SelectedValue = 1L;
                     Program.Pole<Button>(s, "okBtn").PerformClick();
                 });
                 Program.Wywolaj(d, "dodajSezonBtn_Click", null, EventArgs.Empty);
