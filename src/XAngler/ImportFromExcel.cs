@@ -257,7 +257,7 @@ namespace XAngler
             return false;
         }
 
-        private bool przypiszUseraDodZawodow(int uid, int competitionid, int individual)
+        private bool przypiszUseraDoZawodow(int uid, int competitionid, int individual)
         {
             try
             {
@@ -475,7 +475,7 @@ namespace XAngler
 
                     if (id > 0 && przypiszDoZawodowCB.Checked)
                     {
-                        if (!przypiszUseraDodZawodow(id, cid, indiv))
+                        if (!przypiszUseraDoZawodow(id, cid, indiv))
                         {
                             MessageBox.Show("Nie udało się przypisać " + firstName + " " + lastName + " do zawodów! " + DB.lastError);
                         }
