@@ -24,7 +24,7 @@ namespace XAngler
         /// none is found.
         /// </summary>
         ComboBox sezonBiezacyCB;
-        Panel flowLayoutPanel1;
+        Panel wygenerujWynikiPanel;
         Button wygenerujWynikiBtn;
         public Syncfusion.WinForms.DataGrid.SfDataGrid wszystkieDruzynyGrid;
         Panel panel3;
@@ -73,7 +73,7 @@ namespace XAngler
             this.tytulLabel = new Label();
             this.label1 = new Label();
             this.sezonPoprzedniCB = new ComboBox();
-            this.flowLayoutPanel1 = new Panel();
+            this.wygenerujWynikiPanel = new Panel();
             this.wygenerujWynikiBtn = new Button();
             this.splitContainer1 = new SplitContainer();
             this.wszystkieDruzynyGrid = new SfDataGrid();
@@ -87,7 +87,7 @@ namespace XAngler
             this.dodajZawodnikowBtn = new Button();
             this.panel1.SuspendLayout();
             this.panel2.SuspendLayout();
-            this.flowLayoutPanel1.SuspendLayout();
+            this.wygenerujWynikiPanel.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)this.splitContainer1).BeginInit();
             this.splitContainer1.Panel1.SuspendLayout();
             this.splitContainer1.Panel2.SuspendLayout();
@@ -184,14 +184,14 @@ namespace XAngler
             this.sezonPoprzedniCB.SelectionChangeCommitted += new System.EventHandler(this.sezonPoprzedniCB_SelectionChangeCommitted);
             this.sezonPoprzedniCB.SelectedValueChanged += new System.EventHandler(this.sezonPoprzedniCB_SelectedValueChanged);
             // 
-            // flowLayoutPanel1
+            // wygenerujWynikiPanel
             // 
-            this.flowLayoutPanel1.Controls.Add(this.wygenerujWynikiBtn);
-            this.flowLayoutPanel1.Dock = DockStyle.Bottom;
-            this.flowLayoutPanel1.Location = new Point(0, 524);
-            this.flowLayoutPanel1.Name = "flowLayoutPanel1";
-            this.flowLayoutPanel1.Size = new Size(1101, 100);
-            this.flowLayoutPanel1.TabIndex = 1;
+            this.wygenerujWynikiPanel.Controls.Add(this.wygenerujWynikiBtn);
+            this.wygenerujWynikiPanel.Dock = DockStyle.Bottom;
+            this.wygenerujWynikiPanel.Location = new Point(0, 524);
+            this.wygenerujWynikiPanel.Name = "wygenerujWynikiPanel";
+            this.wygenerujWynikiPanel.Size = new Size(1101, 100);
+            this.wygenerujWynikiPanel.TabIndex = 1;
             // 
             // wygenerujWynikiBtn
             // 
@@ -483,7 +483,7 @@ namespace XAngler
             this.BackColor = Color.Azure;
             this.ClientSize = new Size(1101, 624);
             this.Controls.Add(this.splitContainer1);
-            this.Controls.Add(this.flowLayoutPanel1);
+            this.Controls.Add(this.wygenerujWynikiPanel);
             this.Controls.Add(this.panel1);
             this.Icon = ((Icon)(resources.GetObject("$this.Icon")));
             this.Name = "DwuletniaForm";
@@ -494,7 +494,7 @@ namespace XAngler
             this.panel1.ResumeLayout(false);
             this.panel1.PerformLayout();
             this.panel2.ResumeLayout(false);
-            this.flowLayoutPanel1.ResumeLayout(false);
+            this.wygenerujWynikiPanel.ResumeLayout(false);
             this.splitContainer1.Panel1.ResumeLayout(false);
             this.splitContainer1.Panel2.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)this.splitContainer1).EndInit();
