@@ -57,7 +57,6 @@ SELECT id,name FROM seasons order by id desc";
 
         private void sezonPoprzedniCB_SelectedValueChanged(object sender, System.EventArgs e) {
             try {
-                String sql = "";
                 if (sezonPoprzedniCB.SelectedValue == null) return;
 
                 int sezon = System.Convert.ToInt32(sezonPoprzedniCB.SelectedValue);
@@ -81,7 +80,7 @@ SELECT id,name FROM seasons order by id desc";
                 this.tytulLabel.Text = "EDYTOWANIE WYNIKÓW SEZONU " + sezonPoprzedniCB.Text;
                 this.zaladujWyniki(sezon);
                 String filtr = "";
-                sql = System.String.Format(@"select t.id, t.last_name||' '||t.first_name as name,tt.name as team, kot.name as typ_zawodnika,p.picture, t.individual 
+                String sql = System.String.Format(@"select t.id, t.last_name||' '||t.first_name as name,tt.name as team, kot.name as typ_zawodnika,p.picture, t.individual 
 from users t 
 left join pictures p on p.id=t.picture
 left join users_teams ut on ut.user_id=t.id
@@ -124,7 +123,7 @@ where t.deleted=false and  t.id not in
             return -1;
         }
 
-        private void button4_Click(object sender, System.EventArgs e) {
+        private void skopiujZawodnikowBtn_Click(object sender, System.EventArgs e) {
             try {
                 if (sezonPoprzedniCB.SelectedValue == null) return;
 
@@ -397,7 +396,7 @@ ORDER BY ""user"", rn)b where b.user={4};", season, season, season, season, user
             return 0;
         }
 
-        private void button1_Click(object sender, System.EventArgs e) {
+        private void wygenerujWynikiBtn_Click(object sender, System.EventArgs e) {
             try {
                 int sezon = System.Int32.Parse(sezonPoprzedniCB.SelectedValue.ToString());
 
@@ -454,15 +453,13 @@ where tour in (select id from tours t where t.competition in (select id from com
             }
         }
 
-        private void button2_Click(object sender, System.EventArgs e) {
+        private void dodajZawodnikowBtn_Click(object sender, System.EventArgs e) {
             //Dodaj zawodnika
             try {
                 int sezon = System.Int32.Parse(sezonPoprzedniCB.SelectedValue.ToString());
 
                 System.Collections.Generic.List<int> selected = new System.Collections.Generic.List<int>();
-                String zaznaczoneLista = "";
                 foreach (System.Data.DataRowView row in this.wszystkieDruzynyGrid.SelectedItems) {
-                    zaznaczoneLista += " " + row.Row["id"].ToString();
                     selected.Add(System.Int32.Parse(row.Row["id"].ToString()));
                 }
                 String sql = "";
@@ -494,13 +491,13 @@ where tour in (select id from tours t where t.competition in (select id from com
                 decimal wrpkt = 0;
                 decimal wpkt = 0;
 
-                try { points = (decimal)System.Convert.ToInt32(row["points"]); } catch {
+                try { points = System.Convert.ToInt32(row["points"]); } catch {
                 }
                 try { pkt_rank = System.Convert.ToDecimal(row["ranking_points"]); } catch {
                 }
-                try { mpoints = (decimal)System.Convert.ToInt32(row["mpoints"]); } catch {
+                try { mpoints = System.Convert.ToInt32(row["mpoints"]); } catch {
                 }
-                try { wpkt = (decimal)System.Convert.ToInt32(row["worst_points"]); } catch {
+                try { wpkt = System.Convert.ToInt32(row["worst_points"]); } catch {
                 }
                 try { wrpkt = System.Convert.ToDecimal(row["worst_ranking_points"]); } catch {
                 }
@@ -518,14 +515,12 @@ where tour in (select id from tours t where t.competition in (select id from com
 
         }
 
-        private void button3_Click(object sender, System.EventArgs e) {
+        private void usunZawodnikowBtn_Click(object sender, System.EventArgs e) {
             try {
                 int sezon = System.Int32.Parse(sezonPoprzedniCB.SelectedValue.ToString());
 
                 System.Collections.Generic.List<int> selected = new System.Collections.Generic.List<int>();
-                String zaznaczoneLista = "";
                 foreach (System.Data.DataRowView row in this.klasyfikacjaSezonuGrid.SelectedItems) {
-                    zaznaczoneLista += " " + row.Row["id"].ToString();
                     selected.Add(System.Int32.Parse(row.Row["id"].ToString()));
                 }
                 String sql = "";

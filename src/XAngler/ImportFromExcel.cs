@@ -20,7 +20,7 @@ namespace XAngler
         }
 
  
-        private void button1_Click(object sender, EventArgs e)
+        private void otworzPlikBtn_Click(object sender, EventArgs e)
         {
 
             if (OpenexcelFD.ShowDialog() == DialogResult.OK)
@@ -161,13 +161,6 @@ namespace XAngler
                         }
                     }
                     catch { };
-                    try
-                    {
-                        int co_status = int.Parse(dt.Rows[0]["status"].ToString());
-
-
-                    }
-                    catch { };
                 }
 
             }
@@ -264,7 +257,7 @@ namespace XAngler
             return false;
         }
 
-        private bool przypiszUseraDodZawodow(int uid, int competitionid, int individual)
+        private bool przypiszUseraDoZawodow(int uid, int competitionid, int individual)
         {
             try
             {
@@ -305,10 +298,10 @@ namespace XAngler
                     DataRow row = dataTable.Rows.Cast<DataRow>().FirstOrDefault(r => r["name"].ToString().ToUpper() == Name.Trim().ToUpper());
                     if (row != null)
                     {
-                        int userid = int.Parse(row[0].ToString());
-                        if (userid > 0)
+                        int teamid = int.Parse(row[0].ToString());
+                        if (teamid > 0)
                         {
-                            return userid;
+                            return teamid;
                         }
                     }
 
@@ -482,7 +475,7 @@ namespace XAngler
 
                     if (id > 0 && przypiszDoZawodowCB.Checked)
                     {
-                        if (!przypiszUseraDodZawodow(id, cid, indiv))
+                        if (!przypiszUseraDoZawodow(id, cid, indiv))
                         {
                             MessageBox.Show("Nie udało się przypisać " + firstName + " " + lastName + " do zawodów! " + DB.lastError);
                         }
