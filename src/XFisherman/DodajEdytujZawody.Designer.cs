@@ -23,7 +23,7 @@ namespace XFisherman
             Syncfusion.WinForms.DataGrid.GridButtonColumn gridButtonColumn1 = new Syncfusion.WinForms.DataGrid.GridButtonColumn();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(DodajEdytujZawody));
             this.nameTB = new System.Windows.Forms.TextBox();
-            this.competitionKIndCB = new System.Windows.Forms.ComboBox();
+            this.competitionKindCB = new System.Windows.Forms.ComboBox();
             this.label1 = new System.Windows.Forms.Label();
             this.label2 = new System.Windows.Forms.Label();
             this.label3 = new System.Windows.Forms.Label();
@@ -88,17 +88,17 @@ namespace XFisherman
             this.nameTB.TabIndex = 0;
             this.toolTip1.SetToolTip(this.nameTB, "Podaj nazwę zawodów");
             // 
-            // competitionKIndCB
+            // competitionKindCB
             // 
-            this.competitionKIndCB.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.competitionKIndCB.Enabled = false;
-            this.competitionKIndCB.FormattingEnabled = true;
-            this.competitionKIndCB.Location = new System.Drawing.Point(210, 82);
-            this.competitionKIndCB.Name = "competitionKIndCB";
-            this.competitionKIndCB.Size = new System.Drawing.Size(313, 21);
-            this.competitionKIndCB.TabIndex = 1;
-            this.toolTip1.SetToolTip(this.competitionKIndCB, "Dyscyplina");
-            this.competitionKIndCB.SelectedValueChanged += new System.EventHandler(this.competitionKIndCB_SelectedValueChanged);
+            this.competitionKindCB.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.competitionKindCB.Enabled = false;
+            this.competitionKindCB.FormattingEnabled = true;
+            this.competitionKindCB.Location = new System.Drawing.Point(210, 82);
+            this.competitionKindCB.Name = "competitionKindCB";
+            this.competitionKindCB.Size = new System.Drawing.Size(313, 21);
+            this.competitionKindCB.TabIndex = 1;
+            this.toolTip1.SetToolTip(this.competitionKindCB, "Dyscyplina");
+            this.competitionKindCB.SelectedValueChanged += new System.EventHandler(this.competitionKindCB_SelectedValueChanged);
             // 
             // label1
             // 
@@ -684,7 +684,7 @@ namespace XFisherman
             this.Controls.Add(this.seasonCB);
             this.Controls.Add(this.label2);
             this.Controls.Add(this.label1);
-            this.Controls.Add(this.competitionKIndCB);
+            this.Controls.Add(this.competitionKindCB);
             this.Controls.Add(this.nameTB);
             this.Name = "DodajEdytujZawody";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
@@ -718,7 +718,7 @@ namespace XFisherman
         private System.Windows.Forms.Panel panel2;
         private System.Windows.Forms.Button dodajTureBtn;
         public System.Windows.Forms.TextBox nameTB;
-        public System.Windows.Forms.ComboBox competitionKIndCB;
+        public System.Windows.Forms.ComboBox competitionKindCB;
         public System.Windows.Forms.ComboBox seasonCB;
         public System.Windows.Forms.TextBox idTB;
         private System.Windows.Forms.Button dodajSezonBtn;

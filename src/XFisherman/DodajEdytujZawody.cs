@@ -74,9 +74,9 @@ namespace XFisherman
 
                 DataTable tbl = global::XAngler.DB.Sql2DataTable(sqlite_conn, sql);
 
-                competitionKIndCB.DataSource = tbl;
-                competitionKIndCB.DisplayMember = "name";
-                competitionKIndCB.ValueMember = "id";
+                competitionKindCB.DataSource = tbl;
+                competitionKindCB.DisplayMember = "name";
+                competitionKindCB.ValueMember = "id";
             }
             catch { }
         }
@@ -250,7 +250,7 @@ namespace XFisherman
                 dodajSezonBtn.Enabled = enable;
                 edytujSezonBtn.Enabled = enable;
                 seasonCB.Enabled = enable;
-                competitionKIndCB.Enabled = enable;
+                competitionKindCB.Enabled = enable;
 
                 indywidualneCB.Enabled = enable;
                 // The status combo follows the enable flag only when status id is 2; otherwise it
@@ -321,7 +321,7 @@ namespace XFisherman
 
 
             // Disciplines are bound before seasons so that the season handler, which sets
-            // competitionKIndCB.SelectedValue, has a list to select from.
+            // competitionKindCB.SelectedValue, has a list to select from.
             zaladujRodzajeZawodow();
             zaladujSezonyZawodow();
 
@@ -358,7 +358,7 @@ namespace XFisherman
                         // the discipline with the season's own kind. The stored competition_kind
                         // must therefore be assigned after the season.
                         seasonCB.SelectedValue = tbl.Rows[0]["season"];
-                        competitionKIndCB.SelectedValue = tbl.Rows[0]["competition_kind"];
+                        competitionKindCB.SelectedValue = tbl.Rows[0]["competition_kind"];
                         indywidualneCB.SelectedValue = tbl.Rows[0]["individual"];
                         statusyCB.SelectedValue = tbl.Rows[0]["status"];
 
@@ -526,7 +526,7 @@ namespace XFisherman
                 // lookup fails.
                 int rodzZaw = rodzajZawodow(season);
 
-                competitionKIndCB.SelectedValue = (long)rodzZaw;
+                competitionKindCB.SelectedValue = (long)rodzZaw;
 
                 if (seasonCB.SelectedValue == null)
                 {
@@ -703,13 +703,13 @@ namespace XFisherman
             }
         }
 
-        private void competitionKIndCB_SelectedValueChanged(object sender, EventArgs e)
+        private void competitionKindCB_SelectedValueChanged(object sender, EventArgs e)
         {
             try
             {
                 // A fish_calculator value above 0 enables the fish group. Zero, or a missing kind,
                 // leaves the group as it was or disables it.
-                string sql = "select fish_calculator from competition_kinds where id=" + int.Parse(competitionKIndCB.SelectedValue.ToString());
+                string sql = "select fish_calculator from competition_kinds where id=" + int.Parse(competitionKindCB.SelectedValue.ToString());
 
                 using (DataTable tbl = global::XAngler.DB.Sql2DataTable(sqlite_conn, sql))
                 {

@@ -411,7 +411,7 @@ values (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, @p10, @p11, @p12, @p13
                 : @"update competitions set name=@p0, season=@p1, competition_kind=@p2, individual=@p3, status=@p4, users_per_sector=@p5, main_referee=@p6, technical_referee=@p7,
 main_referee_telephone=@p8, rozdziel_nr_stanowisk=@p9, tour_as_competition=@p10, available_fish=@p11, precision=@p12, min_subsector=@p13, sectors_count=@p14,
 city=@p15, okreg=@p16 where id=@p17; select @p17;";
-            DataTable dt = DB.Sql2DataTable(sqlite_conn, sql, dez.nameTB.Text.Trim(), dez.seasonCB.SelectedValue, dez.competitionKIndCB.SelectedValue,
+            DataTable dt = DB.Sql2DataTable(sqlite_conn, sql, dez.nameTB.Text.Trim(), dez.seasonCB.SelectedValue, dez.competitionKindCB.SelectedValue,
                 dez.indywidualneCB.SelectedValue, dez.statusyCB.SelectedValue, (int)dez.iloscZawodnikowNaSektorNUD.Value, dez.sedziaGlownyTB.Text.Trim(),
                 dez.sedziaSekretarzTB.Text.Trim(), dez.mainRefereeTelephonTB.Text.Trim(), dez.rozdzielStanowiskaCB.Checked ? 1 : 0, dez.losujTylkoWTurzeCB.Checked ? 1 : 0,
                 dez.json, dez.precisionNUD.Value, (int)dez.minPodsektorNUD.Value, (int)dez.iloscSektorowNUD.Value, dez.miejscowoscTB.Text.Trim(), dez.okregTB.Text.Trim(), competition);
